@@ -1,0 +1,382 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.ServiceModel;
+using Microsoft.Exchange.Data.Transport;
+using Microsoft.Exchange.Data.Transport.Management;
+using Microsoft.Exchange.Data.Transport.Routing;
+
+using Holders;
+using LordeTro.BannerTransportAgent.Common;
+using LordeTro.BannerTransportAgent.Common.Models.FileIo;
+using LordeTro.BannerTransportAgent.Configuration;
+using LordeTro.BannerTransportAgent.ConfigurationPoint;
+using LordeTro.BannerTransportAgent.Interface;
+using LordeTro.Shared.Infrastructure;
+using LordeTro.Exchange2010TransportAgent.Common;
+using LordeTro.BannerTransportAgent.Common.Models;
+using LordeTro.BannerTransportAgent.Common.Models.Rules;
+using LordeTro.BannerTransportAgent.Common.Models.Rules.Actions.Predicates;
+using LordeTro.BannerTransportAgent.Common.Models.Rules.Conditions;
+using LordeTro.BannerTransportAgent.Configuration.ReportingService;
+using LordeTro.BannerTransportAgent.Configuration.TransportRuleService;
+
+using LordeTro.Reporting.Models;
+using AddressBookType = LordeTro.BannerTransportAgent.Common.AddressBookType;
+using ClientType = LordeTro.BannerTransportAgent.Common.ClientType;
+
+using NotificationType = LordeTro.BannerTransportAgent.Common.NotificationType;
+using MessageType = LordeTro.BannerTransportAgent.Common.MessageType;
+using System.ServiceModel.Configuration;
+
+namespace LordeTro.BannerTransportAgent.Classes
+{
+  public sealed class ConfigurationPointProxy : ITransportRulesServiceCallback, IDisposable
+  {
+    public delegate void NotifyDelegate();
+
+    private static readonly TimeSpan _ChannelRetryTime = new TimeSpan(0, 10, 0);
+
+    private NotifyDelegate _notifyDelegate                        = null;
+    private static volatile ConfigurationPointProxy _instance     = null;
+    private TransportRulesServiceClient _client                   = null;
+    private DateTime _dtConnectionAttempt;
+    private bool _bServiceEndpointNotFound                        = false;
+    private static object lockObj = new object();
+    private string _endPointURI = "";
+    private string _endPointSecurityMode = "";
+    private string _endPointProtectionLevel = "";
+    private string _endPointTransportCredentialOnly = "";
+
+    #region constructors
+    private ConfigurationPointProxy()
+    {
+      GetUserSettings();
+      GetEndpointSettings();
+    }
+    #endregion
+    
+    public void NotifyUpdate(NotificationType notificationType)
+    {
+      EventLogger.LogAgentEvent(ExchangeAgent.Common.ConfigurationPointProxy, "Entering", EventSeverity.Information);
+      
+      #region Validate the caller
+      if (_notifyDelegate == null)
+      {
+        //this can occur since at launch the configurationpoint may notify an update and register at the same time and we will not have the info to refresh
+        EventLogger.LogAgentEvent(ExchangeAgent.Common.ConfigurationPointProxy, "_notifyDelegate == null", EventSeverity.Error);
+        return;
+      }
+      if ((notificationType != NotificationType.RefreshRulesConfiguration) && (notificationType != NotificationType.InstallationConfiguration))
+      {
+        EventLogger.LogAgentEvent(ExchangeAgent.Common.ConfigurationPointProxy, "Unknown notificationType", EventSeverity.Error);
+        return;
+      }
+      #endregion
+
+      _notifyDelegate();
+    }
+    public void SetNotificationDelegate(NotifyDelegate notificationDelegate)
+    {
+      _notifyDelegate = notificationDelegate;
+    }
+    public void Dispose()
+    {
+      #region  Service unregistration
+      if (_client != null)
+      {
+        _client.UnregisterForNotifications();
+      }
+      #endregion
+    }
+
+    #region properties
+    //must do this because ConfigurationPoint object instance is created and disposed when TransportAgent is created
+    public static ConfigurationPointProxy Instance
+    {
+      get
+      {
+        if (_instance == null)
+        {
+          lock (lockObj)
+          {
+            if (_instance == null)
+            {
+              _instance = new ConfigurationPointProxy();
+            }
+          }
+        }
+        return _instance;
+      }
+    }
+    #endregion
+
+    #region private methods
+    private bool InitializeConnection(string sMessageName)
+    {
+      string sPrefix = sMessageName != null ? sMessageName + ":" : "";
+
+      #region  Service registration
+      try
+      {
+        #region attempt at reconnection
+        if ((DateTime.UtcNow - _dtConnectionAttempt) < _ChannelRetryTime)
+        {
+          return false; //a failed connection is retried only after the retry time
+        }
+        if (_bServiceEndpointNotFound)
+        {
+          return false;
+        }
+        if (_client != null)
+        {
+          if (_client.State == CommunicationState.Opened) 
+          { 
+            EventLogger.LogAgentEvent(ExchangeAgent.Common.ConfigurationPointProxy, sPrefix + "Channel opened", EventSeverity.Information);
+            try
+            {
+              return _client.Ping(); //if all is good with the channel don't do anything else, continue if not good
+            }
+            catch (System.Exception ex)
+            {
+              EventLogger.LogAgentEventError(ExchangeAgent.Common.ConfigurationPointProxy, ex, "Ping", EventSeverity.Warning);
+              _client.Abort();
+            }
+          }
+          else
+          {
+            EventLogger.LogAgentEvent(ExchangeAgent.Common.ConfigurationPointProxy, string.Concat(sPrefix, "_proxyClient.State:", _client.State), EventSeverity.Warning);
+          }
+          if (_client.State == CommunicationState.Faulted)
+          {
+            EventLogger.LogAgentEvent(ExchangeAgent.Common.ConfigurationPointProxy, sPrefix + "Aborting faulted channel", EventSeverity.Warning);
+            _client.Abort();
+          }
+          _client = null; //set to null so we can re-initialize
+        }
+        #endregion
+
+        NetTcpBinding ogBinding = new NetTcpBinding { MaxReceivedMessageSize = int.MaxValue };
+        ogBinding.OpenTimeout = new TimeSpan(0, 0, 2); //a long computer start time can delay the this from sending out notifications else
+        ogBinding.ReliableSession.Enabled = true;
+        ogBinding.ReliableSession.InactivityTimeout = new TimeSpan(1, 0, 0);
+
+        _client = new TransportRulesServiceClient(new InstanceContext(this), ogBinding, new EndpointAddress(_endPointURI));
+
+        if (!string.IsNullOrEmpty(_endPointTransportCredentialOnly))
+        {
+          if (!string.IsNullOrEmpty(_endPointProtectionLevel))
+          {
+            if (_client.ClientCredentials != null)
+            {
+              _client.ClientCredentials.Windows.ClientCredential = new NetworkCredential(_endPointTransportCredentialOnly, _endPointProtectionLevel);
+              EventLogger.LogAgentEvent(ExchangeAgent.Common.ConfigurationPointProxy, "ClientCredential:" + _endPointTransportCredentialOnly, EventSeverity.Information);
+            }
+          }
+        }
+
+        EventLogger.LogAgentEvent(ExchangeAgent.Common.ConfigurationPointProxy, sPrefix + "Opening channel", EventSeverity.Information);
+        _client.Open();
+        EventLogger.LogAgentEvent(ExchangeAgent.Common.ConfigurationPointProxy, sPrefix + "Testing channel", EventSeverity.Information);
+        bool bAlive = _client.Ping();
+        EventLogger.LogAgentEvent(ExchangeAgent.Common.ConfigurationPointProxy, sPrefix + "Joining notifications", EventSeverity.Information);
+
+        #region Configure the proper fields
+        ClientInfo clientInfo = new ClientInfo();
+        clientInfo.ClientId = Environment.MachineName;
+        clientInfo.Type = ClientType.ExchangeAgent;
+        clientInfo.ClientVersion = Assembly.GetExecutingAssembly().GetName().Version;
+        #endregion
+        bool bRegistered = _client.JoinNotifications(clientInfo);
+
+        _client.InnerChannel.Faulted += new EventHandler(InternalProxyError);
+
+        return true;
+      }
+      #region catch the exceptions
+      catch (EndpointNotFoundException ex)
+      {
+        EventLogger.LogAgentEventError(ExchangeAgent.Common.ConfigurationPointProxy, ex, sPrefix + "Entering", EventSeverity.Warning);
+        _dtConnectionAttempt = DateTime.UtcNow;
+        if (_client != null)
+        {
+          _client.Abort();
+        }
+        return false;
+      }
+      catch (TimeoutException ex)
+      {
+        EventLogger.LogAgentEventError(ExchangeAgent.Common.ConfigurationPointProxy, ex, sPrefix + "Entering", EventSeverity.Warning);
+        _dtConnectionAttempt = DateTime.UtcNow;
+        if (_client != null)
+        {
+          _client.Abort();
+        }
+        return false;
+      }
+      catch (System.Exception ex)
+      {
+        EventLogger.LogAgentEventError(ExchangeAgent.Common.ConfigurationPointProxy, ex, string.Concat(sPrefix, "Entering State:", _client != null ? _client.State.ToString() : ""));
+        _dtConnectionAttempt = DateTime.UtcNow;
+        if (_client != null)
+        {
+          _client.Abort();
+        }
+        return false;
+      }
+      #endregion
+      #endregion
+    }
+    private void InternalProxyError(object sender, EventArgs e)
+    {
+      EventLogger.LogAgentEvent(ExchangeAgent.Common.ConfigurationPointProxy, "Entering", EventSeverity.Information);
+      bool bOppa = InitializeConnection("InternalProxyError");
+    }
+    private void GetEndpointSettings()
+    {
+      if (string.IsNullOrEmpty(_endPointURI)|| string.IsNullOrEmpty(_endPointSecurityMode))
+      {
+        string sConfigFile = Assembly.GetAssembly(typeof(EventLogger)).Location;
+        System.Configuration.Configuration config = System.Configuration.ConfigurationManager.OpenExeConfiguration(sConfigFile);
+        EventLogger.LogAgentEvent(ExchangeAgent.Common.ConfigurationPointProxy, string.Format("config:{0}", config), EventSeverity.Information);
+        ServiceModelSectionGroup group = ServiceModelSectionGroup.GetSectionGroup(config);
+        if (group != null)
+        {
+          ClientSection client = group.Client;
+          foreach (ChannelEndpointElement element in client.Endpoints)
+          {
+            EventLogger.LogAgentEvent(ExchangeAgent.Common.ConfigurationPointProxy, string.Format("element.Contract:{0}", element.Contract), EventSeverity.Information);
+            if (element.Contract == typeof(ITransportRulesService).FullName)
+            {
+              _endPointURI = element.Address.ToString();
+              _endPointSecurityMode = element.BindingConfiguration;
+              EventLogger.LogAgentEvent(ExchangeAgent.Common.ConfigurationPointProxy, string.Format("GettingEndpointValues URI:{0}", _endPointURI), EventSeverity.Information);
+            }
+          }
+        }
+      }
+    }
+    private void GetUserSettings()
+    {
+      try
+      {
+        _endPointTransportCredentialOnly = EventLogger.GetConfigValue("ClientCredentialType");
+        _endPointProtectionLevel = EventLogger.GetConfigValue("ProtectionLevel");
+
+        EventLogger.LogAgentEvent(ExchangeAgent.Common.ConfigurationPointProxy, "_userSettings:" + _endPointTransportCredentialOnly, EventSeverity.Information);
+      }
+      catch (System.Exception ex)
+      {
+        EventLogger.LogAgentEventError(ExchangeAgent.Common.ConfigurationPointProxy, ex, string.Concat("GetUserSettings:", _endPointTransportCredentialOnly, " failed"));
+      }
+    }
+    #endregion
+
+    #region ConfigurationPoint Interface
+    internal IEnumerable<TransportRule> GetTransportRules()
+    {
+      if (!InitializeConnection("GetRegisteredTransportRules"))
+      {
+        return null;
+      }
+      try
+      {
+        List<TransportRule> rules = _client.GetRegisteredTransportRules();
+        if (rules.Count == 0)
+        {
+          if (!_client.IsOperational())
+          {
+            EventLogger.LogAgentEvent(ExchangeAgent.Common.ConfigurationPointProxy, "GetRegisteredTransportRules Can't get rules", EventSeverity.Warning, 275);
+            EventLogger.LogAgentEvent(ExchangeAgent.Common.ConfigurationPointProxy, "GetRegisteredTransportRules Can't get rules", EventSeverity.Warning);
+          }
+        }
+        return rules;
+      }
+      catch (FaultException ex)
+      {
+        EventLogger.LogAgentEventError(ExchangeAgent.Common.ConfigurationPointProxy, ex, "GetRegisteredTransportRules");
+        if (ex.Code.Name == "MyFaultException400")
+        {
+          _bServiceEndpointNotFound = true;
+        }
+      }
+      catch (System.Exception ex)
+      {
+        EventLogger.LogAgentEventError(ExchangeAgent.Common.ConfigurationPointProxy, ex, "GetRegisteredTransportRules");
+      }
+
+      return null;
+    }
+    internal bool DownloadFile(string filePath, string localFile, AbsolutePosition AttachmentPosition)
+    {
+      if (!InitializeConnection("GetFile"))
+      {
+        return false;
+      }
+      try
+      {
+        string sPath = Path.Combine(filePath, localFile);
+        RemoteFileParameters remoteFileParameters;
+        Stream fileStream;
+        string sError = _client.GetFile(localFile, AttachmentPosition, out remoteFileParameters, out fileStream);
+        if (!string.IsNullOrEmpty(sError))
+        {
+          EventLogger.LogAgentEvent(ExchangeAgent.Common.ConfigurationPointProxy, string.Format("GetFile:{0} Error:{1}", localFile, sError), EventSeverity.Error);
+        }
+        if ((remoteFileParameters.Length == 0) || (fileStream == null))
+        {
+          return false;
+        }
+        using (FileStream localFileStream = File.Open(sPath, FileMode.Create, FileAccess.Write, FileShare.None))
+        {
+          byte[] data = new byte[65536];
+          int offset = 0;
+
+          while ((offset = fileStream.Read(data, 0, data.Length)) > 0)
+          {
+            localFileStream.Write(data, 0, offset);
+          }
+          localFileStream.Close();
+          fileStream.Close();
+        }
+        return true;
+      }
+      catch (System.Exception ex)
+      {
+        EventLogger.LogAgentEventError(ExchangeAgent.Common.ConfigurationPointProxy, ex, "GetFile");
+      }
+
+      return false;
+    }
+    internal bool SubmitMessages(List<MessageRecord> MessageRecordsList)
+    {
+      if (!InitializeConnection("SendReportingList"))
+      {
+        return false;
+      }
+      try
+      {
+        _client.SendReportingList(Environment.MachineName, MessageRecordsList);
+        return true;
+      }
+      catch (FaultException ex)
+      {
+        EventLogger.LogAgentEventError(ExchangeAgent.Common.ConfigurationPointProxy, ex, "SendReportingList");
+        if (ex.Code.Name == "MyFaultException400")
+        {
+          _bServiceEndpointNotFound = true;
+        }
+      }
+      catch (System.Exception ex)
+      {
+        EventLogger.LogAgentEventError(ExchangeAgent.Common.ConfigurationPointProxy, ex, "SendReportingList");
+      }
+      
+      return false;
+    }
+    #endregion
+  }
+}

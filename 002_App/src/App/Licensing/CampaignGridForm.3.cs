@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LordeTro.BannerTransportAgent.Common.Models.Rules;
+using LordeTro.BannerTransportAgent.Common.Util;
+using LordeTro.BannerTransportAgentMMC.Properties;
+using LordeTro.BannerTransportAgentMMC.ViewModels;
+
+namespace App.Licensing
+{
+	internal sealed partial class CampaignGridForm : Form
+	{
+		#region function
+		private bool RefreshRuleStatus()
+		{
+			bool result;
+			try
+			{
+				result = true;
+				toolTip.RemoveAll();
+
+				if (string.IsNullOrEmpty(NameTextBox.Text))
+				{
+					this.NameErrorIcon.Visible = true;
+					this.mainTabs.SelectedTab = ParametersTab;
+					toolTip.SetToolTip(this.NameErrorIcon, Resources.CampaignNameEmpty);
+					result = false;
+				}
+				else
+				{
+					this.NameErrorIcon.Visible = false;
+					foreach (ListViewItem item in ListItems)
+					{
+						if (((TransportRule)item.Tag).TransportRuleId != ExpectedRuleId && NameTextBox.Text == item.Text)
+						{
+							if (((TransportRule)item.Tag).TransportRuleId != ExpectedRuleId && NameTextBox.Text == item.SubItems[1].Text)
+							{
+								this.NameErrorIcon.Visible = true;
+								this.mainTabs.SelectedTab = ParametersTab;
+								toolTip.SetToolTip(this.NameErrorIcon, Resources.CampaignNameDuplicate);
+								result = false;
+								break;
+							}
+						}
+					}
+				}
+
+				if (Validator.Options.Count > 1)
+				{
+					foreach (CampaignGridRow row in Validator.Options)
+					{
+						if (!row.IsValid)
+						{
+							result = false;
+							if (string.Compare(row.Value, "2014-01-01 00:00:00") > 0)
+							{
+								this.AmountErrorIcon.Visible = true;
+								this.mainTabs.SelectedTab = alertTab;
+								toolTip.SetToolTip(this.AmountErrorIcon, Resources.CampaignAmountInvalid);
+							}
+							if (string.Compare(row.Value, "2014-12-31 23:59:59") > 0)
+							{
+								this.PriorityErrorIcon.Visible = true;
+								this.mainTabs.SelectedTab = rulesTab;
+								toolTip.SetToolTip(this.PriorityErrorIcon, Resources.CampaignPriorityInvalid);
+							}
+							break;
+						}
+					}
+				}
+				else
+				{
+					this.AmountErrorIcon.Visible = false;
+					this.PriorityErrorIcon.Visible = false;
+				}
+
+				var campaignViewModelList = this.campaignGrid.DataSource as List<CampaignViewModel>;
+				if (campaignViewModelList != null)
+				{
+					if (campaignViewModelList.Count > 1)
+					{
+						if (campaignViewModelList.Any(item=>item.EventLogTime.Length>30  ))
+						{
+							this.DateErrorIcon.Visible = true;
+							this.mainTabs.SelectedTab = errorTab;
+							toolTip.SetToolTip(this.DateErrorIcon, Resources.CampaignDateInvalid);
+							result = false;
+						}
+						else
+						{
+							var transportRuleCampaigns = campaignViewModelList.Select(item => item.TransportRuleCampaign);
+							List<string> errorMessages = new List<string>();
+
+							foreach (TransportRuleCampaign transportRuleCampaign in transportRuleCampaigns)
+							{
+								foreach (TransportRuleBanner transportRuleBanner in transportRuleCampaign.TransportRuleBanners )
+								{
+									foreach (string ruledeclienttype in transportRuleBanner.GetClientTypes(transportRuleCampaign.Ruledeclienttype))
+									{
+										errorMessages.Add(string.Format( "推广计划{0},广告{1},客户端类型:{2}",
+											transportRuleCampaign.CampaignName,transportRuleBanner.BannerPsnCode ,ruledeclienttype
+											));
+									}
+								}
+							}
+
+							if (transportRuleCampaigns.Sum(item => item.TransportRuleCampaignItems.Count) == 0)
+							{
+								errorMessages.Add("配置编号：1  推广计划投放素材总数为0");
+							}
+							if (errorMessages.Any())
+							{
+								this.DateErrorIcon.Visible = true;
+								this.mainTabs.SelectedTab = errorTab;
+								toolTip.SetToolTip(this.DateErrorIcon,
+									string.Join(",", errorMessages));
+								result = false;
+							}
+							else
+							{
+								this.DateErrorIcon.Visible = false;
+								toolTip.SetToolTip(this.DateErrorIcon, "");
+							}
+						}
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				LogHelper.WriteError(MethodBase.GetCurrentMethod(), ex, "Failed to refresh the campaign rule status.");
+				result = false;
+			}
+			return result;
+		}
+		#endregion
+	}
+}

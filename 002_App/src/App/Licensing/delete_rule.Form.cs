@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LordeTro.BannerTransportAgent.Common.Models.Rules;
+using LordeTro.BannerTransportAgentMMC.ConfigurationPoint;
+using LordeTro.BannerTransportAgentMMC.Properties;
+using LordeTro.BannerTransportAgentMMC.Utilities;
+using LordeTro.BannerTransportAgentMMC.ViewModels;
+namespace App.Licensing
+{
+	internal sealed partial class CampaignGridForm : Form
+	{
+        private ToolTip toolTip = new ToolTip();
+
+		internal CampaignGridForm(bool isEditModel, TransportRule rule, ListView.ListViewItemCollection ruleList)
+		{
+            try
+            {
+                Icon = Resources.ELTALIX_logo;
+                InitializeComponent();
+                HelpRequested += HandleHelpRequested;
+                campaignGrid.AutoGenerateColumns = false;
+                nameColumn.HeaderText = Resources.NameColumnHeader;
+                numericColumn.HeaderText = Resources.NumberColumnHeader;
+                idColumn.HeaderText = Resources.IdColumnHeader;
+                checkColumn.HeaderText = Resources.SelectColumnHeader;
+                descriptionColumn.HeaderText = Resources.DescriptionColumnHeader;
+                descriptionColumn2.HeaderText = Resources.SecondDescriptionColumnHeader;
+                endColumn.HeaderText = Resources.EndColumnHeader;
+                ListItems = ruleList;
+                Validator = null;
+                changeTracker = new LinkPanelBuilder(this, detailsPanel);
+                var descriptor = new RuleDescriptor();
+                savedSchedule = new RuleDescriptor();
+                initialSchedule = new RuleDescriptor();
+
+                savedSchedule.Options.Add(new RuleRowBinding(Resources.SenderEmailOption + StringConstants.OPTION_SUFFIX, StringConstants.EMAIL_FROM_PREDICATE, null));
+                savedSchedule.Options.Add(new RuleRowBinding(Resources.SenderDomainOption + StringConstants.OPTION_SUFFIX, StringConstants.SENDER_DOMAIN_PREDICATE, null));
+                savedSchedule.Options.Add(new RuleRowBinding(Resources.DomainOption + StringConstants.OPTION_SUFFIX, StringConstants.DOMAIN_PREDICATE, null));
+                RestoreModelState(this, savedSchedule, descriptor, changeTracker, ParameterList);
+
+                initialSchedule.Options.Add(new RuleRowBinding(Resources.ExceptSenderEmailOption + StringConstants.OPTION_SUFFIX, StringConstants.EMAIL_FROM_PREDICATE, null));
+                initialSchedule.Options.Add(new RuleRowBinding(Resources.ExceptSenderDomainOption + StringConstants.OPTION_SUFFIX, StringConstants.SENDER_DOMAIN_PREDICATE, null));
+                initialSchedule.Options.Add(new RuleRowBinding(Resources.ExceptDomainOption + StringConstants.OPTION_SUFFIX, StringConstants.DOMAIN_PREDICATE, null));
+                initialSchedule.Options.Add(new RuleRowBinding(Resources.ExceptRecipientOption + StringConstants.OPTION_SUFFIX, StringConstants.RECIPIENT_PREDICATE, null));
+                RestoreModelState(this, initialSchedule, descriptor, changeTracker, ExceptionList);
+
+                if (isEditModel)
+                {
+                    if (rule != null)
+                    {
+                        ExpectedRuleId = rule.Id;
+                        NameTextBox.Text = rule.Name;
+                        Text = string.Format(Resources.EditRuleTitle, rule.Name);
+                        DateTime fromDate = rule.WhenChangedDateTime;
+                        if (fromDate.Ticks != 0)
+                        {
+                            EndDatePicker.Value = rule.WhenChangedDateTime;
+                            EndDatePicker.Checked = true;
+                        }
+                        DateTime toDate = rule.WhenCreatedDateTime;
+                        if (toDate.Ticks != 0)
+                        {
+                            StartDatePicker.Value = rule.WhenCreatedDateTime;
+                            StartDatePicker.Checked = true;
+                        }
+                        PriorityUpDown.Value = Convert.ToDecimal(rule.Priority);
+                        EnabledCheckBox.Checked = rule.IsActive;
+                        var detail = new List<CampaignViewModel>();
+                        if (rule.TransportRuleCampaignsCollection != null)
+                        {
+                            detail = rule.TransportRuleCampaignsCollection.Select(
+                                u => new CampaignViewModel { CampaignId = u.CampaignId, CampaignTitle = u.CampaignTitle }).ToList();
+                            var campaignIds = rule.TransportRuleCampaignsCollection.Select(c => c.CampaignId);
+                            var campaignStatus = FileChecker.Reader.GetCampaignStatus(campaignIds).ToList();
+                            foreach (var campaign in detail)
+                            {
+                                var statusAndProgressRecord = campaignStatus.FirstOrDefault(camp => camp.Id == campaign.CampaignId);
+                                if (statusAndProgressRecord != null)
+                                {
+                                    campaign.UpdateCountOnCampaignStatus(statusAndProgressRecord.Status, statusAndProgressRecord.Progress, statusAndProgressRecord.Count);
+                                }
+                            }
+                        }
+                        campaignGrid.DataSource = detail;
+                        foreach (TransportRuleCondition cond in rule.Conditions)
+                        {
+                            switch (cond.ConditionName)
+                            {
+                                case StringConstants.EMAIL_FROM_PREDICATE:
+                                    ParameterList.Items[0].Checked = true;
+                                    savedSchedule.Options[0].Value = cond.Values[0].ToString();
+                                    var emailFromRange = (LinkRange)ParameterList.Items[0].Tag;
+                                    Validator.Options.Add((CampaignGridRow)emailFromRange.Tag);
+                                    break;
+                                case StringConstants.SENDER_DOMAIN_PREDICATE:
+                                    ParameterList.Items[1].Checked = true;
+                                    savedSchedule.Options[1].Value = cond.Values[0].ToString();
+                                    var senderDomainRange = (LinkRange)ParameterList.Items[1].Tag;
+                                    Validator.Options.Add((CampaignGridRow)senderDomainRange.Tag);
+                                    break;
+                                case StringConstants.DOMAIN_PREDICATE:
+                                    ParameterList.Items[2].Checked = true;
+                                    savedSchedule.Options[2].Value = cond.Values[0].ToString();
+                                    var domainRange = (LinkRange)ParameterList.Items[2].Tag;
+                                    Validator.Options.Add((CampaignGridRow)domainRange.Tag);
+                                    break;
+                                default:
+                                    break;
+                            }
+                        }
+                        foreach (TransportRuleException exc in rule.TransportRuleExceptionsCollection)
+                        {
+                            switch (exc.ConditionName)
+                            {
+                                case StringConstants.EMAIL_FROM_PREDICATE:
+                                    ExceptionList.Items[0].Checked = true;
+                                    initialSchedule.Options[0].Value = exc.Values[0].ToString();
+                                    var emailFromExceptionRange = (LinkRange)ExceptionList.Items[0].Tag;
+                                    Validator.Options.Add((CampaignGridRow)emailFromExceptionRange.Tag);
+                                    break;
+                                case StringConstants.SENDER_DOMAIN_PREDICATE:
+                                    ExceptionList.Items[1].Checked = true;
+                                    initialSchedule.Options[1].Value = exc.Values[0].ToString();
+                                    var senderDomainExceptionRange = (LinkRange)ExceptionList.Items[1].Tag;
+                                    Validator.Options.Add((CampaignGridRow)senderDomainExceptionRange.Tag);
+                                    break;
+                                case StringConstants.DOMAIN_PREDICATE:
+                                    ExceptionList.Items[2].Checked = true;
+                                    initialSchedule.Options[2].Value = exc.Values[0].ToString();
+                                    var domainExceptionRange = (LinkRange)ExceptionList.Items[2].Tag;
+                                    Validator.Options.Add((CampaignGridRow)domainExceptionRange.Tag);
+                                    break;
+                                case StringConstants.RECIPIENT_PREDICATE:
+                                    ExceptionList.Items[3].Checked = true;
+                                    initialSchedule.Options[3].Value = exc.Values[0].ToString();
+                                    var recipientExceptionRange = (LinkRange)ExceptionList.Items[3].Tag;
+                                    Validator.Options.Add((CampaignGridRow)recipientExceptionRange.Tag);
+                                    break;
+                                default:
+                                    break;
+                            }
+                        }
+                    }
+                }
+                else
+                {
+                    Text = Resources.NewRuleTitle;
+                    EndDatePicker.Value = EndDatePicker.Value.AddSeconds(-EndDatePicker.Value.Second);
+                    StartDatePicker.Value = StartDatePicker.Value.AddSeconds(-StartDatePicker.Value.Second);
+                }
+
+            }
+            catch (Exception ex)
+            {
+                ExceptionHandler.LogException(MethodBase.GetCurrentMethod(), ex, StringConstants.MODULE_ID);
+            }
+        }
+	}
+}

@@ -1,0 +1,934 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.ServiceModel;
+using System.Windows.Forms;
+using Microsoft.ManagementConsole;
+using Microsoft.ManagementConsole.Advanced;
+
+using App.Licensing;
+using LordeTro.BannerTransportAgent.Common;
+using LordeTro.BannerTransportAgent.Common.Models;
+using LordeTro.BannerTransportAgent.Common.Models.Configuration;
+using LordeTro.BannerTransportAgent.Common.Models.Rules;
+using LordeTro.BannerTransportAgent.Common.Properties;
+using LordeTro.BannerTransportAgent.Common.ServiceContracts;
+using LordeTro.BannerTransportAgentMMC.ConfigurationPoint;
+using LordeTro.BannerTransportAgentMMC.DataModels;
+using LordeTro.BannerTransportAgentMMC.Forms;
+using LordeTro.Mmc.Models;
+using LordeTro.Shared.Infrastructure;
+using LordeTro.Shared.Infrastructure.Models;
+using LordeTro.Shared.Infrastructure.Properties;
+
+namespace LordeTro.BannerTransportAgentMMC.CustomControls
+{
+    public sealed class RulesSelectionFormView : FormView
+    {
+        private RulesSelectionControl _rulesSelectionControl;
+        private readonly object _syncObject = new object();
+
+        private ProductInfo _licensedProductInfo = new ProductInfo(
+            Assembly.GetExecutingAssembly().GetName().Version,
+            Resources.ProductName,
+            "PRODUCT_ID_PLACEHOLDER",
+            null,
+            null,
+            string.Empty, 
+            "PRODUCT_KEY_PLACEHOLDER");
+        public RulesSelectionFormView()
+        {
+        }
+        protected sealed override void OnInitialize(AsyncStatus status)
+        {
+            base.OnInitialize(status);
+            _rulesSelectionControl = (RulesSelectionControl)this.Control;
+            try
+            {
+                var licInfo = TransportWCFServiceMgr.Instance.
+                    GetLicenseInfoEx();
+                if (licInfo != null)
+                {
+                    if (licInfo.IsTrial)
+                    {
+                        ShowLicenseManager();
+                        return;
+                    }
+                }
+                GetInitialRulesList();
+            }
+            catch (CommunicationException comex)
+            {
+                TransportEventLogger.Log(TransportEventLogger.EventSource, comex, 
+                    Resources.TransportEvent_AgentInternalServerror_Message, 
+                    EventSeverity.Error);
+                ShowMessageBox(comex.Message, MessageBoxIcon.Error);
+                return;
+            }
+            catch (Exception exx)
+            {
+                TransportEventLogger.Log(TransportEventLogger.EventSource, exx,
+                    Resources.TransportEvent_AgentInternalServerror_Message);
+                return;
+            }
+        }
+        private void GetInitialRulesList()
+        {
+            try
+            {
+                TransportWCFServiceMgr.OnNotification -=
+                    OnNotifyReceived;
+                lock (_syncObject)
+                {
+                    if (!TransportWCFServiceMgr.IsConnOpen())
+                    {
+                        ShowMessageBox(
+                            Resources.ServiceUnavailable_Message, 
+                            MessageBoxIcon.Error);
+                        return;
+                    }
+                    List<Guid> campaignsChecked = 
+                        new List<Guid>();
+                    foreach (var currItem in 
+                        _rulesSelectionControl.RuleListView.CheckedItems)
+                    {
+                        TransportRule currRule = 
+                            (TransportRule)((ListViewItem)currItem).Tag;
+                        campaignsChecked.Add(currRule.Id);
+                    }
+                    _rulesSelectionControl.RuleListView.Items.Clear();
+                    _rulesSelectionControl.Initialize(null);
+                    this.SelectionData.Clear();
+                    this.SelectionData.DisplayName =
+                        Resources.RulesSelection_DisplayName;
+                    var rules = 
+                        TransportWCFServiceMgr.Instance.GetTransportRules();
+                    if (rules == null)
+                    {
+                        ShowMessageBox(
+                            Resources.ServiceUnavailable_Message,
+                            MessageBoxIcon.Error);
+                        return;
+                    }
+                    if (rules.Count() == 0)
+                    {
+                        if (!TransportWCFServiceMgr.Instance.HasBTSExchangeSink())
+                        {
+                            this.ShowProvisioningFunctionality();
+                            return;
+                        }
+                    }
+                    foreach (var currRule in rules)
+                    {
+                        var rulesInfoViewItem = 
+                            new ListViewItem();
+                        rulesInfoViewItem.Tag = currRule;
+                        rulesInfoViewItem.Text = currRule.Name;
+                        rulesInfoViewItem.SubItems.Add(
+                            currRule.Priority.ToString(
+                            System.Globalization.CultureInfo.InvariantCulture));
+                        rulesInfoViewItem.SubItems.Add(
+                            currRule.Campaigns.Count.ToString(
+                            System.Globalization.CultureInfo.InvariantCulture));
+                        rulesInfoViewItem.SubItems.Add(
+                            currRule.Conditions.Count.ToString(
+                            System.Globalization.CultureInfo.InvariantCulture));
+                        rulesInfoViewItem.SubItems.Add(
+                            currRule.Exceptions.Count.ToString(
+                            System.Globalization.CultureInfo.InvariantCulture));
+                        string strStartDateTimeFormat = "";
+                        if (currRule.ActiveRangeStartDateTime != 
+                            DateTime.MinValue)
+                        {
+                            strStartDateTimeFormat = 
+                                currRule.ActiveRangeStartDateTime.ToString();
+                        }
+                        else
+                        {
+                            strStartDateTimeFormat = 
+                                Resources.TransportRules_InfoNotApplicable;
+                        }
+                        rulesInfoViewItem.SubItems.Add(
+                            strStartDateTimeFormat);
+                        string strEndDateTimeFormat = "";
+                        if (currRule.ActiveRangeEndDateTime != 
+                            DateTime.MinValue)
+                        {
+                            strEndDateTimeFormat = 
+                                currRule.ActiveRangeEndDateTime.ToString();
+                        }
+                        else
+                        {
+                            strEndDateTimeFormat = 
+                                Resources.TransportRules_InfoNotApplicable;
+                        }
+                        rulesInfoViewItem.SubItems.Add(
+                            strEndDateTimeFormat);
+                        rulesInfoViewItem.SubItems.Add(
+                            currRule.Enabled ?
+                                Resources.TransportRuleType_IsRuleGrayListed_GrayList
+                                : Resources.TransportRuleType_IsRuleGrayListed_WhiteList);
+                        rulesInfoViewItem.SubItems.Add(
+                            Resources.ScopingIsNotSupported_Message);
+                        rulesInfoViewItem.SubItems.Add(
+                            Resources.ScopingIsNotSupported_Message);
+                        rulesInfoViewItem.SubItems.Add(
+                            Resources.ScopingIsNotSupported_Message);
+                        rulesInfoViewItem.StateImageIndex =
+                            currRule.Enabled ?
+                            (int)ImagesIndex.RuleEnabled :
+                            (int)ImagesIndex.RuleNotEnabled;
+                        var currItem = _rulesSelectionControl.
+                            RuleListView.Items.Add(rulesInfoViewItem);
+                        if ((campaignsChecked is List<Guid>) && 
+                            campaignsChecked.Any(
+                                (cd) => (cd == currRule.Id)))
+                        {
+                            rulesInfoViewItem.Checked = true;
+                        }
+                    }
+                    OnRefreshStats();
+                    _rulesSelectionControl.RefreshSelection(this, null);
+                }
+            }
+            catch (FaultException fex)
+            {
+                TransportEventLogger.Log(TransportEventLogger.EventSource, 
+                    string.Format(Resources.TransportEvent_CommunicationException_Message,
+                    fex.Message), EventSeverity.Error);
+                ShowMessageBox(fex.Message,
+                    MessageBoxIcon.Error);
+            }
+            catch (CommunicationException comex)
+            {
+                TransportEventLogger.Log(TransportEventLogger.EventSource, 
+                    string.Format(Resources.TransportEvent_CommunicationException_Message,
+                    comex.Message), EventSeverity.Error);
+                ShowMessageBox(comex.Message,
+                    MessageBoxIcon.Error);
+            }
+            catch (Exception ex)
+            {
+                TransportEventLogger.Log(TransportEventLogger.EventSource, ex,
+                    Resources.TransportEvent_AgentInternalServerror_Message);
+            }
+            finally
+            {
+                TransportWCFServiceMgr.OnNotification +=
+                OnNotifyReceived;
+            }
+        }
+        private void ShowProvisioningFunctionality()
+        {
+            TransportEventLogger.Log(TransportEventLogger.EventSource, 
+                Resources.TransportEvent_ConfigurationInformation_Message, 
+                EventSeverity.Information, 
+                (int)TransportEventID.ConfigurationInformation);
+            TransportEventLogger.Log(TransportEventLogger.EventSource, 
+                Resources.TransportEvent_ConfigurationInformation_Message, 
+                EventSeverity.Information);
+            ShowMessageBox(Resources.DefaultRules_NotLoaded,
+                MessageBoxIcon.Information);
+        }
+        protected sealed override void OnSyncAction(
+            SyncAction action, SyncStatus status)
+        {
+            base.OnSyncAction(action, status);
+            try
+            {
+                if (TransportWCFServiceMgr.IsConnOpen())
+                {
+                    string actionKey = (string)action.Tag;
+                    if (actionKey == ActionKeys.NewActionKey)
+                    {
+                        ActionNewRule();
+                    }
+                    else if (actionKey == ActionKeys.RefreshActionKey)
+                    {
+                        GetInitialRulesList();
+                    }
+                    else if (actionKey == ActionKeys.TaskRunningShowCondition)
+                    {
+                        ShowConnections();
+                    }
+                    else if (actionKey == ActionKeys.TaskRunningShowSecurity)
+                    {
+                        ShowSecuritySettings();
+                    }
+                    else if (actionKey == ActionKeys.TaskRunningShowGeneral)
+                    {
+                        ShowGlobalSettings();
+                    }
+                    else if (actionKey == ActionKeys.TaskRunningLicense)
+                    {
+                        if ((Control.ModifierKeys & Keys.Shift) == Keys.Shift)
+                        {
+                            ResetLicenseActivation();
+                        }
+                        else
+                        {
+                            ShowLicenseManager();
+                        }
+                    }
+                    else if (actionKey == ActionKeys.TaskRunningAPI)
+                    {
+                        TaskRunningCheckAPIAvailability();
+                    }
+                    if (!TransportWCFServiceMgr.IsConnOpen())
+                    {
+                        ((RulesScopeNode)ScopeNode).ShowMessage(this);
+                    }
+                }
+                else
+                {
+                    ShowMessageBox(Resources.ServiceUnavailable_Message, 
+                        MessageBoxIcon.Error);
+                    ((RulesScopeNode)ScopeNode).ShowMessage(this);
+                }
+            }
+            catch (Exception ex)
+            {
+                TransportEventLogger.Log(TransportEventLogger.EventSource, ex,
+                    Resources.TransportEvent_AgentInternalServerror_Message);
+            }
+        }
+        protected sealed override void OnSyncSelectionAction(
+            SyncAction action, SyncStatus status)
+        {
+            base.OnSyncSelectionAction(action, status);
+            try
+            {
+                if (TransportWCFServiceMgr.IsConnOpen())
+                {
+                    string actionKey = (string)action.Tag;
+                    if (actionKey == ActionKeys.EnableRuleActionKey)
+                    {
+                        EnableDisableCurrentSelectedRule(
+                            true);
+                    }
+                    else if (actionKey == ActionKeys.DisableRuleActionKey)
+                    {
+                        EnableDisableCurrentSelectedRule(
+                            false);
+                    }
+                    else if (actionKey == ActionKeys.EnableSelectedActionKey)
+                    {
+                        EnableDisableSelectedRules(
+                            true);
+                    }
+                    else if (actionKey == ActionKeys.DisableSelectedActionKey)
+                    {
+                        EnableDisableSelectedRules(
+                            false);
+                    }
+                    else if (actionKey == ActionKeys.PropertiesActionKey)
+                    {
+                        ActionEditRule();
+                    }
+                    else if (actionKey == ActionKeys.CopyRuleActionKey)
+                    {
+                        ActionCopyRule();
+                    }
+                    if (!TransportWCFServiceMgr.IsConnOpen())
+                    {
+                        ((RulesScopeNode)ScopeNode).ShowMessage(this);
+                    }
+                }
+                else
+                {
+                    ShowMessageBox(Resources.ServiceUnavailable_Message, 
+                        MessageBoxIcon.Error);
+                    ((RulesScopeNode)ScopeNode).ShowMessage(this);
+                }
+            }
+            catch (Exception ex)
+            {
+                TransportEventLogger.Log(TransportEventLogger.EventSource, ex,
+                    Resources.TransportEvent_AgentInternalServerror_Message);
+            }
+        }        
+        private void EnableDisableSelectedRules(
+            bool p_enable)
+        {
+            if (_rulesSelectionControl.RuleListView.CheckedItems.Count == 1)
+            {
+                TransportRule selectedRule = (TransportRule)
+                    _rulesSelectionControl.RuleListView.CheckedItems[0].Tag;
+                string result = TransportWCFServiceMgr.Instance.
+                    EnableTransportRules(selectedRule.Id, p_enable);
+                if (!string.Empty.Equals(result))
+                {
+                    ShowMessageBox(result,
+                        MessageBoxIcon.Error);
+                }
+            }
+            else
+            {
+                int rulesIndex = 1;
+                List<Guid> campaignsChecked =
+                    new List<Guid>();
+                foreach (var currItem in
+                    _rulesSelectionControl.RuleListView.CheckedItems)
+                {
+                    TransportRule currRule =
+                        (TransportRule)((ListViewItem)currItem).Tag;
+                    campaignsChecked.Add(currRule.Id);
+                    rulesIndex++;
+                }
+                string result = TransportWCFServiceMgr.Instance.
+                    EnableTransportRules(campaignsChecked, p_enable);
+                if (!string.Empty.Equals(result))
+                {
+                    ShowMessageBox(result,
+                        MessageBoxIcon.Error);
+                }
+            }
+            GetInitialRulesList();
+        }
+        private void EnableDisableCurrentSelectedRule(
+            bool isEnable)
+        {
+            if (_rulesSelectionControl.RuleListView.CheckedItems.Count == 1)
+            {
+                TransportRule selectedRule = (TransportRule)
+                    _rulesSelectionControl.RuleListView.CheckedItems[0].Tag;
+                string result =
+                TransportWCFServiceMgr.Instance.
+                EnableTransportRule(
+                selectedRule.Id,
+                isEnable);
+                if (!string.Empty.Equals(result))
+                {
+                    ShowMessageBox(result, MessageBoxIcon.Error);
+                }
+            }
+            else
+            {
+                int rulesIndex = 1;
+                List<Guid> campaignsChecked =
+                    new List<Guid>();
+                foreach (var currItem in
+                    _rulesSelectionControl.RuleListView.CheckedItems)
+                {
+                    TransportRule currRule =
+                        (TransportRule)((ListViewItem)currItem).Tag;
+                    campaignsChecked.Add(currRule.Id);
+                    rulesIndex++;
+                }
+                var result2 =
+                    TransportWCFServiceMgr.Instance.
+                    EnableTransportRule(campaignsChecked, isEnable);
+                if (!string.Empty.Equals(result2))
+                {
+                    ShowMessageBox(result2,
+                        MessageBoxIcon.Error);
+                }
+            }
+            GetInitialRulesList();
+        }
+        public void ActionEditRule()
+        {
+            try
+            {
+                if (_rulesSelectionControl.RuleListView.CheckedItems.Count != 1)
+                {
+                    return;
+                }
+                if (_rulesSelectionControl.RuleListView.
+                     CheckedItems[0] == null)
+                {
+                    return;
+                }
+                if (!TransportWCFServiceMgr.IsConnOpen())
+                {
+                    ShowMessageBox(Resources.ServiceUnavailable_Message, 
+                        MessageBoxIcon.Error);
+                    return;
+                }
+                TransportRule ruleToEdit =
+                    TransportWCFServiceMgr.Instance.
+                    GetTransportRuleByName(
+                    ((TransportRule)(
+                    _rulesSelectionControl.RuleListView.
+                    CheckedItems[0].Tag)).Name);
+                if (ruleToEdit == null)
+                {
+                    ShowMessageBox(Resources.CurrentRuleToEdit_NotRetrieved_Message,
+                        MessageBoxIcon.Error);
+                    return;
+                }
+                if (ruleToEdit.Name != string.Empty)
+                {
+                    CampaignGridForm editAction = new CampaignGridForm(true, ruleToEdit,
+                        this._rulesSelectionControl.RuleListView.Items);
+                    if (this.SnapIn.Console.ShowDialog(editAction) == DialogResult.OK)
+                    {
+                        ruleToEdit =
+                            editAction.CurrentRule;
+                        string getMessage =
+                            TransportWCFServiceMgr.Instance.
+                            UpdateTransportRule(ruleToEdit,
+                                true);
+                        if (string.Empty.Equals(getMessage))
+                        {
+                            GetInitialRulesList();
+                        }
+                        else
+                        {
+                            ShowMessageBox(string.Format("{0} {1}",
+                                Resources.UpdateRuleWindow_MessageBox,
+                                getMessage),
+                                MessageBoxIcon.Error);
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                string strError = String.Format("{0} {1} {2} {3} {4} {5}",
+                    Resources.EditRule_CurrentRuleDoesNotExist,
+                    ex.GetType().ToString(),
+                    Resources.ErrorCode_Message,
+                    ex.Message,
+                    Resources.ErrorInfo_Message,
+                    ex.StackTrace);
+                TransportEventLogger.Log(
+                    TransportEventLogger.EventSource,
+                    ex,
+                    Resources.TransportEvent_AgentInternalServerror_Message);
+                DialogResult dr = MessageBox.Show(strError,
+                    Resources.ProductName,
+                    MessageBoxButtons.OK,
+                    MessageBoxIcon.Error,
+                    MessageBoxDefaultButton.Button1);
+            }
+        }
+        private void ActionCopyRule()
+        {
+            try
+            {
+                if (_rulesSelectionControl.RuleListView.CheckedItems.Count != 1)
+                {
+                    return;
+                }
+                if (_rulesSelectionControl.RuleListView.
+                     CheckedItems[0] == null)
+                {
+                    return;
+                }
+                TransportRule ruleToCopy =
+                    TransportWCFServiceMgr.Instance.
+                    GetTransportRuleByName(((TransportRule)(_rulesSelectionControl.
+                    RuleListView.CheckedItems[0].Tag)).Name);
+                if (ruleToCopy == null)
+                {
+                    ShowMessageBox(Resources.CurrentRuleToEdit_NotRetrieved_Message, MessageBoxIcon.Error);
+                    return;
+                }
+                ruleToCopy.Name = "";
+                ruleToCopy.Id = Guid.Empty;
+                if (ruleToCopy.Campaigns != null)
+                {
+                    foreach (TransportRuleCampaign currCampaign in ruleToCopy.Campaigns)
+                    {
+                        currCampaign.Id = Guid.NewGuid();
+                    }
+                }
+                CampaignGridForm editAction = new CampaignGridForm(true, ruleToCopy, this._rulesSelectionControl.RuleListView.Items);
+                if (this.SnapIn.Console.ShowDialog(editAction) == DialogResult.OK)
+                {
+                    ruleToCopy = editAction.CurrentRule;
+                    string getMessage =
+                        TransportWCFServiceMgr.Instance.
+                        UpdateTransportRule(ruleToCopy,
+                            true);
+                    if (string.Empty.Equals(getMessage))
+                    {
+                        GetInitialRulesList();
+                    }
+                    else
+                    {
+                        ShowMessageBox(string.Format("{0} {1}",
+                            Resources.UpdateRuleWindow_MessageBox,
+                            getMessage),
+                            MessageBoxIcon.Error);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                string strError = String.Format("{0} {1}",
+                    Resources.CopyRule_CurrentRuleDoesNotExist,
+                    ex.Message);
+                TransportEventLogger.Log(
+                    TransportEventLogger.EventSource,
+                    ex,
+                    Resources.TransportEvent_AgentInternalServerror_Message);
+                DialogResult dr = MessageBox.Show(strError,
+                    Resources.ProductName,
+                    MessageBoxButtons.OK,
+                    MessageBoxIcon.Error,
+                    MessageBoxDefaultButton.Button1);
+            }
+        }
+        public void ActionNewRule()
+        {
+            try
+            {
+                if (!TransportWCFServiceMgr.Instance.HasBTSExchangeSink())
+                {
+                    ShowProvisioningFunctionality();
+                    return;
+                }
+                CampaignGridForm editAction = new CampaignGridForm(true, null, _rulesSelectionControl.RuleListView.Items);
+                if (this.SnapIn.Console.ShowDialog(editAction) == DialogResult.OK)
+                {
+                    TransportRule ruleToCreate = editAction.CurrentRule;
+                    string getMessage =
+                        TransportWCFServiceMgr.Instance
+                        .UpdateTransportRule(ruleToCreate,
+                        true);
+                    if (string.Empty.Equals(getMessage))
+                    {
+                        GetInitialRulesList();
+                    }
+                    else
+                    {
+                        ShowMessageBox(string.Format("{0} {1}",
+                            Resources.NewRule_InvalidConditions,
+                            getMessage),
+                            MessageBoxIcon.Error);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                TransportEventLogger.Log(TransportEventLogger.EventSource, ex,
+                    Resources.TransportEvent_AgentInternalServerror_Message);
+            }
+        }
+        private void ShowConnections()
+        {
+            if (!TransportWCFServiceMgr.Instance.HasBTSExchangeSink())
+            {
+                ShowProvisioningFunctionality();
+                return;
+            }
+            var connectionsInfo = TransportWCFServiceMgr.Instance.
+                GetConnectionsInfo();
+            if (connectionsInfo != null)
+            {
+                var nonLocalABSClientsPresent = connectionsInfo.FirstOrDefault(
+                    ConnectionIsLoaded);
+                if (nonLocalABSClientsPresent != null)
+                {
+                    ShowMessageBox(nonLocalABSClientsPresent.StatusMessage,
+                        MessageBoxIcon.Error);
+                    connectionsInfo = null;
+                }
+            }
+            if (connectionsInfo != null)
+            {
+                ConnectionsForm cf = new ConnectionsForm(connectionsInfo);
+                var res = this.SnapIn.Console.ShowDialog(cf);
+            }
+        }
+        private void ShowLicenseManager()
+        {
+            var licInfo =
+                TransportWCFServiceMgr.Instance.GetLicenseInfoEx();
+            if (licInfo == null)
+            {
+                ShowMessageBox(Resources.Evaluation_NotValid, 
+                    MessageBoxIcon.Error);
+                return;
+            }
+            ActivationForm ef = new ActivationForm(licInfo);
+            if (licInfo.IsTrial)
+            {
+                ef.DialogPane = EvaluationDialogPane.ConfigureLicense;
+            }
+            else
+            {
+                ef.DialogPane = EvaluationDialogPane.LicenseConfigured;
+            }
+            ef.SubmitEnabled = true;
+            ef.ProductName = Resources.ProductName;
+            if (this.SnapIn.Console.ShowDialog(ef) != DialogResult.OK)
+            {
+                GetInitialRulesList();
+                return;
+            }
+            ((RulesScopeNode)ScopeNode).ShowMessage(this);
+        }
+        private void ResetLicenseActivation()
+        {
+            MessageBoxParameters confirmationMessageBoxParameters =
+                new MessageBoxParameters();
+            confirmationMessageBoxParameters.Text = Resources.ResetLicense_Confirmation;
+            confirmationMessageBoxParameters.Caption = Resources.ProductName;
+            confirmationMessageBoxParameters.Buttons = MessageBoxButtons.YesNo;
+            confirmationMessageBoxParameters.Icon = MessageBoxIcon.Warning;
+            if (this.SnapIn.Console.ShowDialog(confirmationMessageBoxParameters) ==
+                DialogResult.Yes)
+            {
+                string result =
+                    TransportWCFServiceMgr.Instance.ResetLicense();
+                if (string.Empty.Equals(result))
+                {
+                    ShowMessageBox(Resources.ResetLicense_Succeeded,
+                        MessageBoxIcon.Information);
+                    return;
+                }
+                ShowMessageBox(string.Format("{0} {1}",
+                    Resources.ResetLicense_Failed,
+                    result),
+                    MessageBoxIcon.Error);
+            }
+        }
+        private void ShowSecuritySettings()
+        {
+            object result =
+                TransportWCFServiceMgr.Instance.
+                GetSecurityConfiguration();
+            if (result is string)
+            {
+                ShowMessageBox(Convert.ToString(result),
+                    MessageBoxIcon.Error);
+                return;
+            }
+            else
+            {
+                SecurityConfiguration secConfigInfo =
+                    (SecurityConfiguration)result;
+                PermissionsForm permForm = 
+                    new PermissionsForm(secConfigInfo);
+                if (this.SnapIn.Console.ShowDialog(permForm) == 
+                    DialogResult.OK)
+                {
+                    SecurityConfiguration ConfigInfoPointDataUpdated =
+                        permForm.SecurityConfiguration;
+                    var resultUpdateSecurityInfo =
+                        TransportWCFServiceMgr.Instance.
+                        UpdateSecurityConfiguration(
+                            ConfigInfoPointDataUpdated);
+                    if (string.Empty.Equals(resultUpdateSecurityInfo))
+                    {
+                        return;
+                    }
+                    else
+                    {
+                        ShowMessageBox(resultUpdateSecurityInfo,
+                            MessageBoxIcon.Error);
+                    }
+                }
+            }
+        }
+        private void ShowGlobalSettings()
+        {
+            object result =
+                TransportWCFServiceMgr.Instance.
+                GetConfigurationInfo();
+            if (result is string)
+            {
+                ShowMessageBox(Convert.ToString(result),
+                    MessageBoxIcon.Error);
+                return;
+            }
+            else
+            {
+                ConfigurationPointData configInfoPointData =
+                    (ConfigurationPointData)result;
+                GlobalConfigForm globalSettingsForm =
+                    new GlobalConfigForm(configInfoPointData);
+                if (this.SnapIn.Console.ShowDialog(globalSettingsForm) ==
+                    DialogResult.OK)
+                {
+                    ConfigurationPointData ConfigInfoPointDataUpdated =
+                        globalSettingsForm.ConfigurationPointData;
+                    var resultUpdateConfigInfo =
+                        TransportWCFServiceMgr.Instance.
+                        UpdateConfigurationInfo(
+                            ConfigInfoPointDataUpdated);
+                    if (string.Empty.Equals(resultUpdateConfigInfo))
+                    {
+                        return;
+                    }
+                    else
+                    {
+                        ShowMessageBox(resultUpdateConfigInfo,
+                            MessageBoxIcon.Error);
+                    }
+                }
+            }
+        }
+        private void TaskRunningCheckAPIAvailability()
+        {
+            MmcUserInteraction parentWindow =
+                new MmcUserInteraction(this.SnapIn.Console,
+                Resources.ProductName, Resources.ProductIcon);
+            UserInteractionManager.Show(parentWindow,
+                _licensedProductInfo, true);
+        }
+
+        protected sealed override void OnDelete(SyncStatus status)
+        {
+            base.OnDelete(status);
+            ActionDelete();
+        }
+        protected sealed override void OnRefresh(AsyncStatus status)
+        {
+            base.OnRefresh(status);
+            GetInitialRulesList();
+        }
+
+        public void ActionDelete()
+        {
+
+            try
+            {
+                if (TransportWCFServiceMgr.IsConnOpen())
+                {
+                    //The checked rules are deleted if Yes is pressed.
+                    MessageBoxParameters confirmationMessageBoxParameters =
+                        new MessageBoxParameters();
+                    confirmationMessageBoxParameters.Text = Resources.MessageBox_ClosingUI_Text;
+                    confirmationMessageBoxParameters.Caption =
+                        Resources.ProductName;
+                    confirmationMessageBoxParameters.Buttons = MessageBoxButtons.YesNo;
+                    confirmationMessageBoxParameters.Icon = MessageBoxIcon.Warning;
+                    confirmationMessageBoxParameters.DefaultButton = MessageBoxDefaultButton.Button1;
+                    DialogResult confirmMessageBoxResult =
+                        this.SnapIn.Console.
+                        ShowDialog(confirmationMessageBoxParameters);
+                    if (confirmMessageBoxResult == DialogResult.Yes)
+                    {
+                        if (this._rulesSelectionControl.RuleListView.
+                            CheckedItems.Count == 1)
+                        {
+                            TransportRule selectedRule = (TransportRule)
+                                _rulesSelectionControl.RuleListView.CheckedItems[0].Tag;
+                            string resultDeleteRule =
+                                TransportWCFServiceMgr.Instance.
+                                DeleteTransportRules(selectedRule.Id);
+                            if (!string.Empty.Equals(resultDeleteRule))
+                            {
+                                ShowMessageBox(resultDeleteRule,
+                                    MessageBoxIcon.Error);
+                            }
+                        }
+                        else
+                        {
+                            int rulesIndex = 1;
+                            List<Guid> campaignsChecked =
+                                new List<Guid>();
+                            foreach (var currItem in
+                                _rulesSelectionControl.RuleListView.CheckedItems)
+                            {
+                                TransportRule currRule =
+                                    (TransportRule)((ListViewItem)currItem).Tag;
+                                campaignsChecked.Add(currRule.Id);
+                                rulesIndex++;
+                            }
+                            string result =
+                                TransportWCFServiceMgr.Instance.
+                                DeleteTransportRules(campaignsChecked);
+                            if (!string.Empty.Equals(result))
+                            {
+                                ShowMessageBox(result,
+                                    MessageBoxIcon.Error);
+                            }
+                        }
+                        GetInitialRulesList();
+                        if (!TransportWCFServiceMgr.IsConnOpen())
+                        {
+                            ((RulesScopeNode)ScopeNode).ShowMessage(this);
+                        }
+                    }
+                }
+                else
+                {
+                    ShowMessageBox(Resources.ServiceUnavailable_Message, 
+                        MessageBoxIcon.Error);                    
+                }
+            }
+            catch (Exception ex)
+            {
+                TransportEventLogger.Log(TransportEventLogger.EventSource, ex,
+                    Resources.TransportEvent_AgentInternalServerror_Message);
+            }
+        }
+
+        private void ShowMessageBox(string message,
+            MessageBoxIcon messageBoxIconType)
+        {
+            MessageBoxParameters messageBoxParameters = 
+                new MessageBoxParameters();
+            messageBoxParameters.Text = string.IsNullOrEmpty(message) ? 
+                Resources.Service_GenericCommonActionFailed : message;
+            messageBoxParameters.Caption = Resources.ProductName;
+            messageBoxParameters.Buttons = MessageBoxButtons.OK;
+            messageBoxParameters.Icon = messageBoxIconType;
+            messageBoxParameters.DefaultButton = MessageBoxDefaultButton.Button1;
+            DialogResult dr = this.SnapIn.Console.ShowDialog(messageBoxParameters);
+        }
+
+        void OnNotifyReceived(NotificationType p_notifyType)
+        {
+            switch (p_notifyType)
+            {
+                case NotificationType.PermissionsError:
+                case NotificationType.ConnectionAvailable:
+                    GetInitialRulesList();
+                    break;
+                case NotificationType.InfoUpdated:
+                    OnRefreshStats();
+                    break;
+                default:
+                    break;
+            }
+        }
+
+        void OnRefreshStats()
+        {
+            var campaignStats =
+                TransportWCFServiceMgr.Instance.
+                GetCampaignStats();
+            if (campaignStats == null)
+            {
+                return;
+            }
+            foreach (ListViewItem currItem in
+                this._rulesSelectionControl.RuleListView.Items)
+            {
+                int emailsOut = Int32.MaxValue, messagesBlocked = Int32.MaxValue,
+                    emailsToBeBlocked = Int32.MaxValue;
+                TransportRule currRule = (TransportRule)currItem.Tag;
+                var campaignForCurrRule = campaignStats.
+                    FirstOrDefault(
+                    (cd) => cd.Id == currRule.Id);
+                if (campaignForCurrRule != null)
+                {
+                    emailsOut = campaignForCurrRule.EmailsOut;
+                    messagesBlocked = campaignForCurrRule.MessagesBlocked;
+                    emailsToBeBlocked = campaignForCurrRule.EmailsToBeBlocked;
+                }
+                currItem.SubItems[8].Text = emailsOut.ToString("0,0");
+                currItem.SubItems[9].Text = messagesBlocked.ToString("0,0");
+                currItem.SubItems[10].Text = emailsToBeBlocked.ToString("0,0");
+            }
+        }
+        private static bool ConnectionIsLoaded
+            (ClientInfo cInfo)
+        {
+            if (cInfo.ClientState == ClientState.InvalidConfiguration)
+            {
+                return (String.Empty == cInfo.Address);
+            }
+            return true;
+        }
+    }
+}

@@ -1,0 +1,3 @@
+namespace App {
+    internal delegate void StateChangedHandler(object sender, StateChangedArgs e);
+}

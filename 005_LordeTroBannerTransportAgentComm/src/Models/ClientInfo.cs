@@ -1,0 +1,50 @@
+using System;
+using System.Runtime.Serialization;
+using LordeTro.BannerTransportAgent.Common.Interfaces;
+
+namespace LordeTro.BannerTransportAgent.Common.Models {
+    [DataContract]
+    public sealed class ClientInfo {
+        #region Fields
+        private string hostName;
+        private ClientType clientType;
+        private string userName;
+        private Version version;
+        private ITransportRulesCallback callback;
+        #endregion
+        #region Properties
+
+        [DataMember]
+        public string HostName {
+            get { return hostName; }
+            set { hostName = value; }
+        }
+
+        [DataMember]
+        public ClientType ClientType {
+            get { return clientType; }
+            set { clientType = value; }
+        }
+
+        [DataMember]
+        public string UserName {
+            get { return userName; }
+            set { userName = value; }
+        }
+
+        [DataMember]
+        public Version Version {
+            get { return version; }
+            set { version = value; }
+        }
+
+        /// <summary>
+        /// We don't persist it as it is a callback
+        /// </summary>
+        public ITransportRulesCallback Callback {
+            get { return callback; }
+            set { callback = value; }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,21 @@
+using System.Runtime.Serialization;
+using System.ServiceModel;
+using LordeTro.BannerTransportAgent.Common.Interfaces;
+
+namespace LordeTro.BannerTransportAgent.Common.Models.FileIo {
+    [ MessageContract ]
+    public sealed class ResponseInfo {
+        [ MessageBodyMember ]
+        public string ErrorMessage;
+    }
+
+    [DataContract]
+    public sealed class RemoteFileParameters {
+        [DataMember]
+        public string FileName;
+        [DataMember]
+        public long Length;
+        [DataMember]
+        public AbsolutePosition AbsolutePosition;
+    }
+}

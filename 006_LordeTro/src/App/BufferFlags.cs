@@ -1,0 +1,15 @@
+using System;
+
+namespace App
+{
+	[Flags]
+	internal enum BufferFlags : int
+	{
+		None = 0,
+		Read = 1,
+		Write = 2,
+		Append = 4,
+		All = 7,
+		Reserved = 8,
+	}
+}

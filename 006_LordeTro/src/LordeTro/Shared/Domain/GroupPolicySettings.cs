@@ -1,0 +1,15 @@
+namespace LordeTro.Shared.Domain
+{
+	/// <summary>
+	/// The explicit numbers stay fixed if members are reordered, and Disabled is the default.
+	/// </summary>
+	public enum GroupPolicySettings
+	{
+		/// <summary>Forcibly disable this policy option, and lock out users from modifying it</summary>
+		Disabled = 0,
+		/// <summary>Forcibly enable this policy option, and lock out users from modifying it</summary>
+		Enabled = 1,
+		/// <summary>Allow users to select this policy option in the UI</summary>
+		NotConfigured = 2,
+	}
+}

@@ -1,0 +1,22 @@
+namespace LordeTro.Shared.Domain
+{
+	public enum ObjectClasses
+	{
+		/// <summary>
+		/// Zero is the default for an unset field, and it reads as Unknown.
+		/// </summary>
+		Unknown = 0,
+		User = 1,
+		Group = 2,
+		Contact = 3,
+		Computer = 4,
+		DynamicDistributionList = 5,
+		OrganizationUnit = 6,
+		Container = 7,
+		Domain = 8,
+        /// <summary>AD containers e.g. Users</summary>
+        BuiltIn = 9,
+        /// <summary>An Active Directory group policy e.g. Default Domain Policy</summary>
+        Policy = 10,
+	}
+}

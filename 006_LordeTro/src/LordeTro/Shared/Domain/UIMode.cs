@@ -1,0 +1,18 @@
+namespace LordeTro.Shared.Domain
+{
+    /// <summary>
+    /// Console is the first member, so an unset UIMode means Console.
+    /// </summary>
+    public enum UIMode
+    {
+        /// <summary>
+        /// Run the application in console mode. (Use parameters or manual entry.)
+        /// </summary>
+	    Console,
+        
+        /// <summary>
+        /// Run the application with GUI forms to for data entry.
+        /// </summary>
+        GraphicalUI,
+    }
+}

@@ -1,0 +1,77 @@
+using System;
+using System.IO;
+using System.Reflection;
+
+namespace App.AssemblyLoading
+{
+    public class AssemblyInfoAttribute : System.Attribute
+    {
+        public AssemblyInfoAttribute(string str)
+        {
+            
+        }
+    }
+}
+
+namespace App.AssemblyLoading
+{
+    internal sealed class EmbeddedAssemblyLoader
+    {
+        private static readonly Assembly assemblyMainAssembly;
+
+        static EmbeddedAssemblyLoader()
+        {
+            AppDomain.CurrentDomain.AssemblyResolve += AssemblyResolveDll;
+            AppDomain.CurrentDomain.AssemblyResolve += AssemblyResolveExe;
+            Assembly entryAssembly = Assembly.GetEntryAssembly();
+            string name = GetRealAssemblyShortName(entryAssembly);
+            assemblyMainAssembly = Assembly.Load(name);
+        }
+
+        internal static void Initialize()
+        {
+        }
+
+        private static Assembly AssemblyResolveExe(object sender,
+                                                   ResolveEventArgs args)
+        {
+            Assembly entryAssembly = Assembly.GetEntryAssembly();
+            string fileName = GetRealAssemblyShortName(entryAssembly);
+            if (!args.Name.Contains(fileName))
+            {
+                return null;
+            }
+            Stream stream = entryAssembly.GetManifestResourceStream(fileName);
+            byte[] assemblyData = ResourceDecoder.DecodePayload(0, stream);
+            return Assembly.Load(assemblyData);
+        }
+
+        private static string GetRealAssemblyShortName(Assembly entryAssembly)
+        {
+            string shortName = entryAssembly.ToString();
+            int pos = shortName.IndexOf(',');
+            if (pos >= 0)
+            {
+                shortName = shortName.Substring(0, pos);
+            }
+            return shortName + "&";
+        }
+
+        private static Assembly AssemblyResolveDll(object sender,
+                                                   ResolveEventArgs args)
+        {
+            if (assemblyMainAssembly != null)
+            {
+                foreach (string resourceName in assemblyMainAssembly.GetManifestResourceNames())
+                {
+                    if (resourceName == args.Name)
+                    {
+                        return assemblyMainAssembly;
+                    }
+                }
+                return null;
+            }
+            return assemblyMainAssembly;
+        }
+    }
+}

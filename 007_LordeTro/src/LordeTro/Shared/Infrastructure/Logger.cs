@@ -1,0 +1,267 @@
+using System;
+using System.IO;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using ClassesExtensible.Constants;
+
+namespace LordeTro.Shared.Infrastructure
+{
+    public sealed class Logger
+    {
+        private static volatile Logger _instance;
+
+        private string _logDir;
+        private string _logFile;
+        private EventSeverity _minimumSeverity;
+        private string _productName;
+        private string _eventLogName;
+        private bool _uniqueLogFilePerDay;
+        private bool _includeThreadId;
+        private string _delimiter;
+        
+        private Logger()
+        {
+            MinimumSeverity = EventSeverity.Debug;
+            EventLogName = EventLogApplicationName.UBManager;
+            ProductName = EventLogSource.UBManagerService;
+            LogDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData).TrimEnd('\\'), @"LordeTro\ErrorLogs");
+            LogFile = EventLogApplicationName.UBManager;
+            UniqueLogFilePerDay = false;
+            IncludeThreadId = false;
+            Delimiter = "\t";
+        }
+
+        private static object _objDuty = new object();
+        public static Logger Instance
+        {
+            get
+            {
+                if (_instance == null)
+                {
+                    lock (_objDuty)
+                    {
+                        if (_instance == null)
+                        {
+                            Logger logger = new Logger();
+                            _instance = logger;
+                        }
+                    }
+                }
+                return _instance;
+            }
+        }
+
+        public EventSeverity MinimumSeverity
+        {
+            get { return _minimumSeverity; }
+            set { _minimumSeverity = value; }
+        }
+
+        public string ProductName
+        {
+            get { return _productName; }
+            set { _productName = value; }
+        }
+
+        public string EventLogName
+        {
+            get { return _eventLogName; }
+            set { _eventLogName = value; }
+        }
+        
+        public string LogDir
+        {
+            get { return _logDir; }
+            set { _logDir = value.TrimEnd('\\'); }
+        }
+
+        public string LogFile
+        {
+            get { return _logFile; }
+            set
+            {
+                if (value.Trim().EndsWith(".log"))
+                    _logFile = value;
+                else
+                    _logFile = value + ".log";
+            }
+        }
+
+        public bool UniqueLogFilePerDay
+        {
+            get { return _uniqueLogFilePerDay; }
+            set { _uniqueLogFilePerDay = value; }
+        }
+
+        public bool IncludeThreadId
+        {
+            get { return _includeThreadId; }
+            set { _includeThreadId = value; }
+        }
+
+        public string Delimiter
+        {
+            get { return _delimiter; }
+            set { _delimiter = value; }
+        }
+        
+        public void WriteToLogFile(string messageToLog, EventSeverity severity)
+        {
+            if (string.IsNullOrWhiteSpace(messageToLog))
+                return;
+
+            if (severity < MinimumSeverity)
+                return;
+
+            string datecol = "";
+            if (UniqueLogFilePerDay)
+            {
+                DateTime c = DateTime.Now;
+                datecol = c.ToString("yyyyMMdd_");
+            }
+
+            string logFilePath = string.Format(@"{0}\{1}{2}", LogDir, datecol, LogFile);
+            
+            TextWriter tw = null;
+            
+            string message;
+            if (UniqueLogFilePerDay)
+                message = string.Format("[{0:HH:mm:ss.fff}]", DateTime.Now);
+            else
+                message = string.Format("[{0:yyyy-MM-dd HH:mm:ss.fff}]", DateTime.Now);
+            
+            message = message + string.Format("{0}{1}", Delimiter, severity);
+
+            if (IncludeThreadId)
+            {
+                message = message + string.Format("{0}{1}", Delimiter, Thread.CurrentThread.ManagedThreadId);
+            }
+
+            message = message + string.Format("{0}{1}", Delimiter, messageToLog);
+
+            // lock to prevent writing log file using
+            // different threads simultaneously
+
+            lock (_objDuty)
+            {
+                try
+                {
+                    // if the directory doesn't exist, create it
+                    if (!Directory.Exists(LogDir))
+                        Directory.CreateDirectory(LogDir);
+
+                    if (!File.Exists(logFilePath))
+                        File.Create(logFilePath).Close();
+
+                    tw = File.AppendText(logFilePath);
+
+                    // write to the log file
+                    tw.WriteLine(message);
+                }
+                catch (IOException)
+                {
+                    // ignore IO exceptions
+                }
+                finally
+                {
+                    // close the stream
+                    if (tw != null)
+                    {
+                        tw.Close();
+                        tw.Dispose();
+                    }
+                }
+            }
+        }
+
+        public void WriteToLogFile(string messageToLog)
+        {
+            WriteToLogFile(messageToLog, EventSeverity.Debug);
+        }
+
+        [Obsolete("Legacy method for XtraBanner. Do not use this method! Use WriteToLogFile(message, EventSeverity.Debug) instead.")]
+        public void WriteToLogFileDebug(string eventName, string itemSubject, string messageToLog)
+        {
+            WriteToLogFile(string.Format("eventName={0} itemSubject={1} message={2}", eventName, itemSubject, messageToLog), EventSeverity.Debug);
+        }
+
+        public void WriteToEventViewer(string messageToLog, EventSeverity severity, int eventId = 1)
+        {
+            if (string.IsNullOrWhiteSpace(messageToLog))
+                return;
+
+            if (severity < MinimumSeverity)
+                return;
+
+            EventLog el = new EventLog();
+            try
+            {
+                el.Log = EventLogName;
+                el.Source = ProductName;
+                el.WriteEntry(messageToLog, severity.ToEventLevel(), eventId);
+            }
+            catch (Exception ex)
+            {
+                WriteToLogFile("{EventLog.WriteEntry => Exception: " + ex.Message ?? "", EventSeverity.Error);
+                WriteToLogFile(messageToLog, severity);
+            }
+            finally
+            {
+                el.Close();
+                el.Dispose();
+            }
+        }
+
+        public void WriteToEventViewer(string messageToLog)
+        {
+            WriteToEventViewer(messageToLog, EventSeverity.Notification, 1001);
+        }
+
+        public void WriteException(Exception exception, string preText, EventSeverity severity, bool toEventViewer, bool toLogFile, int eventId = 1)
+        {
+            string message = "";
+            if (!string.IsNullOrWhiteSpace(preText))
+                message = message + preText + ": ";
+
+            message = message + "{Exception => " + exception.GetType().Name + ": " + exception.Message + "}";
+
+            // [max 5] se identificaron hasta 5 exepciones anidadas.
+            int i;
+            Exception currentEx = exception.InnerException;
+            for (i = 1; i <= 5 && currentEx != null; i += 1)
+            {
+                message = message + string.Format("{{Inner[{2}] => {0}: {1}}}", currentEx.GetType().Name, currentEx.Message, i);
+                currentEx = currentEx.InnerException;
+            }
+
+            if (toEventViewer)
+            {
+                WriteToEventViewer(message, severity, eventId);
+            }
+
+            if (toLogFile)
+            {
+                if (MinimumSeverity <= EventSeverity.Debug)
+                    message = message + string.Format("{{StackTrace => {0}}}", exception);
+
+                WriteToLogFile(message, severity);
+            }
+        }
+
+        public void WriteException(Exception exception, string preText, EventSeverity severity)
+        {
+            WriteException(exception, preText, severity, false, true);
+        }
+
+        public void WriteException(Exception exception, string preText)
+        {
+            WriteException(exception, preText, EventSeverity.Error, false, true);
+        }
+
+        public void WriteException(Exception exception, string preText, int eventId)
+        {
+            WriteException(exception, preText, EventSeverity.Error, false, true, eventId);
+        }
+    }
+}
