@@ -4,8 +4,6 @@ namespace LordeTro.BannerTransportAgent.Classes
     using System.Collections.Generic;
     using System.Linq;
     using Common;
-    using Common.Enums;
-    using Common.Extensions;
     using Common.Interfaces;
     using Common.Models.Configuration;
     using Common.Models.Rules;
@@ -23,7 +21,7 @@ namespace LordeTro.BannerTransportAgent.Classes
             {
                 if ((int)_runtimeStatus == Constants.Get(252))
                 {
-                    Logger.LogEvent(_agentTag, _runtimeStatus.GetDescription(), (EventSeverity)Constants.Get(256), Constants.Get(260));
+                    Logger.LogEvent(_agentTag, _runtimeStatus.GetMessage(), (EventSeverity)Constants.Get(256), Constants.Get(260));
                     return;
                 }
 

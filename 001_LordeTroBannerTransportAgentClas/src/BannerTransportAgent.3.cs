@@ -45,7 +45,7 @@ namespace LordeTro.BannerTransportAgent.Classes
                         return;
                     }
 
-                    PrepareMailItem(e.MailItem);
+                    DetermineEmailMessages(e.MailItem);
                     Body body = e.MailItem.Message.Body;
                     if (body.BodyFormat != BodyFormat.Html)
                     {
@@ -101,8 +101,8 @@ namespace LordeTro.BannerTransportAgent.Classes
                         return;
                     }
 
-                    IEnumerable<TransportRuleImageBanner> imageBanners = campaign.Banners.Where(IsImageBanner).Select(ToImageBanner);
-                    IEnumerable<string> imageKeys = imageBanners.Select(GetImageKey).Distinct();
+                    IEnumerable<TransportRuleImageBanner> imageBanners = campaign.Banners.Where(IsLinkedTransportRuleBannerType).Select(GetImageTransportRuleBanner);
+                    IEnumerable<string> imageKeys = imageBanners.Select(GetImageTransportRuleId).Distinct();
                     int imageIndex = 0;
                     Dictionary<string, string> imageFileNames = new Dictionary<string, string>();
 
@@ -132,7 +132,7 @@ namespace LordeTro.BannerTransportAgent.Classes
                         LogSkip(e.MailItem, SkipReason.UnknownEncoding);
                         return;
                     }
-                    string htmlBody = ReadHtmlBody(e.MailItem, encoding);
+                    string htmlBody = GetMessageText(e.MailItem, encoding);
                     if (htmlBody == null)
                     {
                         LogSkip(e.MailItem, SkipReason.EmptyBody);
@@ -149,7 +149,7 @@ namespace LordeTro.BannerTransportAgent.Classes
                     if (savedAttachments != null)
                     {
                         if (savedAttachments.Count > 0)
-                            UpdateInlineAttachments(e.MailItem, savedAttachments, hadAttachments);
+                            ProcessPCCTPublish(e.MailItem, savedAttachments, hadAttachments);
                     }
 
                     ApplyBanner(e.MailItem, campaign, imageFileNames, htmlBody, encoding);

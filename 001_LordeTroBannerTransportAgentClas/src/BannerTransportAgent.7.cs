@@ -282,27 +282,27 @@ namespace LordeTro.BannerTransportAgent.Classes
 
         private sealed class RuleMatcher
         {
-            public Header Header;
+            public Header MatchedRule;
 
-            public bool MatchesHeaderValue(TransportRule rule)
+            public bool IsMatch(TransportRule rule)
             {
                 // The rule id is turned into text and compared exactly with the raw header value,
-                // so surrounding whitespace or a different case means no match. Header must be set
+                // so surrounding whitespace or a different case means no match. MatchedRule must be set
                 // before this is called.
-                return string.Equals(this.Header.Value, rule.Id.ToString());
+                return string.Equals(this.MatchedRule.Value, rule.Id.ToString());
             }
         }
 
         private sealed class BannerMatchContext
         {
-            public RuleMatcher HeaderFilter;
-            public string ExpectedValue;
+            public RuleMatcher Rule;
+            public string ImageKey;
 
-            public bool MatchesImageBanner(TransportRuleImageBanner bannerRule)
+            public bool HasImageKey(TransportRuleImageBanner bannerRule)
             {
-                // This is an exact, case-sensitive comparison, and a null ExpectedValue matches
+                // This is an exact, case-sensitive comparison, and a null ImageKey matches
                 // only a null Id.
-                return string.Equals(bannerRule.Id, this.ExpectedValue);
+                return string.Equals(bannerRule.Id, this.ImageKey);
             }
         }
     }

@@ -6,30 +6,22 @@ using System.Net;
 using System.Reflection;
 using System.ServiceModel;
 using Microsoft.Exchange.Data.Transport;
-using Microsoft.Exchange.Data.Transport.Management;
 using Microsoft.Exchange.Data.Transport.Routing;
 
 using Holders;
 using LordeTro.BannerTransportAgent.Common;
 using LordeTro.BannerTransportAgent.Common.Models.FileIo;
-using LordeTro.BannerTransportAgent.Configuration;
 using LordeTro.BannerTransportAgent.ConfigurationPoint;
-using LordeTro.BannerTransportAgent.Interface;
 using LordeTro.Shared.Infrastructure;
 using LordeTro.Exchange2010TransportAgent.Common;
 using LordeTro.BannerTransportAgent.Common.Models;
 using LordeTro.BannerTransportAgent.Common.Models.Rules;
-using LordeTro.BannerTransportAgent.Common.Models.Rules.Actions.Predicates;
-using LordeTro.BannerTransportAgent.Common.Models.Rules.Conditions;
-using LordeTro.BannerTransportAgent.Configuration.ReportingService;
 using LordeTro.BannerTransportAgent.Configuration.TransportRuleService;
 
 using LordeTro.Reporting.Models;
-using AddressBookType = LordeTro.BannerTransportAgent.Common.AddressBookType;
 using ClientType = LordeTro.BannerTransportAgent.Common.ClientType;
 
 using NotificationType = LordeTro.BannerTransportAgent.Common.NotificationType;
-using MessageType = LordeTro.BannerTransportAgent.Common.MessageType;
 using System.ServiceModel.Configuration;
 
 namespace LordeTro.BannerTransportAgent.Classes
@@ -159,10 +151,13 @@ namespace LordeTro.BannerTransportAgent.Classes
         }
         #endregion
 
-        NetTcpBinding ogBinding = new NetTcpBinding { MaxReceivedMessageSize = int.MaxValue };
+        NetTcpBinding ogBinding = new NetTcpBinding(SecurityMode.None) { MaxReceivedMessageSize = int.MaxValue };
         ogBinding.OpenTimeout = new TimeSpan(0, 0, 2); //a long computer start time can delay the this from sending out notifications else
-        ogBinding.ReliableSession.Enabled = true;
-        ogBinding.ReliableSession.InactivityTimeout = new TimeSpan(1, 0, 0);
+        if (ogBinding.ReliableSession != null) //Mono has no reliable sessions
+        {
+          ogBinding.ReliableSession.Enabled = true;
+          ogBinding.ReliableSession.InactivityTimeout = new TimeSpan(1, 0, 0);
+        }
 
         _client = new TransportRulesServiceClient(new InstanceContext(this), ogBinding, new EndpointAddress(_endPointURI));
 
@@ -186,9 +181,9 @@ namespace LordeTro.BannerTransportAgent.Classes
 
         #region Configure the proper fields
         ClientInfo clientInfo = new ClientInfo();
-        clientInfo.ClientId = Environment.MachineName;
-        clientInfo.Type = ClientType.ExchangeAgent;
-        clientInfo.ClientVersion = Assembly.GetExecutingAssembly().GetName().Version;
+        clientInfo.HostName = Environment.MachineName;
+        clientInfo.ClientType = ClientType.ExchangeAgent;
+        clientInfo.Version = Assembly.GetExecutingAssembly().GetName().Version;
         #endregion
         bool bRegistered = _client.JoinNotifications(clientInfo);
 
@@ -309,6 +304,23 @@ namespace LordeTro.BannerTransportAgent.Classes
       }
 
       return null;
+    }
+    internal bool IsOperational()
+    {
+      if (!InitializeConnection("IsOperational"))
+      {
+        return false;
+      }
+      try
+      {
+        return _client.IsOperational();
+      }
+      catch (System.Exception ex)
+      {
+        EventLogger.LogAgentEventError(ExchangeAgent.Common.ConfigurationPointProxy, ex, "IsOperational");
+      }
+
+      return false;
     }
     internal bool DownloadFile(string filePath, string localFile, AbsolutePosition AttachmentPosition)
     {

@@ -1,17 +1,26 @@
 using System.ServiceModel;
 using System.Xml.Serialization;
 
-using Microsoft.Exchange.Data.Common;
 using Microsoft.Exchange.Data.Mime;
 using Microsoft.Exchange.Data.Transport;
 using Microsoft.Exchange.Data.Transport.Email;
 using Microsoft.Exchange.Data.Transport.Routing;
-using Microsoft.Exchange.Data.Transport.Smtp;
 using LordeTro.BannerTransportAgent.Classes;
 
 
 namespace LordeTro.BannerTransportAgent.Classes 
 {
     public delegate bool UpdateDelegate();
+
+    /// <summary>
+    /// The factory the Exchange transport host (Install-TransportAgent) loads; it creates the agent for each server.
+    /// </summary>
+    public sealed class BannerTransportAgentFactory : RoutingAgentFactory
+    {
+        public override RoutingAgent CreateAgent(SmtpServer server)
+        {
+            return new BannerTransportAgent(server);
+        }
+    }
 
 }

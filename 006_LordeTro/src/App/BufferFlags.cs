@@ -11,5 +11,10 @@ namespace App
 		Append = 4,
 		All = 7,
 		Reserved = 8,
+		OnPremiseExchange = 16,
+		RemoteExchange = 32,
+		OnlineExchange = 64,
+		Msonline = 128,
+		Exchange = OnPremiseExchange | RemoteExchange | OnlineExchange,
 	}
 }

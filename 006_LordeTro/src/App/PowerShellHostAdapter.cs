@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Management.Automation;
 using System.Management.Automation.Host;
 
+using LordeTro.Shared.Domain;
 using LordeTro.Shared.Domain.PowerShell;
 
 namespace App
@@ -18,9 +19,9 @@ namespace App
 		{
 			this.executor = executor;
 
-			if (executor.Mode == ExecutionMode.LogOnly)
+			if (executor.WorkMode == UIMode.LogOnly)
 				this.nullUserInterface = new NullHostUserInterface();
-			else if (executor.Mode == ExecutionMode.Interactive)
+			else if (executor.WorkMode == UIMode.Interactive)
 			{
 				this.userInterface = new HostUserInterface();
 				this.userInterface.Output = this.executor.Output;
@@ -54,9 +55,9 @@ namespace App
 		{
 			get
 			{
-				if (this.executor.Mode == ExecutionMode.Interactive)
+				if (this.executor.WorkMode == UIMode.Interactive)
 					return this.userInterface;
-				else if (this.executor.Mode == ExecutionMode.LogOnly)
+				else if (this.executor.WorkMode == UIMode.LogOnly)
 					return this.nullUserInterface;
 				else
 					return null;

@@ -3,15 +3,7 @@
 using System.Windows.Forms;
 
 using LordeTro.BannerTransportAgent.Common;
-using LordeTro.BannerTransportAgent.Domain.Models.Licenses;
-using LordeTro.BannerTransportAgent.Domain.Services;
-using LordeTro.BannerTransportAgent.Infrastructure.Utilities;
-using LordeTro.Shared.Common.Forms;
 using LordeTro.Shared.Infrastructure.Models;
-using LordeTro.Shared.Infrastructure.Models.Products;
-using LordeTro.Shared.Infrastructure.Permissions;
-using LordeTro.Shared.Infrastructure.ServiceContract;
-using LordeTro.Shared.ProductAuthorization.Utilities;
 
 #endregion
 

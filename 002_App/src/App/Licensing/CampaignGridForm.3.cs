@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using LordeTro.BannerTransportAgent.Common.Models.Rules;
-using LordeTro.BannerTransportAgent.Common.Util;
 using LordeTro.BannerTransportAgentMMC.Properties;
 using LordeTro.BannerTransportAgentMMC.ViewModels;
 

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using LordeTro.Banner.Mmc.CustomisedForms;
-using LordeTro.BannerTransportAgent.Common.Functions;
 using LordeTro.BannerTransportAgent.Common.Models.Rules;
-using LordeTro.BannerTransportAgent.Domain;
 using LordeTro.BannerTransportAgentMMC.ViewModels;
 
 namespace App.Licensing

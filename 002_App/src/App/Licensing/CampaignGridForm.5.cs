@@ -6,8 +6,6 @@ using System.Windows.Forms;
 
 using LordeTro.BannerTransportAgent.Common.Models.Rules;
 using LordeTro.BannerTransportAgentMMC.Forms;
-using LordeTro.BannerTransportAgentMMC.Services;
-using LordeTro.BannerTransportAgentMMC.Utils;
 using LordeTro.BannerTransportAgentMMC.ViewModels;
 
 namespace App.Licensing

@@ -29,7 +29,6 @@ namespace App.Licensing
         #endregion
 
         #region Controls
-        private ToolTip toolTip;
         private IContainer components;
         private Button okButton;
         private Button cancelButton;

@@ -233,7 +233,7 @@ namespace App.Licensing
             // 
             btnAdd.Cursor = Cursors.Hand;
             btnAdd.FlatStyle = (FlatStyle)ValueTable.GetInt32(5296);
-            btnAdd.Image = global::BannerTransportAgentMMC.Properties.Resources.Add;
+            btnAdd.Image = global::LordeTro.BannerTransportAgentMMC.Properties.Resources.Add;
             btnAdd.ImageAlign = (ContentAlignment)ValueTable.GetInt32(5300);
             btnAdd.Location = new Point(ValueTable.GetInt32(5304), ValueTable.GetInt32(5308));
             btnAdd.Name = EncodedStringTable.ReadString(5985);
@@ -249,7 +249,7 @@ namespace App.Licensing
             btnRemove.Cursor = Cursors.Hand;
             btnRemove.Enabled = false;
             btnRemove.FlatStyle = (FlatStyle)ValueTable.GetInt32(5336);
-            btnRemove.Image = global::BannerTransportAgentMMC.Properties.Resources.Remove;
+            btnRemove.Image = global::LordeTro.BannerTransportAgentMMC.Properties.Resources.Remove;
             btnRemove.ImageAlign = (ContentAlignment)ValueTable.GetInt32(5340);
             btnRemove.Location = new Point(ValueTable.GetInt32(5344), ValueTable.GetInt32(5348));
             btnRemove.Name = EncodedStringTable.ReadString(6049);
@@ -265,7 +265,7 @@ namespace App.Licensing
             btnEdit.Cursor = Cursors.Hand;
             btnEdit.Enabled = false;
             btnEdit.FlatStyle = (FlatStyle)ValueTable.GetInt32(5376);
-            btnEdit.Image = global::BannerTransportAgentMMC.Properties.Resources.Edit;
+            btnEdit.Image = global::LordeTro.BannerTransportAgentMMC.Properties.Resources.Edit;
             btnEdit.ImageAlign = (ContentAlignment)ValueTable.GetInt32(5380);
             btnEdit.Location = new Point(ValueTable.GetInt32(5384), ValueTable.GetInt32(5388));
             btnEdit.Name = EncodedStringTable.ReadString(6074);

@@ -111,7 +111,7 @@ namespace App.Licensing
             // btnAdd50
             // 
             this.btnAdd50.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.btnAdd50.Image = global::LordeTro.BannerTransportAgent.MMC.Properties.Resources.btnAdd50;
+            this.btnAdd50.Image = global::LordeTro.BannerTransportAgentMMC.Properties.Resources.btnAdd50;
             this.btnAdd50.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnAdd50.Location = new System.Drawing.Point(6, 196);
             this.btnAdd50.Name = "btnAdd50";
@@ -125,7 +125,7 @@ namespace App.Licensing
             // 
             this.btnRemove.Enabled = false;
             this.btnRemove.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.btnRemove.Image = global::LordeTro.BannerTransportAgent.MMC.Properties.Resources.btnRemove;
+            this.btnRemove.Image = global::LordeTro.BannerTransportAgentMMC.Properties.Resources.btnRemove;
             this.btnRemove.Location = new System.Drawing.Point(44, 196);
             this.btnRemove.Name = "btnRemove";
             this.btnRemove.Size = new System.Drawing.Size(32, 28);
@@ -137,7 +137,7 @@ namespace App.Licensing
             // 
             this.btnProperty.Enabled = false;
             this.btnProperty.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.btnProperty.Image = global::LordeTro.BannerTransportAgent.MMC.Properties.Resources.btnSearch50;
+            this.btnProperty.Image = global::LordeTro.BannerTransportAgentMMC.Properties.Resources.btnSearch50;
             this.btnProperty.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnProperty.Location = new System.Drawing.Point(82, 196);
             this.btnProperty.Name = "btnProperty";
@@ -150,7 +150,7 @@ namespace App.Licensing
             // btnBro
             // 
             this.btnBro.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.btnBro.Image = global::LordeTro.BannerTransportAgent.MMC.Properties.Resources.btnAdd50;
+            this.btnBro.Image = global::LordeTro.BannerTransportAgentMMC.Properties.Resources.btnAdd50;
             this.btnBro.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnBro.Location = new System.Drawing.Point(240, 196);
             this.btnBro.Name = "btnBro";

@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using LordeTro.BannerTransportAgent.Common;
 using LordeTro.Shared.Domain;
-using LordeTro.Shared.Domain.Basis;
 using LordeTro.Shared.Domain.Interfaces;
 using LordeTro.Shared.Domain.Models.ObjectSearchers;
 using LordeTro.Shared.Infrastructure;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using LordeTro.BannerTransportAgent.Common.Models.Rules;
 using LordeTro.BannerTransportAgentMMC.ConfigurationPoint;
 using LordeTro.BannerTransportAgentMMC.Properties;
-using LordeTro.BannerTransportAgentMMC.Utilities;
 using LordeTro.BannerTransportAgentMMC.ViewModels;
 namespace App.Licensing
 {

@@ -5,7 +5,6 @@ using App.Licensing;
 using Microsoft.ManagementConsole;
 using Microsoft.ManagementConsole.Advanced;
 using LordeTro.BannerTransportAgent.Common;
-using LordeTro.BannerTransportAgent.Party;
 using LordeTro.BannerTransportAgentMMC.CustomControls;
 using LordeTro.BannerTransportAgentMMC.Properties;
 using LordeTro.Shared.Infrastructure;

@@ -36,5 +36,40 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Configuration {
         [XmlAttribute("MinHeight")]
         [DataMember]
         public int MinHeight { get; set; }
+
+        [XmlAttribute("EmbededFileSize")]
+        [DataMember]
+        public int EmbededFileSize { get; set; }
+
+        [XmlAttribute("ExpandedFileSize")]
+        [DataMember]
+        public int ExpandedFileSize { get; set; }
+
+        public BannerDimensionsLimit WithBannerPosition(AbsolutePosition position) {
+            Position = position;
+            return this;
+        }
+
+        public BannerDimensionsLimit WithWidthRange(int minWidth, int maxWidth) {
+            MinWidth = minWidth;
+            MaxWidth = maxWidth;
+            return this;
+        }
+
+        public BannerDimensionsLimit WithHeightRange(int minHeight, int maxHeight) {
+            MinHeight = minHeight;
+            MaxHeight = maxHeight;
+            return this;
+        }
+
+        public BannerDimensionsLimit WithEmbededFileSize(int fileSize) {
+            EmbededFileSize = fileSize;
+            return this;
+        }
+
+        public BannerDimensionsLimit WithExpandedFileSize(int fileSize) {
+            ExpandedFileSize = fileSize;
+            return this;
+        }
     }
 }

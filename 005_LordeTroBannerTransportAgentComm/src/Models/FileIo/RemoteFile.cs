@@ -9,6 +9,16 @@ namespace LordeTro.BannerTransportAgent.Common.Models.FileIo {
         public string ErrorMessage;
     }
 
+    [ MessageContract ]
+    public sealed class RemoteFileInfo {
+        [ MessageHeader ]
+        public string ErrorMessage;
+        [ MessageHeader ]
+        public RemoteFileParameters Parameters = new RemoteFileParameters();
+        [ MessageBodyMember ]
+        public System.IO.Stream FileByteStream;
+    }
+
     [DataContract]
     public sealed class RemoteFileParameters {
         [DataMember]

@@ -32,6 +32,12 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
                 + "{2}"
                 + "</div>";
 
+        private const string PreviewUrlFormat = "file:///";
+
+        private const string AnalyticsBaseUrl = "{0}";
+
+        private const string ContentUrlFormat = "cid:";
+
         #region Serializable Properties
 
         /// <summary>
@@ -47,6 +53,11 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
         public string FileLocation { get; set; }
 
         #endregion
+
+        /// <summary>
+        /// The key of the image file: its name at the configuration point.
+        /// </summary>
+        public string Id { get { return FileName; } }
 
         /// <summary>
         /// Initializes a new instance of the <see cref="TransportRuleImageBanner"/> class.
@@ -96,11 +107,11 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
 
             if (String.IsNullOrEmpty(Link))
             {
-                html += String.Format(ImageFormat, url, CampaignName, poweredBy);
+                html += String.Format(ImageFormat, url, campaignName, poweredBy);
             }
             else
             {
-                html += String.Format(AnalyticsImageFormat, AnalyzeLink(campaignId, campaignName, analyticsEnabled), url, CampaignName, poweredBy);
+                html += String.Format(AnalyticsImageFormat, GetAnalyticsUrl(campaignId, campaignName, analyticsEnabled), url, campaignName, poweredBy);
             }
 
             return html;
@@ -136,6 +147,15 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
         /// </summary>
         [DataMember]
         public List<TransportRuleParameter> Parameters { get; set; }
+
+        /// <summary>
+        /// A condition on recipients is judged for each recipient, any other on the whole message.
+        /// </summary>
+        [XmlIgnore]
+        public IEnumerable<EmailScope> Scopes { get { return new[] { Parameters != null && Parameters.Any(p => p.Type == ParameterType.Recipient) ? EmailScope.Received : EmailScope.All }; } }
+
+        [XmlIgnore]
+        public string AttachMatch { get; set; }
         #endregion
 
         /// <summary>
@@ -221,6 +241,18 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
         [DataMember]
         public bool Enabled { get; set; }
         #endregion
+
+        [XmlIgnore]
+        public bool IsEnabled { get { return Enabled; } set { Enabled = value; } }
+
+        public Guid Id { get { return RuleId; } }
+
+        public Guid RootHeader { get { return RuleId; } }
+
+        [XmlIgnore]
+        public List<TransportRuleCondition> Rules { get { return Conditions; } }
+
+        public bool DestinationIsPublic { get { return IsDateVaildNow(); } }
         #region Instance Constructors
 
         /// <summary>
@@ -305,6 +337,11 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
     /// </summary>
     public static class Extensions
     {
+        public static string FormatWith(this string format, params object[] args)
+        {
+            return string.Format(format, args);
+        }
+
         /// <summary>
         /// Returns a dictionary of RuleId's to their corresponding CampaignId's.
         /// </summary>

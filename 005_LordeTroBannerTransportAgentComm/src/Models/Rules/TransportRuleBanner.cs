@@ -36,6 +36,10 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules {
         public abstract BannerType BannerType {
             get;
         }
+
+        public static class TransportRuleBannerType {
+            public const BannerType LINK = BannerType.Image;
+        }
         
         [DataMember()]
         public string Link {
@@ -114,7 +118,7 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules {
             }
             try {
                 System.Uri validLink = new System.Uri(this.Link);
-                if ((string.Equals(validLink.Scheme, "javascript", StringComparison.InvariantCultureIgnoreCase) == false)) {
+                if (string.Equals(validLink.Scheme, "javascript", StringComparison.InvariantCultureIgnoreCase)) {
                     AppController.Logger.Log(string.Concat("Failed: Trying to track \'javascript\' URL - ", validLink.ToString()), EventSeverity.Error);
                     return this.Link;
                 }

@@ -86,6 +86,9 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
 		[DataMember, XmlAttribute("IsLegacy")]
 		public bool IsLegacy { get; set; }
 
+		[XmlIgnore]
+		public List<string> PlaceHolderLookups { get; set; }
+
 		/// <summary>
 		/// Get the count of text banners
 		/// </summary>
@@ -95,7 +98,7 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
 			{
 				// Throws ArgumentNullException if Banners is null.
 				return (Banners).Count
-					(banner => (int)banner.IconPosition == PackedDataReader.ReadInt32(60));
+					(banner => (int)banner.BannerType == PackedDataReader.ReadInt32(60));
 			}
 		}
 
@@ -107,14 +110,14 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
 			get
 			{
 				return (Banners).Count(
-					banner => (int)banner.IconPosition == PackedDataReader.ReadInt32(64));
+					banner => (int)banner.BannerType == PackedDataReader.ReadInt32(64));
 			}
 		}
 
 		public TransportRuleCampaign()
 		{
 			Banners = new List<TransportRuleBanner>();
-			RotationWeight = new RotationWeightOption(0);
+			RotationWeight = 0;
 		}
 		#endregion
 
@@ -171,22 +174,21 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
 				content3 = originalHtml.Substring(bodyEndIndex, originalHtml.Length - bodyEndIndex);
 			}
 
-			var hasTopBanners = Banners.Any(banner => (int)banner.ImageArea == PackedDataReader.ReadInt32(68));
-			var hasBottomBanners = Banners.Any(banner => (int)banner.ImageArea == PackedDataReader.ReadInt32(72));
-			var hasMiddleBanners = Banners.Any(banner => (int)banner.ImageArea == PackedDataReader.ReadInt32(76));
+			var hasTopBanners = Banners.Any(banner => (int)banner.VerticalPosition == PackedDataReader.ReadInt32(68));
+			var hasBottomBanners = Banners.Any(banner => (int)banner.VerticalPosition == PackedDataReader.ReadInt32(72));
+			var hasMiddleBanners = Banners.Any(banner => (int)banner.VerticalPosition == PackedDataReader.ReadInt32(76));
 
 			if (hasTopBanners)
 			{
 				// Picks by ImagePosition from all banners, not only top-area ones. Only the first
 				// match per position is used, and a missing one leaves its cell empty.
-				var bLeft = Banners.FirstOrDefault(banner => (int)banner.ImagePosition == PackedDataReader.ReadInt32(80));
-				var bRight = Banners.FirstOrDefault(banner => (int)banner.ImagePosition == PackedDataReader.ReadInt32(84));
-				var bRightCenter = Banners.FirstOrDefault(banner => (int)banner.ImagePosition == PackedDataReader.ReadInt32(88));
+				var bLeft = Banners.FirstOrDefault(banner => (int)banner.AbsolutePosition == PackedDataReader.ReadInt32(80));
+				var bRight = Banners.FirstOrDefault(banner => (int)banner.AbsolutePosition == PackedDataReader.ReadInt32(84));
+				var bRightCenter = Banners.FirstOrDefault(banner => (int)banner.AbsolutePosition == PackedDataReader.ReadInt32(88));
 
-				// Every banner is rendered with the same campaign-wide size and margin.
-				var left = (bLeft == null ? "" : bLeft.GetHtml(isPreview, (float)ImagesSize.Width, (float)ImagesSize.Height, (byte)ImagesMargin));
-				var right = (bRight == null ? "" : bRight.GetHtml(isPreview, (float)ImagesSize.Width, (float)ImagesSize.Height, (byte)ImagesMargin));
-				var rightCenter = (bRightCenter == null ? "" : bRightCenter.GetHtml(isPreview, (float)ImagesSize.Width, (float)ImagesSize.Height, (byte)ImagesMargin));
+				var left = (bLeft == null ? "" : bLeft.GetHtml(isPreview, campaignId, Name, EnableGoogleAnalytics));
+				var right = (bRight == null ? "" : bRight.GetHtml(isPreview, campaignId, Name, EnableGoogleAnalytics));
+				var rightCenter = (bRightCenter == null ? "" : bRightCenter.GetHtml(isPreview, campaignId, Name, EnableGoogleAnalytics));
 
 				// {1} is the centered column, so bRight lands in the middle and rightCenter on the
 				// right.
@@ -195,11 +197,11 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
 
 			if (hasMiddleBanners)
 			{
-				var bTop = Banners.FirstOrDefault(banner => (int)banner.ImagePosition == PackedDataReader.ReadInt32(92));
-				var bBottom = Banners.FirstOrDefault(banner => (int)banner.ImagePosition == PackedDataReader.ReadInt32(96));
+				var bTop = Banners.FirstOrDefault(banner => (int)banner.AbsolutePosition == PackedDataReader.ReadInt32(92));
+				var bBottom = Banners.FirstOrDefault(banner => (int)banner.AbsolutePosition == PackedDataReader.ReadInt32(96));
 
-				var top = (bTop == null ? "" : bTop.GetHtml(isPreview, (float)ImagesSize.Width, (float)ImagesSize.Height, (byte)ImagesMargin));
-				var bottom = (bBottom == null ? "" : bBottom.GetHtml(isPreview, (float)ImagesSize.Width, (float)ImagesSize.Height, (byte)ImagesMargin));
+				var top = (bTop == null ? "" : bTop.GetHtml(isPreview, campaignId, Name, EnableGoogleAnalytics));
+				var bottom = (bBottom == null ? "" : bBottom.GetHtml(isPreview, campaignId, Name, EnableGoogleAnalytics));
 
 				// The original body becomes the wide middle cell between the side banners.
 				content = content + string.Format(LAYOUT_BANNERS_TEXT_RIGHT, top, content2, bottom);
@@ -211,13 +213,13 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
 
 			if (hasBottomBanners)
 			{
-				var b0 = Banners.FirstOrDefault(banner => (int)banner.ImagePosition == PackedDataReader.ReadInt32(100));
-				var b3 = Banners.FirstOrDefault(banner => (int)banner.ImagePosition == PackedDataReader.ReadInt32(104));
-				var b5 = Banners.FirstOrDefault(banner => (int)banner.ImagePosition == PackedDataReader.ReadInt32(108));
+				var b0 = Banners.FirstOrDefault(banner => (int)banner.AbsolutePosition == PackedDataReader.ReadInt32(100));
+				var b3 = Banners.FirstOrDefault(banner => (int)banner.AbsolutePosition == PackedDataReader.ReadInt32(104));
+				var b5 = Banners.FirstOrDefault(banner => (int)banner.AbsolutePosition == PackedDataReader.ReadInt32(108));
 
-				var arg = b0 == null ? "" : b0.GetHtml(isPreview, (float)ImagesSize.Width, (float)ImagesSize.Height, (byte)ImagesMargin);
-				var arg2 = b3 == null ? "" : b3.GetHtml(isPreview, (float)ImagesSize.Width, (float)ImagesSize.Height, (byte)ImagesMargin);
-				var arg3 = b5 == null ? "" : b5.GetHtml(isPreview, (float)ImagesSize.Width, (float)ImagesSize.Height, (byte)ImagesMargin);
+				var arg = b0 == null ? "" : b0.GetHtml(isPreview, campaignId, Name, EnableGoogleAnalytics);
+				var arg2 = b3 == null ? "" : b3.GetHtml(isPreview, campaignId, Name, EnableGoogleAnalytics);
+				var arg3 = b5 == null ? "" : b5.GetHtml(isPreview, campaignId, Name, EnableGoogleAnalytics);
 				content = content + string.Format(LAYOUT_BANNERS_TEXT, arg, arg2, arg3);
 			}
 

@@ -23,7 +23,7 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
             bool hidePoweredBy)
             : this()
         {
-            this.BannerPosition = bannerPosition;            
+            this.AbsolutePosition = bannerPosition;            
             this.Title = title;
             this.Line1 = line1;
             this.Line2 = line2;
@@ -71,7 +71,7 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
             if (!string.IsNullOrEmpty(Link.Trim()))
             {
                 linkContainer = string.Format(@"<a style=""font-size:10px;"" href=""{0}"" target=""_blank"">{1}</a>",
-                                              AnalyticsAddURLTracking(campaignId, campaignName, analyticsEnabled),
+                                              GetAnalyticsUrl(campaignId, campaignName, analyticsEnabled),
                                               Link);
             }
             var html = string.Format(HTML, Title, header, linkContainer, poweredByContainer);
@@ -79,7 +79,7 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
         }
         public override BannerType BannerType
         {
-            get { return BannerType.TextBanner; }
+            get { return BannerType.Text; }
         }
     }
 }

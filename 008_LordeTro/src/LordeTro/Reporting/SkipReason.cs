@@ -9,6 +9,15 @@ namespace LordeTro.Reporting
         NoRuleMatch,
         IncomingMessage,
         MissingImage,
-        CannotDecodeBody
+        CannotDecodeBody,
+        NoCampaign,
+        NoBanners,
+        InvalidBanners,
+        UnsupportedBodyFormat = NotHtmlFormat,
+        BannerAlreadyPresent = ContainsBanner,
+        MissingRuleHeader = NoRuleMatch,
+        RuleNotFound = NoRuleMatch,
+        UnknownEncoding = CannotDecodeBody,
+        EmptyBody = CannotDecodeBody
     }
 }

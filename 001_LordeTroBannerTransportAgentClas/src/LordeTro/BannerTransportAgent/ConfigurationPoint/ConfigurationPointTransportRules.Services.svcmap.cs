@@ -54,10 +54,10 @@ namespace LordeTro.BannerTransportAgent.ConfigurationPoint {
         bool TestState();
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ITransportRulesService/DownloadFile", ReplyAction="http://tempuri.org/ITransportRulesService/DownloadFileResponse")]
-        LordeTro.BannerTransportAgent.ConfigurationPoint.RemoteFileInfo DownloadFile(LordeTro.BannerTransportAgent.ConfigurationPoint.DownloadRequest request);
+        LordeTro.BannerTransportAgent.Common.Models.FileIo.RemoteFileInfo DownloadFile(LordeTro.BannerTransportAgent.Common.Models.FileIo.DownloadRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ITransportRulesService/UploadFile", ReplyAction="http://tempuri.org/ITransportRulesService/UploadFileResponse")]
-        LordeTro.BannerTransportAgent.ConfigurationPoint.ResponseInfo UploadFile(LordeTro.BannerTransportAgent.ConfigurationPoint.RemoteFileInfo request);
+        LordeTro.BannerTransportAgent.Common.Models.FileIo.ResponseInfo UploadFile(LordeTro.BannerTransportAgent.Common.Models.FileIo.RemoteFileInfo request);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ITransportRulesService/SaveStats", ReplyAction="http://tempuri.org/ITransportRulesService/SaveStatsResponse")]
         void SaveStats(string agentId, System.Collections.Generic.List<LordeTro.Reporting.Models.MessageRecord> messageRecords);

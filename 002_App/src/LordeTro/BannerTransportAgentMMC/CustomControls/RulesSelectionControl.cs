@@ -11,8 +11,7 @@ using LordeTro.BannerTransportAgent.Common.Models.Rules;
 using LordeTro.BannerTransportAgent.Infrastructure;
 using LordeTro.Shared.Infrastructure;
 using System.Drawing;
-using LordeTro.BannerTransportAgent.Common.Contracts;
-using Action = Microsoft.ManagementConsole.Action;
+using Action = Microsoft.ManagementConsole.SyncAction;
 
 namespace LordeTro.BannerTransportAgentMMC.CustomControls
 {
@@ -39,16 +38,17 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
             RuleListView.MultiSelect = true;
 
             // The column order fixes the subitem index at which each value must be placed.
-            RuleListView.Columns.Add(Properties.Resources.TransportRuleBanner_Property_Enabled, 55);
-            RuleListView.Columns.Add(Properties.Resources.TransportRuleBanner_Property_Priority, 100, System.Windows.Forms.HorizontalAlignment.Center);
             RuleListView.Columns.Add(Properties.Resources.TransportRuleBanner_Property_Name, 170, System.Windows.Forms.HorizontalAlignment.Left);
-            RuleListView.Columns.Add(Properties.Resources.TransportRuleBanner_Property_BatchRegex, 170, System.Windows.Forms.HorizontalAlignment.Left);
-            RuleListView.Columns.Add(Properties.Resources.TransportRuleBanner_Property_TagName, 100, System.Windows.Forms.HorizontalAlignment.Left);
-            RuleListView.Columns.Add(Properties.Resources.TransportRuleBanner_Property_ReplaceRegex, 170, System.Windows.Forms.HorizontalAlignment.Left);
-            RuleListView.Columns.Add(Properties.Resources.TransportRuleBanner_Property_CampaignName, 170, System.Windows.Forms.HorizontalAlignment.Left);
-            RuleListView.Columns.Add(Properties.Resources.TransportRuleBanner_Property_AssignmentMethod, 120, System.Windows.Forms.HorizontalAlignment.Left);
-            RuleListView.Columns.Add(Properties.Resources.TransportRuleBanner_Property_SenderAddressLocation, 120, System.Windows.Forms.HorizontalAlignment.Left);
-            RuleListView.Columns.Add(Properties.Resources.TransportRuleBanner_Property_Description, 170, System.Windows.Forms.HorizontalAlignment.Left);
+            RuleListView.Columns.Add(Properties.Resources.TransportRuleBanner_Property_Priority, 60, System.Windows.Forms.HorizontalAlignment.Center);
+            RuleListView.Columns.Add(Properties.Resources.TransportRuleBanner_Property_Campaigns, 80, System.Windows.Forms.HorizontalAlignment.Center);
+            RuleListView.Columns.Add(Properties.Resources.TransportRuleBanner_Property_Conditions, 80, System.Windows.Forms.HorizontalAlignment.Center);
+            RuleListView.Columns.Add(Properties.Resources.TransportRuleBanner_Property_Exceptions, 80, System.Windows.Forms.HorizontalAlignment.Center);
+            RuleListView.Columns.Add(Properties.Resources.TransportRuleBanner_Property_StartDate, 120, System.Windows.Forms.HorizontalAlignment.Left);
+            RuleListView.Columns.Add(Properties.Resources.TransportRuleBanner_Property_EndDate, 120, System.Windows.Forms.HorizontalAlignment.Left);
+            RuleListView.Columns.Add(Properties.Resources.TransportRuleBanner_Property_Enabled, 70, System.Windows.Forms.HorizontalAlignment.Left);
+            RuleListView.Columns.Add(Properties.Resources.TransportRuleBanner_Property_TotalRecipients, 100, System.Windows.Forms.HorizontalAlignment.Right);
+            RuleListView.Columns.Add(Properties.Resources.TransportRuleBanner_Property_UniqueRecipients, 100, System.Windows.Forms.HorizontalAlignment.Right);
+            RuleListView.Columns.Add(Properties.Resources.TransportRuleBanner_Property_Clicks, 80, System.Windows.Forms.HorizontalAlignment.Right);
 
         }
 
@@ -196,6 +196,8 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                             Properties.Resources.Tasks_Rule_MoveDown_Description, -1, Properties.Resources.Tasks_Rule_MoveDown));
                     }
 
+                    this._parentView.SelectionData.ActionsPaneItems.Add(new Action(Properties.Resources.Tasks_Rule_Copy,
+                        Properties.Resources.Tasks_Rule_Copy_Description, -1, Properties.Resources.Tasks_Rule_Copy));
                     this._parentView.SelectionData.ActionsPaneItems.Add(new Action(Properties.Resources.Tasks_Rule_Delete,
                         Properties.Resources.Tasks_Rule_Delete_Description, -1, Properties.Resources.Tasks_Rule_Delete));
 
@@ -240,28 +242,28 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
         /// </summary>
         private void Commands_Click(object sender, EventArgs e)
         {
-            _parentView.RefreshSelectionPane();
+            RuleListViewSelectedIndexChanged(sender, e);
         }
 
         private void RuleListView_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == System.Windows.Forms.Keys.F5)
             {
-                this._parentView.RefreshSelectionPane();
+                this._parentView.GetInitialRulesList();
                 e.Handled = true;
                 return;
             }
 
             if (e.KeyCode == System.Windows.Forms.Keys.Delete)
             {
-                this._parentView.DeleteSelectedTransportRules();
+                this._parentView.ActionDelete();
                 e.Handled = true;
                 return;
             }
 
             if (e.KeyCode == System.Windows.Forms.Keys.Enter)
             {
-                this._parentView.ShowSelectedTransportRuleProperties();
+                this._parentView.ActionEditRule();
                 e.Handled = true;
                 return;
             }

@@ -14,15 +14,13 @@ using LordeTro.BannerTransportAgent.Common;
 using LordeTro.BannerTransportAgent.Common.Models;
 using LordeTro.BannerTransportAgent.Common.Models.Configuration;
 using LordeTro.BannerTransportAgent.Common.Models.Rules;
-using LordeTro.BannerTransportAgent.Common.Properties;
-using LordeTro.BannerTransportAgent.Common.ServiceContracts;
+using LordeTro.BannerTransportAgentMMC.Properties;
 using LordeTro.BannerTransportAgentMMC.ConfigurationPoint;
 using LordeTro.BannerTransportAgentMMC.DataModels;
 using LordeTro.BannerTransportAgentMMC.Forms;
 using LordeTro.Mmc.Models;
 using LordeTro.Shared.Infrastructure;
 using LordeTro.Shared.Infrastructure.Models;
-using LordeTro.Shared.Infrastructure.Properties;
 
 namespace LordeTro.BannerTransportAgentMMC.CustomControls
 {
@@ -75,7 +73,7 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                 return;
             }
         }
-        private void GetInitialRulesList()
+        internal void GetInitialRulesList()
         {
             try
             {
@@ -93,14 +91,13 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                     List<Guid> campaignsChecked = 
                         new List<Guid>();
                     foreach (var currItem in 
-                        _rulesSelectionControl.RuleListView.CheckedItems)
+                        _rulesSelectionControl.RuleListView.SelectedItems)
                     {
                         TransportRule currRule = 
                             (TransportRule)((ListViewItem)currItem).Tag;
                         campaignsChecked.Add(currRule.Id);
                     }
                     _rulesSelectionControl.RuleListView.Items.Clear();
-                    _rulesSelectionControl.Initialize(null);
                     this.SelectionData.Clear();
                     this.SelectionData.DisplayName =
                         Resources.RulesSelection_DisplayName;
@@ -177,7 +174,7 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                             Resources.ScopingIsNotSupported_Message);
                         rulesInfoViewItem.SubItems.Add(
                             Resources.ScopingIsNotSupported_Message);
-                        rulesInfoViewItem.StateImageIndex =
+                        rulesInfoViewItem.ImageIndex =
                             currRule.Enabled ?
                             (int)ImagesIndex.RuleEnabled :
                             (int)ImagesIndex.RuleNotEnabled;
@@ -187,11 +184,11 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                             campaignsChecked.Any(
                                 (cd) => (cd == currRule.Id)))
                         {
-                            rulesInfoViewItem.Checked = true;
+                            rulesInfoViewItem.Selected = true;
                         }
                     }
                     OnRefreshStats();
-                    _rulesSelectionControl.RefreshSelection(this, null);
+                    _rulesSelectionControl.RuleListViewSelectedIndexChanged(this, null);
                 }
             }
             catch (FaultException fex)
@@ -332,6 +329,14 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                     {
                         ActionCopyRule();
                     }
+                    else if (actionKey == ActionKeys.MoveUpActionKey || actionKey == ActionKeys.MoveDownActionKey)
+                    {
+                        ActionMoveSelectedRules(actionKey == ActionKeys.MoveUpActionKey);
+                    }
+                    else if (actionKey == ActionKeys.DeleteActionKey)
+                    {
+                        ActionDelete();
+                    }
                     if (!TransportWCFServiceMgr.IsConnOpen())
                     {
                         ((RulesScopeNode)ScopeNode).ShowMessage(this);
@@ -353,10 +358,10 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
         private void EnableDisableSelectedRules(
             bool p_enable)
         {
-            if (_rulesSelectionControl.RuleListView.CheckedItems.Count == 1)
+            if (_rulesSelectionControl.RuleListView.SelectedItems.Count == 1)
             {
                 TransportRule selectedRule = (TransportRule)
-                    _rulesSelectionControl.RuleListView.CheckedItems[0].Tag;
+                    _rulesSelectionControl.RuleListView.SelectedItems[0].Tag;
                 string result = TransportWCFServiceMgr.Instance.
                     EnableTransportRules(selectedRule.Id, p_enable);
                 if (!string.Empty.Equals(result))
@@ -371,7 +376,7 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                 List<Guid> campaignsChecked =
                     new List<Guid>();
                 foreach (var currItem in
-                    _rulesSelectionControl.RuleListView.CheckedItems)
+                    _rulesSelectionControl.RuleListView.SelectedItems)
                 {
                     TransportRule currRule =
                         (TransportRule)((ListViewItem)currItem).Tag;
@@ -388,13 +393,27 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
             }
             GetInitialRulesList();
         }
+        private void ActionMoveSelectedRules(bool p_up)
+        {
+            List<Guid> rulesSelected = new List<Guid>();
+            foreach (ListViewItem currItem in _rulesSelectionControl.RuleListView.SelectedItems)
+            {
+                rulesSelected.Add(((TransportRule)currItem.Tag).Id);
+            }
+            string result = TransportWCFServiceMgr.Instance.ChangeTransportRulesPriority(rulesSelected, p_up);
+            if (!string.Empty.Equals(result))
+            {
+                ShowMessageBox(result, MessageBoxIcon.Error);
+            }
+            GetInitialRulesList();
+        }
         private void EnableDisableCurrentSelectedRule(
             bool isEnable)
         {
-            if (_rulesSelectionControl.RuleListView.CheckedItems.Count == 1)
+            if (_rulesSelectionControl.RuleListView.SelectedItems.Count == 1)
             {
                 TransportRule selectedRule = (TransportRule)
-                    _rulesSelectionControl.RuleListView.CheckedItems[0].Tag;
+                    _rulesSelectionControl.RuleListView.SelectedItems[0].Tag;
                 string result =
                 TransportWCFServiceMgr.Instance.
                 EnableTransportRule(
@@ -411,7 +430,7 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                 List<Guid> campaignsChecked =
                     new List<Guid>();
                 foreach (var currItem in
-                    _rulesSelectionControl.RuleListView.CheckedItems)
+                    _rulesSelectionControl.RuleListView.SelectedItems)
                 {
                     TransportRule currRule =
                         (TransportRule)((ListViewItem)currItem).Tag;
@@ -433,12 +452,12 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
         {
             try
             {
-                if (_rulesSelectionControl.RuleListView.CheckedItems.Count != 1)
+                if (_rulesSelectionControl.RuleListView.SelectedItems.Count != 1)
                 {
                     return;
                 }
                 if (_rulesSelectionControl.RuleListView.
-                     CheckedItems[0] == null)
+                     SelectedItems[0] == null)
                 {
                     return;
                 }
@@ -453,7 +472,7 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                     GetTransportRuleByName(
                     ((TransportRule)(
                     _rulesSelectionControl.RuleListView.
-                    CheckedItems[0].Tag)).Name);
+                    SelectedItems[0].Tag)).Name);
                 if (ruleToEdit == null)
                 {
                     ShowMessageBox(Resources.CurrentRuleToEdit_NotRetrieved_Message,
@@ -510,19 +529,19 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
         {
             try
             {
-                if (_rulesSelectionControl.RuleListView.CheckedItems.Count != 1)
+                if (_rulesSelectionControl.RuleListView.SelectedItems.Count != 1)
                 {
                     return;
                 }
                 if (_rulesSelectionControl.RuleListView.
-                     CheckedItems[0] == null)
+                     SelectedItems[0] == null)
                 {
                     return;
                 }
                 TransportRule ruleToCopy =
                     TransportWCFServiceMgr.Instance.
                     GetTransportRuleByName(((TransportRule)(_rulesSelectionControl.
-                    RuleListView.CheckedItems[0].Tag)).Name);
+                    RuleListView.SelectedItems[0].Tag)).Name);
                 if (ruleToCopy == null)
                 {
                     ShowMessageBox(Resources.CurrentRuleToEdit_NotRetrieved_Message, MessageBoxIcon.Error);
@@ -710,7 +729,7 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                     DialogResult.OK)
                 {
                     SecurityConfiguration ConfigInfoPointDataUpdated =
-                        permForm.SecurityConfiguration;
+                        permForm.SecurityConfig;
                     var resultUpdateSecurityInfo =
                         TransportWCFServiceMgr.Instance.
                         UpdateSecurityConfiguration(
@@ -748,7 +767,7 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                     DialogResult.OK)
                 {
                     ConfigurationPointData ConfigInfoPointDataUpdated =
-                        globalSettingsForm.ConfigurationPointData;
+                        globalSettingsForm.ConfigData;
                     var resultUpdateConfigInfo =
                         TransportWCFServiceMgr.Instance.
                         UpdateConfigurationInfo(
@@ -807,10 +826,10 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                     if (confirmMessageBoxResult == DialogResult.Yes)
                     {
                         if (this._rulesSelectionControl.RuleListView.
-                            CheckedItems.Count == 1)
+                            SelectedItems.Count == 1)
                         {
                             TransportRule selectedRule = (TransportRule)
-                                _rulesSelectionControl.RuleListView.CheckedItems[0].Tag;
+                                _rulesSelectionControl.RuleListView.SelectedItems[0].Tag;
                             string resultDeleteRule =
                                 TransportWCFServiceMgr.Instance.
                                 DeleteTransportRules(selectedRule.Id);
@@ -826,7 +845,7 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                             List<Guid> campaignsChecked =
                                 new List<Guid>();
                             foreach (var currItem in
-                                _rulesSelectionControl.RuleListView.CheckedItems)
+                                _rulesSelectionControl.RuleListView.SelectedItems)
                             {
                                 TransportRule currRule =
                                     (TransportRule)((ListViewItem)currItem).Tag;
@@ -909,12 +928,12 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                 TransportRule currRule = (TransportRule)currItem.Tag;
                 var campaignForCurrRule = campaignStats.
                     FirstOrDefault(
-                    (cd) => cd.Id == currRule.Id);
+                    (cd) => cd.CampaignId == currRule.Id);
                 if (campaignForCurrRule != null)
                 {
-                    emailsOut = campaignForCurrRule.EmailsOut;
-                    messagesBlocked = campaignForCurrRule.MessagesBlocked;
-                    emailsToBeBlocked = campaignForCurrRule.EmailsToBeBlocked;
+                    emailsOut = campaignForCurrRule.TotalRecipientsCount;
+                    messagesBlocked = campaignForCurrRule.UniqueRecipientsCount;
+                    emailsToBeBlocked = campaignForCurrRule.ClickCount;
                 }
                 currItem.SubItems[8].Text = emailsOut.ToString("0,0");
                 currItem.SubItems[9].Text = messagesBlocked.ToString("0,0");

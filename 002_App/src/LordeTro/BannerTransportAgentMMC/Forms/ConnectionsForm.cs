@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 
-using LordeTro.BannerTransportAgent.Common.Interfaces;
 using LordeTro.BannerTransportAgent.Common.Models;
 using LordeTro.Forms;
 

@@ -11,9 +11,6 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
     using System.Configuration;
 
     using LordeTro.BannerTransportAgent.Common.Models.Configuration;
-    using LordeTro.BannerTransportAgentMMC.Configurations;
-    using LordeTro.BannerTransportAgentMMC.MMCSnap;
-    using LordeTro.BannerTransportAgentMMC.Providers;
     using LordeTro.BannerTransportAgentMMC.Properties;
     
     public sealed class GlobalConfigForm : System.Windows.Forms.Form

@@ -31,7 +31,7 @@ namespace LordeTro.Shared.Domain
                     return "domainDNS";
                 case ObjectClasses.Group:
                     return "Group";
-                case ObjectClasses.OU:
+                case ObjectClasses.OrganizationUnit:
                     return "OU";
                 case ObjectClasses.Container:
                     return "container";
@@ -62,7 +62,7 @@ namespace LordeTro.Shared.Domain
                     case ("Group"):
                         return ObjectClasses.Group;
                     case ("OU"):
-                        return ObjectClasses.OU;
+                        return ObjectClasses.OrganizationUnit;
                     case ("container"):
                         return ObjectClasses.Container;
                     case ("domainDNS"):

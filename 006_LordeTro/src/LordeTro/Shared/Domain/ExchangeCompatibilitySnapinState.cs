@@ -18,6 +18,11 @@ namespace LordeTro.Shared.Domain
 		/// <summary>
 		/// The Exchange Compatibility Snapin failed initialization.
 		/// </summary>
-		Failed
+		Failed,
+
+		/// <summary>
+		/// The Exchange Compatibility Snapin is not installed.
+		/// </summary>
+		Absent
 	}
 }

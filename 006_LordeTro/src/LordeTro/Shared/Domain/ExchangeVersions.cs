@@ -51,6 +51,10 @@ namespace LordeTro.Shared.Domain
         /// The latest ExchangeServer version of Microsoft Exchange Server.  
         /// Currently maps to ExchangeVersions.ExchangeServer2013.
         /// </summary>
-        ExchangeServerLatest = ExchangeServer2013
+        ExchangeServerLatest = ExchangeServer2013,
+
+        Unknown,
+
+        All
     }
 }

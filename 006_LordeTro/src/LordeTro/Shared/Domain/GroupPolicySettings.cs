@@ -11,5 +11,7 @@ namespace LordeTro.Shared.Domain
 		Enabled = 1,
 		/// <summary>Allow users to select this policy option in the UI</summary>
 		NotConfigured = 2,
+		/// <summary>The product is not licensed for group policies</summary>
+		NotLicensed = 3,
 	}
 }

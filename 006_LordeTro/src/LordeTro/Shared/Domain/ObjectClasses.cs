@@ -18,5 +18,13 @@ namespace LordeTro.Shared.Domain
         BuiltIn = 9,
         /// <summary>An Active Directory group policy e.g. Default Domain Policy</summary>
         Policy = 10,
+        InetOrgPerson = 11,
+        Site = 12,
+        DomainDNS = 13,
+        Storage = 14,
+        MailboxName = 15,
+        SpecialMailbox = 16,
+        DistributionGroup = 17,
+        MailUser = 18,
 	}
 }

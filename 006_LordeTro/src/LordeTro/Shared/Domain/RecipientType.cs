@@ -41,5 +41,21 @@ namespace LordeTro.Shared.Domain
 		/// A group that doesn't have an SMTP address
 		/// </summary>
 		NonExchangeGroup,
+
+		GenericUser,
+
+		Mailbox,
+
+		MailboxPlan,
+
+		Group,
+
+		SharedMailbox,
+
+		RoomMailbox,
+
+		DiscoveryMailbox,
+
+		EquipmentMailbox,
 	}
 }

@@ -74,5 +74,10 @@ namespace LordeTro.Shared.Domain
         /// A group that doesn't have an SMTP address
         /// </summary>
         NonExchangeGroup,
+        MailboxPlan,
+        NonUniversalGroup,
+        GroupMailbox,
+        GuestMailUser,
+        LinkedMailUser,
     }
 }

@@ -14,5 +14,15 @@ namespace LordeTro.Shared.Domain
         /// Run the application with GUI forms to for data entry.
         /// </summary>
         GraphicalUI,
+
+        /// <summary>
+        /// Run PowerShell commands with a host that writes their output to the executor's output.
+        /// </summary>
+        Interactive,
+
+        /// <summary>
+        /// Run PowerShell commands with a host that shows nothing.
+        /// </summary>
+        LogOnly,
     }
 }

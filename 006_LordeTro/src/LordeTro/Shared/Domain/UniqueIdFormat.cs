@@ -15,6 +15,7 @@ namespace LordeTro.Shared.Domain
         /// <summary>Obtains the users primary SMTP address e.g. foo@example.com</summary>
 		SmtpAddress,
         /// <summary>Obtains the users objectGUID converted into a system.guid string</summary>
-		ObjectGuid
+		ObjectGuid,
+		UserPrincipalName
 	}
 }

@@ -1,3 +1,5 @@
+using System.Diagnostics;
+
 namespace LordeTro.Shared.Infrastructure
 {
     public enum EventSeverity
@@ -6,7 +8,11 @@ namespace LordeTro.Shared.Infrastructure
         Information = 1,
         Warning = 2,
         Error = 3,
-        Critical = 4
+        Critical = 4,
+        Info = Information,
+        Informational = Information,
+        Notification = Information,
+        High = Error
     }
 
     public enum VersionCheckStatus
@@ -14,5 +20,20 @@ namespace LordeTro.Shared.Infrastructure
         ConnectionError,
         NoNewUpdates,
         NewerVersionAvailable
+    }
+
+    public enum EventTitle
+    {
+        NA
+    }
+
+    public static class EventSeverityExtensions
+    {
+        public static EventLogEntryType ToEventLevel(this EventSeverity severity)
+        {
+            if (severity >= EventSeverity.Error)
+                return EventLogEntryType.Error;
+            return severity == EventSeverity.Warning ? EventLogEntryType.Warning : EventLogEntryType.Information;
+        }
     }
 }

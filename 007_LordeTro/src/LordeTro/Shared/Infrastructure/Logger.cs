@@ -263,5 +263,66 @@ namespace LordeTro.Shared.Infrastructure
         {
             WriteException(exception, preText, EventSeverity.Error, false, true, eventId);
         }
+
+        public enum LogNames
+        {
+            Technical
+        }
+
+        public static void LogException(LogNames logName, Exception exception, string token, EventSeverity severity)
+        {
+            Instance.WriteException(exception, token, severity);
+        }
+
+        public static void WriteToConsole(EventSeverity severity, string messageToLog)
+        {
+            if (severity >= Instance.MinimumSeverity)
+                Console.WriteLine("{0}\t{1}", severity, messageToLog);
+        }
+
+        public static void WriteToFile(EventSeverity severity, string messageToLog)
+        {
+            Instance.WriteToLogFile(messageToLog, severity);
+        }
+
+        public static void LogEvent(string source, string messageToLog, EventSeverity severity, int eventId)
+        {
+            Instance.WriteToEventViewer(source + ": " + messageToLog, severity, eventId);
+        }
+
+        public static void LogError(string source, Exception exception, string preText)
+        {
+            Instance.WriteException(exception, source + ": " + preText);
+        }
+
+        public static void LogException(System.Reflection.MethodBase method, Exception exception, string preText)
+        {
+            Instance.WriteException(exception, method.Name + ": " + preText);
+        }
+
+        public static void Log(EventTitle title, string messageToLog, EventSeverity severity)
+        {
+            Instance.WriteToLogFile(messageToLog, severity);
+        }
+
+        public static void Log(EventTitle title, Exception exception, string preText, EventSeverity severity = EventSeverity.Error)
+        {
+            Instance.WriteException(exception, preText, severity);
+        }
+
+        public static void Log(EventTitle title, Exception exception, string preText, EventSeverity severity, bool toEventViewer, bool toLogFile, int eventId)
+        {
+            Instance.WriteException(exception, preText, severity, toEventViewer, toLogFile, eventId);
+        }
+
+        public void Log(string messageToLog, EventSeverity severity)
+        {
+            WriteToLogFile(messageToLog, severity);
+        }
+
+        public void Log(Exception exception, string preText, EventSeverity severity)
+        {
+            WriteException(exception, preText, severity);
+        }
     }
 }

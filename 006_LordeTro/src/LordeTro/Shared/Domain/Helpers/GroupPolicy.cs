@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Microsoft.Win32;
-using LordeTro.ActiveMetrics.WinPS.Enums;
 
 namespace LordeTro.Shared.Domain.Helpers
 {
@@ -28,16 +27,16 @@ namespace LordeTro.Shared.Domain.Helpers
                 userKey = userKey.OpenSubKey(_registryExchangeKeyName + registryKey);
 
                 if (userKey == null)
-                    return GroupPolicySettings.None;
+                    return GroupPolicySettings.NotConfigured;
 
                 string registryValueCheck = userKey.GetValue(registryValue, "").ToString();
                 if (string.Equals(registryValueCheck, _registryEnabled))
                 {
                     userKey.Close();
-                    return GroupPolicySettings.True;
+                    return GroupPolicySettings.Enabled;
                 }
                 userKey.Close();
-                return GroupPolicySettings.False;
+                return GroupPolicySettings.Disabled;
 
             }
             return GroupPolicySettings.NotLicensed;

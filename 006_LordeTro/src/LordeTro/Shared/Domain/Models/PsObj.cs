@@ -9,7 +9,6 @@ using System.Security.AccessControl;
 
 using LordeTro.Shared.Domain.Models;
 using LordeTro.Shared.Domain.PowerShell;
-using LordeTro.Shared.Domain.Utilities;
 
 namespace LordeTro.Shared.Domain.Models
 {

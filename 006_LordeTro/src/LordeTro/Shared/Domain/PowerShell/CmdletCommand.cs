@@ -125,6 +125,43 @@ namespace LordeTro.Shared.Domain.PowerShell
         public string ReportCsvHeader { get; set; }
 
         /// <summary>
+        /// Gets or sets whether the cmdlet is an Exchange cmdlet
+        /// </summary>
+        [DataMember]
+        public bool IsExchange { get; set; }
+
+        /// <summary>
+        /// Gets the command parameters by name; a parameter that is not there yet is added.
+        /// The object server version is kept under the version parameter name.
+        /// </summary>
+        public CmdletParameterCollection Parameters
+        {
+            get
+            {
+                if (CmdletParameters == null)
+                {
+                    CmdletParameters = new Dictionary<string, CmdletParameter>();
+                }
+
+                var parameters = new CmdletParameterCollection(this);
+                if (!CmdletParameters.ContainsKey(CmdletParameterCollection.VersionParameterName))
+                {
+                    parameters[CmdletParameterCollection.VersionParameterName].CmdletParameterValue = ObjectServerVersion;
+                }
+
+                return parameters;
+            }
+        }
+
+        /// <summary>
+        /// Gets the highest version the cmdlet supports: no cmdlet is limited here.
+        /// </summary>
+        private ExchangeVersions GetCmdletMaxSupportedVersion()
+        {
+            return ExchangeVersions.All;
+        }
+
+        /// <summary>
         /// Overried ToString method
         /// </summary>
         /// <returns>Cmdlet Name</returns>

@@ -11,7 +11,6 @@ namespace LordeTro.Shared.Domain.PowerShell
     using App;
     using LordeTro.Shared.Infrastructure;
     using LordeTro.Shared.Infrastructure.Interfaces;
-    using LordeTro.Shared.Infrastructure.Logging;
 
     /// <summary>
     /// Executes PowerShell commands and converts the results to entities.
@@ -187,7 +186,7 @@ namespace LordeTro.Shared.Domain.PowerShell
 
         public static void RemoveInstance()
         {
-            RemoveInstance("dafault");
+            RemoveInstance(DefaultInstanceName);
         }
 
         /// <summary>
@@ -197,7 +196,7 @@ namespace LordeTro.Shared.Domain.PowerShell
         {
             get
             {
-                return GetInstance("dafault");
+                return GetInstance(DefaultInstanceName);
             }
         }
 
@@ -216,6 +215,11 @@ namespace LordeTro.Shared.Domain.PowerShell
                 _uiMethods = value;
             }
         }
+
+        /// <summary>
+        /// Gets the writer the host shows the commands' output on in interactive mode.
+        /// </summary>
+        public System.IO.TextWriter Output { get; } = new System.IO.StringWriter();
 
         /// <summary>
         /// Gets the work mode.
@@ -351,10 +355,10 @@ namespace LordeTro.Shared.Domain.PowerShell
                         "Set-ExecutionPolicy",
                         "Set-ExecutionPolicy",
                         ExchangeVersions.Unknown);
-                setExecutionPolicyCommand.Parameters["ExecutionPolicy"].Value = "Unrestricted";
-                setExecutionPolicyCommand.Parameters["Scope"].Value = "LocalMachine";
-                setExecutionPolicyCommand.Parameters["Force"].Value = true;
-                setExecutionPolicyCommand.Parameters[StringTable.ReadString(3390)].Value =
+                setExecutionPolicyCommand.Parameters["ExecutionPolicy"].CmdletParameterValue = "Unrestricted";
+                setExecutionPolicyCommand.Parameters["Scope"].CmdletParameterValue = "LocalMachine";
+                setExecutionPolicyCommand.Parameters["Force"].CmdletParameterValue = true;
+                setExecutionPolicyCommand.Parameters[StringTable.ReadString(3390)].CmdletParameterValue =
                     StringTable.ReadString(3413);
                 Collection<PSObject> results = this.RunCmdletCommand(setExecutionPolicyCommand, false);
             }
@@ -417,9 +421,9 @@ namespace LordeTro.Shared.Domain.PowerShell
                         "New-PSSession",
                         "New-PSSession",
                         ExchangeVersions.Unknown);
-                connectExchangeCommand.Parameters["ConfigurationName"].Value = true;
-                connectExchangeCommand.Parameters["ConnectionUri"].Value = StringTable.ReadString(3701);
-                connectExchangeCommand.Parameters["Credential"].Value = StringTable.ReadString(3701);
+                connectExchangeCommand.Parameters["ConfigurationName"].CmdletParameterValue = true;
+                connectExchangeCommand.Parameters["ConnectionUri"].CmdletParameterValue = StringTable.ReadString(3701);
+                connectExchangeCommand.Parameters["Credential"].CmdletParameterValue = StringTable.ReadString(3701);
                 Collection<PSObject> results = RunCmdletCommand(connectExchangeCommand, false);
                 connectionState |= BufferFlags.OnPremiseExchange;
             }
@@ -468,16 +472,16 @@ namespace LordeTro.Shared.Domain.PowerShell
                         "New-PSSession",
                         "New-PSSession",
                         ExchangeVersions.Unknown);
-                newPssessionCommand.Parameters["ConfigurationName"].Value = true;
-                newPssessionCommand.Parameters["ConnectionUri"].Value = serverName;
+                newPssessionCommand.Parameters["ConfigurationName"].CmdletParameterValue = true;
+                newPssessionCommand.Parameters["ConnectionUri"].CmdletParameterValue = serverName;
                 if (string.IsNullOrEmpty(userName) || string.IsNullOrEmpty(password))
                 {
-                    newPssessionCommand.Parameters["Credential"].Value = StringTable.ReadString(3701);
+                    newPssessionCommand.Parameters["Credential"].CmdletParameterValue = StringTable.ReadString(3701);
                 }
                 else
                 {
                     PSCredential credentials = CreateCredential(userName, password);
-                    newPssessionCommand.Parameters["Credential"].Value = credentials;
+                    newPssessionCommand.Parameters["Credential"].CmdletParameterValue = credentials;
                 }
 
                 Collection<PSObject> results = RunCmdletCommand(newPssessionCommand, false);
@@ -538,7 +542,7 @@ namespace LordeTro.Shared.Domain.PowerShell
                         "New-PsSession",
                         "New-PsSession",
                         ExchangeVersions.Unknown);
-                newPsSessionCommand.Parameters["Credential"].Value = credentials;
+                newPsSessionCommand.Parameters["Credential"].CmdletParameterValue = credentials;
 
                 Collection<PSObject> results = this.RunCmdletCommand(newPsSessionCommand, false);
 
@@ -595,7 +599,7 @@ namespace LordeTro.Shared.Domain.PowerShell
                     UserInteraction = _connectionProgress;
                 }
 
-                UserInteraction.Open(LoadingStrings.CreateLoadingRunspace, string.Empty, string.Empty, true, 0, 0, true);
+                UserInteraction.ShowProgress(LoadingStrings.CreateLoadingRunspace, string.Empty, string.Empty, true, 0, 0, true);
                 SecureString secureString = new SecureString();
                 foreach (char character in password)
                 {
@@ -608,7 +612,7 @@ namespace LordeTro.Shared.Domain.PowerShell
             }
             finally
             {
-                UserInteraction.Open(string.Empty, string.Empty, string.Empty, false, 0, 0, false);
+                UserInteraction.ShowProgress(string.Empty, string.Empty, string.Empty, false, 0, 0, false);
             }
         }
 
@@ -631,7 +635,7 @@ namespace LordeTro.Shared.Domain.PowerShell
                         StringTable.ReadString(4222),
                         StringTable.ReadString(4222),
                         ExchangeVersions.Unknown);
-                connectCommand.Parameters["Credential"].Value = msonlineCredentials;
+                connectCommand.Parameters["Credential"].CmdletParameterValue = msonlineCredentials;
                 Collection<PSObject> results = RunCmdletCommand(connectCommand, false);
                 connectionState |= BufferFlags.Msonline;
             }
@@ -968,7 +972,7 @@ namespace LordeTro.Shared.Domain.PowerShell
                 cmdletCommand.CmdletName,
                 cmdletCommand.IsScript);
             string logText = cmdletCommand.CmdletName;
-            if (cmdletCommand.Version < ExchangeVersions.E15)
+            if (cmdletCommand.ObjectServerVersion < ExchangeVersions.ExchangeServer2013)
             {
                 if (cmdletCommand.IsExchange &&
                     (this.connectionState & BufferFlags.RemoteExchange) != BufferFlags.RemoteExchange)
@@ -978,16 +982,16 @@ namespace LordeTro.Shared.Domain.PowerShell
             }
 
             string versionParameterName = StringTable.ReadString(4375);
-            if (cmdletCommand.Version < cmdletCommand.MinimumVersion ||
-                cmdletCommand.Version > cmdletCommand.MaximumVersion ||
-                (ExchangeVersions)cmdletCommand.Parameters[versionParameterName].Value < cmdletCommand.MinimumVersion ||
-                (ExchangeVersions)cmdletCommand.Parameters[versionParameterName].Value > cmdletCommand.MaximumVersion)
+            if (cmdletCommand.ObjectServerVersion < cmdletCommand.CmdletMinSupportedVersion ||
+                cmdletCommand.ObjectServerVersion > cmdletCommand.CmdletMaxSupportedVersion ||
+                (ExchangeVersions)cmdletCommand.Parameters[versionParameterName].CmdletParameterValue < cmdletCommand.CmdletMinSupportedVersion ||
+                (ExchangeVersions)cmdletCommand.Parameters[versionParameterName].CmdletParameterValue > cmdletCommand.CmdletMaxSupportedVersion)
             {
                 return new Command(string.Empty, false);
             }
 
-            if (cmdletCommand.Version < ExchangeVersions.E2010 ||
-                (ExchangeVersions)cmdletCommand.Parameters[versionParameterName].Value < ExchangeVersions.E2010)
+            if (cmdletCommand.ObjectServerVersion < ExchangeVersions.ExchangeServer2010 ||
+                (ExchangeVersions)cmdletCommand.Parameters[versionParameterName].CmdletParameterValue < ExchangeVersions.ExchangeServer2010)
             {
                 if (!cmdletCommand.IsScript &&
                     (this.connectionState & BufferFlags.OnPremiseExchange) == BufferFlags.OnPremiseExchange)
@@ -1005,21 +1009,21 @@ namespace LordeTro.Shared.Domain.PowerShell
             foreach (KeyValuePair<string, CmdletParameter> entry in cmdletCommand.Parameters)
             {
                 CmdletParameter parameter = entry.Value;
-                string parameterValue = parameter.Value as string;
-                if (cmdletCommand.Version >= parameter.MinimumVersion &&
-                    cmdletCommand.Version <= parameter.MaximumVersion &&
-                    (ExchangeVersions)cmdletCommand.Parameters[versionParameterName].Value >= parameter.MinimumVersion &&
-                    (ExchangeVersions)cmdletCommand.Parameters[versionParameterName].Value <= parameter.MaximumVersion &&
-                    parameter.Name != versionParameterName &&
+                string parameterValue = parameter.CmdletParameterValue as string;
+                if (cmdletCommand.ObjectServerVersion >= parameter.CmdletParameterMinSupportedVersion &&
+                    cmdletCommand.ObjectServerVersion <= parameter.CmdletParameterMaxSupportedVersion &&
+                    (ExchangeVersions)cmdletCommand.Parameters[versionParameterName].CmdletParameterValue >= parameter.CmdletParameterMinSupportedVersion &&
+                    (ExchangeVersions)cmdletCommand.Parameters[versionParameterName].CmdletParameterValue <= parameter.CmdletParameterMaxSupportedVersion &&
+                    parameter.CmdletParameterName != versionParameterName &&
                     parameterValue != StringTable.ReadString(3701))
                 {
-                    command.Parameters.Add(parameter.Name, parameter.Value);
+                    command.Parameters.Add(parameter.CmdletParameterName, parameter.CmdletParameterValue);
                     logText = string.Concat(
                         new[]
                             {
                                 logText,
                                 StringTable.ReadString(4523),
-                                parameter.Name,
+                                parameter.CmdletParameterName,
                                 StringTable.ReadString(4528),
                                 parameterValue
                             });
@@ -1036,7 +1040,7 @@ namespace LordeTro.Shared.Domain.PowerShell
 
             Logger.Log(
                 EventTitle.NA,
-                string.Format(StringTable.ReadString(4576), cmdletCommand.Version, logText),
+                string.Format(StringTable.ReadString(4576), cmdletCommand.ObjectServerVersion, logText),
                 cmdletCommand.IsScript ? EventSeverity.Debug : EventSeverity.Warning);
 
             return command;

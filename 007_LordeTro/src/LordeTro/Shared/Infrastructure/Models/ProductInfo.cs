@@ -75,7 +75,7 @@ namespace LordeTro.Shared.Infrastructure.Models
 
 		public ProductUpdateStatus CheckForUpdates()
 		{
-			var status = new ProductUpdateStatus {SupplementaryInfo = {Status = VersionCheckStatus.ErrorOccured}};
+			var status = new ProductUpdateStatus {SupplementaryInfo = {Status = VersionCheckStatus.ConnectionError}};
 			try
 			{
 				var client = new WebClient();
@@ -86,7 +86,7 @@ namespace LordeTro.Shared.Infrastructure.Models
 					status.SupplementaryInfo.Message = string.Empty;
 					status.SupplementaryInfo.Status =
 						status.AvailableVersion == Version
-							? VersionCheckStatus.LatestVersionInstalled
+							? VersionCheckStatus.NoNewUpdates
 							: VersionCheckStatus.NewerVersionAvailable;
 				}
 			}

@@ -183,17 +183,17 @@ namespace LordeTro.Shared.Domain.Models.ObjectSearchers
                             var searchResult = new ObjectSearchResult();
                             // ReSharper disable PossibleNullReferenceException
                             // ReSharper disable AssignNullToNotNullAttribute
-                            searchResult.Name = result.Properties["cn"][0].ToString();
+                            searchResult.DisplayName = result.Properties["cn"][0].ToString();
                             // ReSharper restore AssignNullToNotNullAttribute
                             switch (_idFormat)
                             {
                                 case UniqueIdFormat.DistinguishedName:
                                     searchResult.Id = result.Properties["distinguishedName"][0].ToString();
                                     break;
-                                case UniqueIdFormat.Guid:
+                                case UniqueIdFormat.ObjectGuid:
                                     searchResult.Id = result.Properties["objectGUID"][0].ToString();
                                     break;
-                                case UniqueIdFormat.Email:
+                                case UniqueIdFormat.SmtpAddress:
                                     searchResult.Id = result.Properties["mail"][0].ToString();
                                     break;
                                 case UniqueIdFormat.UserPrincipalName:

@@ -58,10 +58,10 @@ namespace LordeTro.Shared.Domain.Models.ObjectSearchers
                     }
 
 
-                    if (Filter == "" || Regex.IsMatch(searchResult.Text, Filter, RegexOptions.IgnoreCase))
+                    if (Filter == "" || Regex.IsMatch(searchResult.DisplayName, Filter, RegexOptions.IgnoreCase))
                     {
                         if (Exclude == null || !Exclude.Any() ||
-                            !Exclude.Contains(searchResult.Text))
+                            !Exclude.Contains(searchResult.DisplayName))
                         {
                             num++;
 

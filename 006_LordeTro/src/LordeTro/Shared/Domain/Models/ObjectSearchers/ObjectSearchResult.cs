@@ -48,5 +48,15 @@ namespace LordeTro.Shared.Domain.Models.ObjectSearchers
             get { return this.additionalDisplayInfo; }
             set { this.additionalDisplayInfo = value; }
 		}
+
+        public string Category { get; set; }
+
+        public bool MailEnabled { get; set; }
+
+        private readonly System.Collections.Generic.List<string> attributes = new System.Collections.Generic.List<string>();
+        public System.Collections.Generic.List<string> Attributes
+        {
+            get { return this.attributes; }
+        }
 	}
 }

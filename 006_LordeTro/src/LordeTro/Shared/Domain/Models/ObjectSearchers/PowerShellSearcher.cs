@@ -111,20 +111,20 @@ namespace LordeTro.Shared.Domain.Models.ObjectSearchers
 				m_AddResultsDelegate = addSearchResultsDelegate;
 
 				var executor = ScriptEngine.PowerShell(PSInstanceName);
-				if (ObjectExtensions.ToStringDefaultEmpty(SearchCmdlet) == Constants.AdSyncCmdlet)
+				if (PowerShellExtensions.ToStringDefaultEmpty(SearchCmdlet) == Constants.AdSyncCmdlet)
 				{
-					executor.AddScript("Import-Module ADSync", true);
+					executor.RunCommand("Import-Module ADSync");
 				}
 
-				executor.InvokeCmdlet(SearchCmdlet, ProcessResults, ReportEnd, true);
+				executor.RunCmdletCommandAsync(SearchCmdlet, ProcessResults, ReportEnd, true);
 
 				//	Test for cancellation:
 				while (m_Searching) PlatformAbstraction.Sleep(100);
 
-				if (executor.ErrorStream != null)
+				if (executor.Errors != null)
 				{
 					string msg = "";
-					foreach (var error in executor.ErrorStream)
+					foreach (var error in executor.Errors)
 					{
 						msg = string.Concat(msg, error, Environment.NewLine);
 					}
@@ -154,7 +154,7 @@ namespace LordeTro.Shared.Domain.Models.ObjectSearchers
 		{
 			m_Searching = false;
 
-			ScriptEngine.PowerShell(PSInstanceName).Stop();
+			ScriptEngine.PowerShell(PSInstanceName).StopAsync();
 		}
 		#endregion
 
@@ -212,11 +212,11 @@ namespace LordeTro.Shared.Domain.Models.ObjectSearchers
 						string name = objRow.WithProperty("DisplayName").ToStringDefaultEmpty();
 						string objName = objRow.WithProperty("Name").ToStringDefaultEmpty();
 
-						var objTyp = ObjectClasses.None;
+						var objTyp = ObjectClasses.Unknown;
 						if (objRow.WithProperty("UserPrincipalName") != null)
 						{
 							objTyp = ApplicationSettings.Iu.EnumByXmlID(objRow.WithProperty("UserPrincipalName").ToStringDefaultEmpty());
-							if (objTyp == ObjectClasses.None)
+							if (objTyp == ObjectClasses.Unknown)
 							{
 								objTyp = ApplicationSettings.SL.EnumByXmlID(objRow.WithProperty("UserPrincipalName").ToStringDefaultEmpty());
 							}

@@ -1,0 +1,9 @@
+namespace App.Licensing
+{
+    /// <summary>The page that ActivationForm opens on.</summary>
+    internal enum EvaluationDialogPane
+    {
+        ConfigureLicense,
+        LicenseConfigured
+    }
+}

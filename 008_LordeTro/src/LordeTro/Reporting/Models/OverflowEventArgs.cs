@@ -1,0 +1,8 @@
+using System;
+
+namespace LordeTro.Reporting.Models
+{
+    public class OverflowEventArgs : EventArgs
+    {
+    }
+}
