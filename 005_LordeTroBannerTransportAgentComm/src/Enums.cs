@@ -30,7 +30,18 @@ namespace LordeTro.BannerTransportAgent.Common {
     Administration,
     EditRules,
     Send,
-    DenySend
+    DenySend,
+    None,
+    Read,
+    Modify,
+    // The names the ConfigurationPoint service (004) checks, on the default groups' permissions.
+    Admin = Administration,
+    License = Administration,
+    ReadRules = EditRules,
+    ModifyRules = EditRules,
+    CreateRules = EditRules,
+    ReportResult = EditRules,
+    RecordResult = Send
   }
 
   public enum AbsolutePosition {
@@ -101,6 +112,11 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules {
 namespace LordeTro.BannerTransportAgent.Common.Models.Security {
   public enum MemberType {
     General,
-    Role
+    Role,
+    User,
+    Group,
+    Undefined,
+    ADUser,
+    ADGroup = Role
   }
 }

@@ -39,6 +39,17 @@ namespace LordeTro.BannerTransportAgent.Common.Models {
         }
 
         /// <summary>
+        /// Where the client connected from; the ConfigurationPoint service fills these in on Subscribe.
+        /// </summary>
+        [DataMember]
+        public string IpAddress { get; set; }
+
+        [DataMember]
+        public int Port { get; set; }
+
+        public bool? IsWebServicesAgent { get; set; }
+
+        /// <summary>
         /// We don't persist it as it is a callback
         /// </summary>
         public ITransportRulesCallback Callback {

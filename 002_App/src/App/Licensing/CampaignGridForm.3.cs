@@ -32,9 +32,9 @@ namespace App.Licensing
 					this.NameErrorIcon.Visible = false;
 					foreach (ListViewItem item in ListItems)
 					{
-						if (((TransportRule)item.Tag).TransportRuleId != ExpectedRuleId && NameTextBox.Text == item.Text)
+						if (((TransportRule)item.Tag).RuleId != ExpectedRuleId && NameTextBox.Text == item.Text)
 						{
-							if (((TransportRule)item.Tag).TransportRuleId != ExpectedRuleId && NameTextBox.Text == item.SubItems[1].Text)
+							if (((TransportRule)item.Tag).RuleId != ExpectedRuleId && NameTextBox.Text == item.SubItems[1].Text)
 							{
 								this.NameErrorIcon.Visible = true;
 								this.mainTabs.SelectedTab = ParametersTab;
@@ -94,18 +94,18 @@ namespace App.Licensing
 
 							foreach (TransportRuleCampaign transportRuleCampaign in transportRuleCampaigns)
 							{
-								foreach (TransportRuleBanner transportRuleBanner in transportRuleCampaign.TransportRuleBanners )
+								foreach (TransportRuleBanner transportRuleBanner in transportRuleCampaign.Banners )
 								{
 									foreach (string ruledeclienttype in transportRuleBanner.GetClientTypes(transportRuleCampaign.Ruledeclienttype))
 									{
 										errorMessages.Add(string.Format( "推广计划{0},广告{1},客户端类型:{2}",
-											transportRuleCampaign.CampaignName,transportRuleBanner.BannerPsnCode ,ruledeclienttype
+											transportRuleCampaign.Name,transportRuleBanner.BannerPsnCode ,ruledeclienttype
 											));
 									}
 								}
 							}
 
-							if (transportRuleCampaigns.Sum(item => item.TransportRuleCampaignItems.Count) == 0)
+							if (transportRuleCampaigns.Sum(item => item.Banners.Count) == 0)
 							{
 								errorMessages.Add("配置编号：1  推广计划投放素材总数为0");
 							}
@@ -128,7 +128,7 @@ namespace App.Licensing
 			}
 			catch (Exception ex)
 			{
-				LogHelper.WriteError(MethodBase.GetCurrentMethod(), ex, "Failed to refresh the campaign rule status.");
+				LordeTro.Shared.Infrastructure.Logger.LogException(MethodBase.GetCurrentMethod(), ex, "Failed to refresh the campaign rule status.");
 				result = false;
 			}
 			return result;

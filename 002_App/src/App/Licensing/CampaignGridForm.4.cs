@@ -20,12 +20,12 @@ namespace App.Licensing
                 if (RefreshRuleStatus())
                 {
                     CurrentRule = new TransportRule();
-                    CurrentRule.Id = ExpectedRuleId;
+                    CurrentRule.RuleId = ExpectedRuleId;
                     CurrentRule.Name = NameTextBox.Text;
                     if (EndDatePicker.Checked)
-                        CurrentRule.ExpiredAt = EndDatePicker.Value.Add(-EndDatePicker.Value.TimeOfDay);
+                        CurrentRule.EndDate = EndDatePicker.Value.Add(-EndDatePicker.Value.TimeOfDay);
                     if (StartDatePicker.Checked)
-                        CurrentRule.BeginAt = StartDatePicker.Value.Add(-StartDatePicker.Value.TimeOfDay);
+                        CurrentRule.StartDate = StartDatePicker.Value.Add(-StartDatePicker.Value.TimeOfDay);
                     CurrentRule.Priority = Convert.ToInt32(PriorityUpDown.Value);
                     CurrentRule.IsEnabled = EnabledCheckBox.Checked;
                     CurrentRule.ApplyUserRange = new List<string>();
@@ -50,7 +50,7 @@ namespace App.Licensing
                                 var transportRuleParameter = new List<TransportRuleParameter>();
                                 AddParameter(transportRuleParameter, row.Reciever, row.RecieverName);
                                 var transportRuleCondition = new TransportRuleCondition();
-                                transportRuleCondition.Reciever = row.Reciever;
+                                transportRuleCondition.Name = row.Reciever;
                                 transportRuleCondition.Parameters = transportRuleParameter;
                                 CurrentRule.Conditions.Add(transportRuleCondition);
                             }
@@ -60,7 +60,7 @@ namespace App.Licensing
                                 var transportRuleParameter = new List<TransportRuleParameter>();
                                 AddParameter(transportRuleParameter, row.Reciever, row.RecieverName);
                                 var transportRuleCondition = new TransportRuleException();
-                                transportRuleCondition.Reciever = row.Reciever;
+                                transportRuleCondition.Name = row.Reciever;
                                 transportRuleCondition.Parameters = transportRuleParameter;
                                 CurrentRule.Exceptions.Add(transportRuleCondition);
                             }
@@ -97,15 +97,15 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                MMCLogTool.Instance.Error(ex, "1329100");
+                LordeTro.Shared.Infrastructure.Logger.MMC.Error(ex, "1329100");
             }
         }
 
         private static void AddParameter(List<TransportRuleParameter> paramters, string reciever, string recieverName)
         {
             var p = new TransportRuleParameter();
-            p.Reciever = reciever;
-            p.RecieverName = recieverName;
+            p.Name = reciever;
+            p.Value = recieverName;
             paramters.Add(p);
         }
 
@@ -120,7 +120,7 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                MMCLogTool.Instance.Error(ex, "1329244");
+                LordeTro.Shared.Infrastructure.Logger.MMC.Error(ex, "1329244");
             }
         }
 
@@ -132,7 +132,7 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                MMCLogTool.Instance.Error(ex, "1329311");
+                LordeTro.Shared.Infrastructure.Logger.MMC.Error(ex, "1329311");
             }
         }
 
@@ -148,7 +148,7 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                MMCLogTool.Instance.Error(ex, "1329335");
+                LordeTro.Shared.Infrastructure.Logger.MMC.Error(ex, "1329335");
             }
         }
 
@@ -202,7 +202,7 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                MMCLogTool.Instance.Error(ex, "1329400");
+                LordeTro.Shared.Infrastructure.Logger.MMC.Error(ex, "1329400");
             }
         }
 
@@ -219,7 +219,7 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                MMCLogTool.Instance.Error(ex, "1329470");
+                LordeTro.Shared.Infrastructure.Logger.MMC.Error(ex, "1329470");
             }
         }
     }

@@ -17,7 +17,7 @@ namespace App.Licensing
             var campaign = CampaignForm.EditCampaign(this, model.Campaign);
             if (campaign != null)
             {
-                model.Campaign.Rule = campaign.Rule;
+                model.Campaign.Banners = campaign.Banners;
                 model.Name = campaign.Name;
                 return true;
             }
@@ -41,7 +41,7 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                TransportLogger.GetLogger().Error(ex.Message, ex);
+                LordeTro.Shared.Infrastructure.Logger.Instance.Error(ex, ex.Message);
             }
         }
 
@@ -61,7 +61,7 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                TransportLogger.GetLogger().Error(ex.Message, ex);
+                LordeTro.Shared.Infrastructure.Logger.Instance.Error(ex, ex.Message);
             }
         }
 
@@ -76,7 +76,7 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                TransportLogger.GetLogger().Error(ex.Message, ex);
+                LordeTro.Shared.Infrastructure.Logger.Instance.Error(ex, ex.Message);
             }
         }
 
@@ -88,7 +88,7 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                TransportLogger.GetLogger().Error(ex.Message, ex);
+                LordeTro.Shared.Infrastructure.Logger.Instance.Error(ex, ex.Message);
             }
         }
 
@@ -107,7 +107,7 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                TransportLogger.GetLogger().Error(ex.Message, ex);
+                LordeTro.Shared.Infrastructure.Logger.Instance.Error(ex, ex.Message);
             }
         }
 
@@ -119,7 +119,7 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                TransportLogger.GetLogger().Error(ex.Message, ex);
+                LordeTro.Shared.Infrastructure.Logger.Instance.Error(ex, ex.Message);
             }
         }
 

@@ -34,7 +34,7 @@ namespace App.Licensing
         }
         private static Guid GetCampaignId(TransportRuleCampaign campaign)
         {
-            return campaign.PushPolicyId;
+            return campaign.Id;
         }
         private static bool IsCampaignMatch(CampaignViewModel pushPolicy)
         {

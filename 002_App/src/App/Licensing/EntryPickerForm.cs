@@ -39,8 +39,8 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                Logger logger = Logger.GetInstance();
-                logger.LogException(ex, Logger.LogPriorityType.CLR_Exception);
+                Logger logger = Logger.Instance;
+                logger.WriteException(ex, ex.Message);
             }
         }
 
@@ -58,8 +58,8 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                Logger logger = Logger.GetInstance();
-                logger.LogException(ex, Logger.LogPriorityType.CLR_Exception);
+                Logger logger = Logger.Instance;
+                logger.WriteException(ex, ex.Message);
             }
         }
 
@@ -79,8 +79,8 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                Logger logger = Logger.GetInstance();
-                logger.LogException(ex, Logger.LogPriorityType.CLR_Exception);
+                Logger logger = Logger.Instance;
+                logger.WriteException(ex, ex.Message);
             }
         }
 
@@ -93,8 +93,8 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                Logger logger = Logger.GetInstance();
-                logger.LogException(ex, Logger.LogPriorityType.CLR_Exception);
+                Logger logger = Logger.Instance;
+                logger.WriteException(ex, ex.Message);
             }
         }
 
@@ -128,8 +128,8 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                Logger logger = Logger.GetInstance();
-                logger.LogException(ex, Logger.LogPriorityType.CLR_Exception);
+                Logger logger = Logger.Instance;
+                logger.WriteException(ex, ex.Message);
             }
         }
 
@@ -151,8 +151,8 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                Logger logger = Logger.GetInstance();
-                logger.LogException(ex, Logger.LogPriorityType.CLR_Exception);
+                Logger logger = Logger.Instance;
+                logger.WriteException(ex, ex.Message);
             }
         }
 

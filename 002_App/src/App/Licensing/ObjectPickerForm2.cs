@@ -64,7 +64,7 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                Logger.GetLogger().Error(ex.Source + " " + ex.Message + Environment.NewLine + "----------------------------" + Environment.NewLine + ex.StackTrace);
+                Logger.Instance.Error(ex.Source + " " + ex.Message + Environment.NewLine + "----------------------------" + Environment.NewLine + ex.StackTrace);
             }
         }
 
@@ -84,7 +84,7 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                Logger.GetLogger().Error(ex.Source + " " + ex.Message + Environment.NewLine + "----------------------------" + Environment.NewLine + ex.StackTrace);
+                Logger.Instance.Error(ex.Source + " " + ex.Message + Environment.NewLine + "----------------------------" + Environment.NewLine + ex.StackTrace);
             }
         }
 
@@ -107,7 +107,7 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                Logger.GetLogger().Error(ex.Source + " " + ex.Message + Environment.NewLine + "----------------------------" + Environment.NewLine + ex.StackTrace);
+                Logger.Instance.Error(ex.Source + " " + ex.Message + Environment.NewLine + "----------------------------" + Environment.NewLine + ex.StackTrace);
             }
         }
 
@@ -143,7 +143,7 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                Logger.GetLogger().Error(ex.Source + " " + ex.Message + Environment.NewLine + "----------------------------" + Environment.NewLine + ex.StackTrace);
+                Logger.Instance.Error(ex.Source + " " + ex.Message + Environment.NewLine + "----------------------------" + Environment.NewLine + ex.StackTrace);
             }
         }
 
@@ -161,7 +161,7 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                Logger.GetLogger().Error(ex.Source + " " + ex.Message + Environment.NewLine + "----------------------------" + Environment.NewLine + ex.StackTrace);
+                Logger.Instance.Error(ex.Source + " " + ex.Message + Environment.NewLine + "----------------------------" + Environment.NewLine + ex.StackTrace);
             }
         }
 
@@ -234,7 +234,7 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                Logger.GetLogger().Error(ex.Source + " " + ex.Message + Environment.NewLine + "----------------------------" + Environment.NewLine + ex.StackTrace);
+                Logger.Instance.Error(ex.Source + " " + ex.Message + Environment.NewLine + "----------------------------" + Environment.NewLine + ex.StackTrace);
             }
         }
 
@@ -267,7 +267,7 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                Logger.GetLogger().Error(ex.Source + " " + ex.Message + Environment.NewLine + "----------------------------" + Environment.NewLine + ex.StackTrace);
+                Logger.Instance.Error(ex.Source + " " + ex.Message + Environment.NewLine + "----------------------------" + Environment.NewLine + ex.StackTrace);
             }
         }
 

@@ -79,20 +79,20 @@ namespace App.Licensing
 
                     if (ruleBanner != null)
                     {
-                        if (ruleBanner.Type == BannerType.Image)
+                        if (ruleBanner.BannerType == BannerType.Image)
                         {
                             #region BannerType.Image
 
                             TransportRuleImageBanner ruleImageBanner = (TransportRuleImageBanner)ruleBanner;
                             ruleEditorForm.rdoImage.Checked = true;
-                            ruleEditorForm.lblImagePath.Text = ruleImageBanner.Path;
-                            ruleEditorForm.lblImagePath.Tag = ruleImageBanner.Path;
+                            ruleEditorForm.lblImagePath.Text = ruleImageBanner.FileLocation;
+                            ruleEditorForm.lblImagePath.Tag = ruleImageBanner.FileLocation;
                             ruleEditorForm.txtImageLink.Text = ruleImageBanner.Link;
                             ruleEditorForm._bannerDownloadedFile = ruleImageBanner.FileName;
 
                             #endregion
                         }
-                        else if (ruleBanner.Type == BannerType.Text)
+                        else if (ruleBanner.BannerType == BannerType.Text)
                         {
                             #region BannerType.Text
 
@@ -107,7 +107,7 @@ namespace App.Licensing
                             #endregion
                         }
 
-                        ruleEditorForm.chkPingRange.Checked = ruleBanner.IsPingRange;
+                        ruleEditorForm.chkPingRange.Checked = ruleBanner.HidePoweredBy;
                     }
 
                     #endregion

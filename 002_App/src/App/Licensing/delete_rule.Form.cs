@@ -53,26 +53,26 @@ namespace App.Licensing
                         ExpectedRuleId = rule.Id;
                         NameTextBox.Text = rule.Name;
                         Text = string.Format(Resources.EditRuleTitle, rule.Name);
-                        DateTime fromDate = rule.WhenChangedDateTime;
+                        DateTime fromDate = rule.EndDate;
                         if (fromDate.Ticks != 0)
                         {
-                            EndDatePicker.Value = rule.WhenChangedDateTime;
+                            EndDatePicker.Value = rule.EndDate;
                             EndDatePicker.Checked = true;
                         }
-                        DateTime toDate = rule.WhenCreatedDateTime;
+                        DateTime toDate = rule.StartDate;
                         if (toDate.Ticks != 0)
                         {
-                            StartDatePicker.Value = rule.WhenCreatedDateTime;
+                            StartDatePicker.Value = rule.StartDate;
                             StartDatePicker.Checked = true;
                         }
                         PriorityUpDown.Value = Convert.ToDecimal(rule.Priority);
-                        EnabledCheckBox.Checked = rule.IsActive;
+                        EnabledCheckBox.Checked = rule.Enabled;
                         var detail = new List<CampaignViewModel>();
-                        if (rule.TransportRuleCampaignsCollection != null)
+                        if (rule.Campaigns != null)
                         {
-                            detail = rule.TransportRuleCampaignsCollection.Select(
-                                u => new CampaignViewModel { CampaignId = u.CampaignId, CampaignTitle = u.CampaignTitle }).ToList();
-                            var campaignIds = rule.TransportRuleCampaignsCollection.Select(c => c.CampaignId);
+                            detail = rule.Campaigns.Select(
+                                u => new CampaignViewModel { CampaignId = u.Id, CampaignTitle = u.Name }).ToList();
+                            var campaignIds = rule.Campaigns.Select(c => c.Id);
                             var campaignStatus = FileChecker.Reader.GetCampaignStatus(campaignIds).ToList();
                             foreach (var campaign in detail)
                             {
@@ -86,23 +86,23 @@ namespace App.Licensing
                         campaignGrid.DataSource = detail;
                         foreach (TransportRuleCondition cond in rule.Conditions)
                         {
-                            switch (cond.ConditionName)
+                            switch (cond.Name)
                             {
                                 case StringConstants.EMAIL_FROM_PREDICATE:
                                     ParameterList.Items[0].Checked = true;
-                                    savedSchedule.Options[0].Value = cond.Values[0].ToString();
+                                    savedSchedule.Options[0].Value = cond.Parameters[0].Value;
                                     var emailFromRange = (LinkRange)ParameterList.Items[0].Tag;
                                     Validator.Options.Add((CampaignGridRow)emailFromRange.Tag);
                                     break;
                                 case StringConstants.SENDER_DOMAIN_PREDICATE:
                                     ParameterList.Items[1].Checked = true;
-                                    savedSchedule.Options[1].Value = cond.Values[0].ToString();
+                                    savedSchedule.Options[1].Value = cond.Parameters[0].Value;
                                     var senderDomainRange = (LinkRange)ParameterList.Items[1].Tag;
                                     Validator.Options.Add((CampaignGridRow)senderDomainRange.Tag);
                                     break;
                                 case StringConstants.DOMAIN_PREDICATE:
                                     ParameterList.Items[2].Checked = true;
-                                    savedSchedule.Options[2].Value = cond.Values[0].ToString();
+                                    savedSchedule.Options[2].Value = cond.Parameters[0].Value;
                                     var domainRange = (LinkRange)ParameterList.Items[2].Tag;
                                     Validator.Options.Add((CampaignGridRow)domainRange.Tag);
                                     break;
@@ -110,31 +110,31 @@ namespace App.Licensing
                                     break;
                             }
                         }
-                        foreach (TransportRuleException exc in rule.TransportRuleExceptionsCollection)
+                        foreach (TransportRuleException exc in rule.Exceptions)
                         {
-                            switch (exc.ConditionName)
+                            switch (exc.Name)
                             {
                                 case StringConstants.EMAIL_FROM_PREDICATE:
                                     ExceptionList.Items[0].Checked = true;
-                                    initialSchedule.Options[0].Value = exc.Values[0].ToString();
+                                    initialSchedule.Options[0].Value = exc.Parameters[0].Value;
                                     var emailFromExceptionRange = (LinkRange)ExceptionList.Items[0].Tag;
                                     Validator.Options.Add((CampaignGridRow)emailFromExceptionRange.Tag);
                                     break;
                                 case StringConstants.SENDER_DOMAIN_PREDICATE:
                                     ExceptionList.Items[1].Checked = true;
-                                    initialSchedule.Options[1].Value = exc.Values[0].ToString();
+                                    initialSchedule.Options[1].Value = exc.Parameters[0].Value;
                                     var senderDomainExceptionRange = (LinkRange)ExceptionList.Items[1].Tag;
                                     Validator.Options.Add((CampaignGridRow)senderDomainExceptionRange.Tag);
                                     break;
                                 case StringConstants.DOMAIN_PREDICATE:
                                     ExceptionList.Items[2].Checked = true;
-                                    initialSchedule.Options[2].Value = exc.Values[0].ToString();
+                                    initialSchedule.Options[2].Value = exc.Parameters[0].Value;
                                     var domainExceptionRange = (LinkRange)ExceptionList.Items[2].Tag;
                                     Validator.Options.Add((CampaignGridRow)domainExceptionRange.Tag);
                                     break;
                                 case StringConstants.RECIPIENT_PREDICATE:
                                     ExceptionList.Items[3].Checked = true;
-                                    initialSchedule.Options[3].Value = exc.Values[0].ToString();
+                                    initialSchedule.Options[3].Value = exc.Parameters[0].Value;
                                     var recipientExceptionRange = (LinkRange)ExceptionList.Items[3].Tag;
                                     Validator.Options.Add((CampaignGridRow)recipientExceptionRange.Tag);
                                     break;

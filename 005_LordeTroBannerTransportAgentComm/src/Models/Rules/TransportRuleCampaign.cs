@@ -65,6 +65,11 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
 		public string Name { get; set; }
 
 		/// <summary>
+		/// The banners carry their styles inline, so a campaign has no style sheet of its own.
+		/// </summary>
+		public string StyleSheet { get { return string.Empty; } }
+
+		/// <summary>
 		/// Get the banner rotation weight
 		/// </summary>
 		[DataMember]

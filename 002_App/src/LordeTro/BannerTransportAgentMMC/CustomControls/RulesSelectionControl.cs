@@ -180,7 +180,7 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                     }
 
                     // a rule can only move up or down when it is not already the first or the last one
-                    if (_localTR.BusinessPriority > ((TransportRule)this.RuleListView.Items[0].Tag).BusinessPriority)
+                    if (_localTR.Priority > ((TransportRule)this.RuleListView.Items[0].Tag).Priority)
                     {
                         this._parentView.SelectionData.ActionsPaneItems.Add(new Action(Properties.Resources.Tasks_Rule_MoveUp,
                             Properties.Resources.Tasks_Rule_MoveUp_Description, -1, Properties.Resources.Tasks_Rule_MoveUp));
@@ -190,7 +190,7 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                     // BusinessPriority. With priorities 1, 2, 3, rule 1 gets only Move down, rule
                     // 3 only Move up, and rule 2 both. A rule that ties with the first or last
                     // item does not get that move.
-                    if (_localTR.BusinessPriority < ((TransportRule)this.RuleListView.Items[this.RuleListView.Items.Count - 1].Tag).BusinessPriority)
+                    if (_localTR.Priority < ((TransportRule)this.RuleListView.Items[this.RuleListView.Items.Count - 1].Tag).Priority)
                     {
                         this._parentView.SelectionData.ActionsPaneItems.Add(new Action(Properties.Resources.Tasks_Rule_MoveDown,
                             Properties.Resources.Tasks_Rule_MoveDown_Description, -1, Properties.Resources.Tasks_Rule_MoveDown));
@@ -348,7 +348,7 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                             .Replace(Properties.Resources.RulePreview_StyleRemove1, "")
                             .Replace(Properties.Resources.RulePreview_StyleRemove2, "")
                             .Replace(Properties.Resources.RulePreview_StyleFind, Properties.Resources.RulePreview_StyleReplace),
-                        campaign.ProcessCampaignHTML(
+                        campaign.GetHtml(
                             Properties.Resources.RulePreview_UpdatePreviewHTML,
                             Guid.Empty,
                             true

@@ -50,7 +50,7 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                     GetLicenseInfoEx();
                 if (licInfo != null)
                 {
-                    if (licInfo.IsTrial)
+                    if (licInfo.State != LicenseInfo.Status.Valid)
                     {
                         ShowLicenseManager();
                         return;
@@ -137,11 +137,11 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                             currRule.Exceptions.Count.ToString(
                             System.Globalization.CultureInfo.InvariantCulture));
                         string strStartDateTimeFormat = "";
-                        if (currRule.ActiveRangeStartDateTime != 
+                        if (currRule.StartDate != 
                             DateTime.MinValue)
                         {
                             strStartDateTimeFormat = 
-                                currRule.ActiveRangeStartDateTime.ToString();
+                                currRule.StartDate.ToString();
                         }
                         else
                         {
@@ -151,11 +151,11 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                         rulesInfoViewItem.SubItems.Add(
                             strStartDateTimeFormat);
                         string strEndDateTimeFormat = "";
-                        if (currRule.ActiveRangeEndDateTime != 
+                        if (currRule.EndDate != 
                             DateTime.MinValue)
                         {
                             strEndDateTimeFormat = 
-                                currRule.ActiveRangeEndDateTime.ToString();
+                                currRule.EndDate.ToString();
                         }
                         else
                         {
@@ -548,7 +548,7 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                     return;
                 }
                 ruleToCopy.Name = "";
-                ruleToCopy.Id = Guid.Empty;
+                ruleToCopy.RuleId = Guid.Empty;
                 if (ruleToCopy.Campaigns != null)
                 {
                     foreach (TransportRuleCampaign currCampaign in ruleToCopy.Campaigns)
@@ -666,7 +666,7 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                 return;
             }
             ActivationForm ef = new ActivationForm(licInfo);
-            if (licInfo.IsTrial)
+            if (licInfo.State != LicenseInfo.Status.Valid)
             {
                 ef.DialogPane = EvaluationDialogPane.ConfigureLicense;
             }

@@ -23,9 +23,9 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
             var banners = ruleCampaign.Banners;
             if (banners == null) return;
 
-            Text = string.Format(SR.CREATERULE_CAMPAIGNPOSITIONS, ruleCampaign.CampaignPosition);
-            Tag = ruleCampaign.CampaignId;
-            chkIsExpire.Checked = ruleCampaign.IsExpire;
+            Text = string.Format(SR.CREATERULE_CAMPAIGNPOSITIONS, ruleCampaign.Name);
+            Tag = ruleCampaign.Id;
+            chkIsExpire.Checked = ruleCampaign.EnableGoogleAnalytics;
 
             foreach (var banner in banners)
             {
@@ -114,7 +114,7 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
             {
                 if (Tag is Guid)
                 {
-                    ruleCampaign.CampaignId = (Guid)Tag;
+                    ruleCampaign.Id = (Guid)Tag;
                 }
             }
 
@@ -133,7 +133,7 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
                 .Where(p => p.Tag is TransportRuleBanner)
                 .Select(p => p.Tag as TransportRuleBanner)
                 .ToList<TransportRuleBanner>();
-            ruleCampaign.IsExpire = chkIsExpire.Checked;
+            ruleCampaign.EnableGoogleAnalytics = chkIsExpire.Checked;
             return ruleCampaign;
         }
 
@@ -312,7 +312,7 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
                 var ruleCampaign = new TransportRuleCampaign
                 {
                     Name = "Campaign preview",
-                    IsExpire = chkIsExpire.Checked
+                    EnableGoogleAnalytics = chkIsExpire.Checked
                 };
 
                 var pictureboxes = new[]{
@@ -339,13 +339,13 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
                     if (banner.BannerType == BannerType.Image)
                     {
                         var imageBanner = banner as TransportRuleImageBanner;
-                        BannerImageStore.SaveImage(imageBanner.ImageContent, imageBanner.ImageName, imageBanner.AbsolutePosition);
+                        BannerImageStore.SaveImage(imageBanner.FileLocation, imageBanner.FileName, imageBanner.AbsolutePosition);
                     }
                 }
 
                 var previewPath = Path.Combine(Path.GetTempPath(), "CampaignPreview.html");
                 var writer = new StreamWriter(previewPath);
-                writer.Write(ruleCampaign.ToHtml(string.Format(SR.CAMPAIGN_PREVIEW_TITLE_FORMAT, SR.PRODUCT_NAME), Guid.Empty, true));
+                writer.Write(ruleCampaign.GetHtml(string.Format(SR.CAMPAIGN_PREVIEW_TITLE_FORMAT, SR.PRODUCT_NAME), Guid.Empty, true));
                 writer.Close();
 
                 Application.DoEvents();
@@ -408,7 +408,7 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
                     continue;
                 }
 
-                var bannerErrors = banner.Validate(ruleCampaign.IsExpire);
+                var bannerErrors = banner.Validate(ruleCampaign.EnableGoogleAnalytics);
                 if (bannerErrors.Any())
                 {
                     errors.AddRange(bannerErrors.Select(error => string.Format("{0}: {1}", banner.AbsolutePosition, error)));

@@ -62,10 +62,10 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
 					foreach (ClientInfo info in connections)
 					{
 						ListViewItem item = new ListViewItem();
-						item.Text = info.DisplayName;
-						item.SubItems.Add(Convert.ToString(info.ClientID));
-						item.SubItems.Add(info.MachineName);
-						string loginName = info.User == null ? "" : Convert.ToString(info.User);
+						item.Text = Convert.ToString(info.ClientType);
+						item.SubItems.Add(Convert.ToString(info.Version));
+						item.SubItems.Add(info.HostName);
+						string loginName = info.UserName == null ? "" : Convert.ToString(info.UserName);
 						item.SubItems.Add(loginName);
 						lvInfo.Items.Add(item);
 					}
@@ -73,7 +73,7 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
 			}
 			catch (Exception ex)
 			{
-				Logger.Log(MethodBase.GetCurrentMethod(), ex, "ConnectionsForm");
+				LordeTro.Shared.Infrastructure.Logger.LogException(MethodBase.GetCurrentMethod(), ex, "ConnectionsForm");
 			}
 		}
 

@@ -117,7 +117,7 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
             //
             // Determine the permission.
             //
-            Permission permission = ((PermissionViewModel)lstAvailablePermissions.Items[e.Index]).Value;
+            Permission permission = ((PermissionViewModel)lstAvailablePermissions.Items[e.Index]).Permission;
             if (permission == Permission.None)
             {
                 e.NewValue = CheckState.Unchecked;
@@ -202,7 +202,7 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
                 foreach (IObjectSearchResult searchResult in searchResults)
                 {
                     string displayName = searchResult.DisplayName;
-                    string loginName = searchResult.LoginName;
+                    string loginName = searchResult.Id;
 
                     //
                     // Make sure it is not empty.
@@ -212,9 +212,9 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
                         //
                         // Skip members that are already in the group.
                         //
-                        if (!group.Members.Any(m => m.LoginName == loginName))
+                        if (!group.Members.Any(m => m.Name == loginName))
                         {
-                            SecurityMember newMember = SecurityMemberFactory.Create((searchResult.ObjectClass == ObjectClass.User ? MemberType.User : MemberType.Group), loginName, displayName);
+                            SecurityMember newMember = new SecurityMember((searchResult.Type == ObjectClasses.User ? MemberType.User : MemberType.Group), loginName, displayName);
                             int index = _securityMemberBindingSource.Add(newMember);
                         }
                     }
@@ -222,7 +222,7 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
             }
             catch (Exception ex)
             {
-                TraceManager.GetTraceSource().TraceException(ex, "Failed to validate SQL connection.", EventSeverity.Warning);
+                Logger.Instance.Log(ex, "Failed to validate SQL connection.", EventSeverity.Warning);
                 DialogResult result = MessageBox.Show(ex.Message, "Operation Failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -261,7 +261,7 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
                         return;
                     }
 
-                    switch (member.MemberType)
+                    switch (member.Type)
                     {
                         case MemberType.Undefined:
                             e.Value = imageList.Images["Group"];

@@ -17,7 +17,7 @@ namespace LordeTro.BannerTransportAgentMMC.ViewModels
         public CampaignViewModel(TransportRuleCampaign campaign)
         {
             Campaign = campaign;
-            CampaignId = campaign.CampaignId;
+            CampaignId = campaign.Id;
             CampaignTitle = campaign.Name;
             ObjClassEnum = ObjectoryClassTypeEnum.Campaign;
         }

@@ -25,7 +25,6 @@ namespace LordeTro.LandeZa.Models
     using LordeTro.BannerTransportAgent.Common.Models.Security;
     using LordeTro.LandeZa.Interfaces;
     using LordeTro.Shared.Infrastructure;
-    using LordeTro.Shared.Infrastructure.Exceptions;
     using LordeTro.Shared.Infrastructure.Models;
 
 	using SearchOption = System.IO.SearchOption;

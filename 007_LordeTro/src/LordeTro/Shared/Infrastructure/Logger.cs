@@ -324,5 +324,22 @@ namespace LordeTro.Shared.Infrastructure
         {
             WriteException(exception, preText, severity);
         }
+
+        public static Logger MMC { get { return Instance; } }
+
+        public void Log(string messageToLog)
+        {
+            WriteToLogFile(messageToLog);
+        }
+
+        public void Error(string messageToLog)
+        {
+            WriteToLogFile(messageToLog, EventSeverity.Error);
+        }
+
+        public void Error(Exception exception, string preText)
+        {
+            WriteException(exception, preText, EventSeverity.Error);
+        }
     }
 }

@@ -1,0 +1,7 @@
+namespace App
+{
+    internal enum FeatureFlags
+    {
+        None
+    }
+}

@@ -1,0 +1,25 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace LordeTro.LandeZa.Models.SqlStatsCountStore
+{
+    /// <summary>
+    /// Messages counted per campaign time unit and Recipient; table DialerLog of the InitialCreate migration.
+    /// </summary>
+    [Table("DialerLog")]
+    public sealed class RecipientCounter
+    {
+        [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+        public int Id { get; set; }
+
+        [Key, Column(Order = 0)]
+        public int CampaignTimeUnitId { get; set; }
+
+        [Key, Column(Order = 1)]
+        public int RecipientId { get; set; }
+
+        public int Counter { get; set; }
+
+        public CampaignTimeUnit CampaignTimeUnit { get; set; }
+    }
+}
