@@ -12,7 +12,10 @@ namespace LordeTro.BannerTransportAgent.Common {
     MailUser,
     Contact,
     Group,
-    Domain
+    Domain,
+    Leader,
+    Worker,
+    Mail
   }
 
   public enum Permission {
@@ -42,6 +45,11 @@ namespace LordeTro.BannerTransportAgent.Common {
     CreateRules = EditRules,
     ReportResult = EditRules,
     RecordResult = Send
+  }
+
+  public enum ClientState {
+    Connected,
+    InvalidConfiguration
   }
 
   public enum AbsolutePosition {

@@ -49,6 +49,12 @@ namespace LordeTro.BannerTransportAgent.Common.Models {
 
         public bool? IsWebServicesAgent { get; set; }
 
+        [DataMember]
+        public ClientState ClientState { get; set; }
+
+        [DataMember]
+        public string StatusMessage { get; set; }
+
         /// <summary>
         /// We don't persist it as it is a callback
         /// </summary>

@@ -70,6 +70,7 @@ namespace App.Licensing
         internal const string SENDER_DOMAIN_PREDICATE = "3:4:SenderDomain";
         internal const string DOMAIN_PREDICATE = "3:4:RecipientDomain";
         internal const string RECIPIENT_PREDICATE = "4:Recipient";
+        internal const string MODULE_ID = "LordeTro.BannerTransportAgentMMC";
     }
 
     internal enum ObjectoryClassTypeEnum

@@ -99,9 +99,9 @@ namespace App.Licensing
                             TransportRuleTextBanner ruleTextBanner = (TransportRuleTextBanner)ruleBanner;
 
                             ruleEditorForm.rdoText.Checked = true;
-                            ruleEditorForm.txtText.Text = ruleTextBanner.Text;
-                            ruleEditorForm.txtTextColor.Text = ruleTextBanner.TextColor;
-                            ruleEditorForm.txtBackgroundColor.Text = ruleTextBanner.BackgroundColor;
+                            ruleEditorForm.txtText.Text = ruleTextBanner.Title;
+                            ruleEditorForm.txtTextColor.Text = ruleTextBanner.Line1;
+                            ruleEditorForm.txtBackgroundColor.Text = ruleTextBanner.Line2;
                             ruleEditorForm.txtTextLink.Text = ruleTextBanner.Link;
 
                             #endregion

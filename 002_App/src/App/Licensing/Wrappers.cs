@@ -862,6 +862,7 @@ namespace App.Licensing
     internal static class SingletonHolder1392
     {
         internal static bool Invoke(string s) { return string.IsNullOrEmpty(s); }
+        internal static bool Call(string s) { return string.IsNullOrEmpty(s); }
     }
     internal static class InstanceHolder047
     {
@@ -945,5 +946,252 @@ namespace App.Licensing
                 return false;
             }
         }
+    }
+    internal static class LicenseStateProxy
+    {
+        internal static bool Invoke(LordeTro.Shared.Infrastructure.Models.LicenseInfo l) { return l.IsExpired; }
+    }
+    internal static class SingletonHolder0133
+    {
+        internal static int Invoke(LordeTro.Shared.Infrastructure.Models.LicenseInfo l) { return l.DaysLeft; }
+    }
+    internal static class SingletonHolder108
+    {
+        internal static bool Invoke(LordeTro.Shared.Infrastructure.Models.LicenseInfo l) { return l.IsTrial; }
+    }
+    internal static class SingletonHolder1303
+    {
+        internal static LordeTro.Shared.Infrastructure.Models.LicenseInfo.Features Invoke(LordeTro.Shared.Infrastructure.Models.LicenseInfo l) { return l.Feature; }
+    }
+    internal static class SelfHolder132
+    {
+        internal static string Invoke(LordeTro.Shared.Infrastructure.Models.LicenseInfo l) { return l.ErrorMessage; }
+    }
+    internal static class SingletonHolder1012
+    {
+        internal static string Invoke(LordeTro.Shared.Infrastructure.Models.LicenseInfo l) { return l.ErrorMessage; }
+    }
+    internal static class SingletonHolder0332
+    {
+        internal static bool Invoke(LordeTro.Shared.Infrastructure.Models.LicenseInfo l) { return l.HasDaysLimit; }
+    }
+    internal static class SingletonHolder1203
+    {
+        internal static int Invoke(LordeTro.Shared.Infrastructure.Models.LicenseInfo l) { return l.DaysLimit; }
+    }
+    internal static class SingletonHolder1342
+    {
+        internal static int Invoke(LordeTro.Shared.Infrastructure.Models.LicenseInfo l) { return l.DaysUsed; }
+    }
+    internal static class InstanceHolder0452
+    {
+        internal static bool Invoke(LordeTro.Shared.Infrastructure.Models.LicenseInfo l) { return l.HasMessagesLimit; }
+    }
+    internal static class SelfHolder001
+    {
+        internal static int Invoke(LordeTro.Shared.Infrastructure.Models.LicenseInfo l) { return l.MessagesLimit; }
+    }
+    internal static class SingletonHolder1072
+    {
+        internal static int Invoke(LordeTro.Shared.Infrastructure.Models.LicenseInfo l) { return l.MessagesUsed; }
+    }
+    internal static class SingletonHolder1112
+    {
+        internal static bool Invoke(LordeTro.Shared.Infrastructure.Models.LicenseInfo l) { return l.HasUsersLimit; }
+    }
+    internal static class Sentinel134
+    {
+        internal static int Invoke(LordeTro.Shared.Infrastructure.Models.LicenseInfo l) { return l.UsersLimit; }
+    }
+    internal static class Sentinel121
+    {
+        internal static int Invoke(LordeTro.Shared.Infrastructure.Models.LicenseInfo l) { return l.UsersUsed; }
+    }
+    internal static class LicenseIdReader
+    {
+        internal static int Invoke(LordeTro.Shared.Infrastructure.Models.LicenseInfo l) { return l.LicenseId; }
+        internal static int Read(LordeTro.Shared.Infrastructure.Models.LicenseInfo l) { return l.LicenseId; }
+    }
+    internal static class StatusNameProvider
+    {
+        internal static string GetName(LordeTro.Shared.Infrastructure.Models.LicenseInfo.Status s) { return s.ToString(); }
+    }
+    internal static class SelfHolder138
+    {
+        internal static string Call() { return EncodedStringTable.ReadString(138); }
+    }
+    internal static class SingletonHolder0983
+    {
+        internal static string Call() { return EncodedStringTable.ReadString(983); }
+    }
+    internal static class InstanceHolder0282
+    {
+        internal static string Call() { return EncodedStringTable.ReadString(282); }
+    }
+    internal static class InstanceHolder0222
+    {
+        internal static string Call() { return EncodedStringTable.ReadString(222); }
+    }
+    internal static class SingletonHolder139
+    {
+        internal static string Call() { return EncodedStringTable.ReadString(139); }
+    }
+    internal static class Sentinel063
+    {
+        internal static string Call() { return EncodedStringTable.ReadString(63); }
+    }
+    internal static class SingletonHolder1082
+    {
+        internal static string Call() { return EncodedStringTable.ReadString(1082); }
+    }
+    internal static class InstanceHolder064
+    {
+        internal static string Call() { return EncodedStringTable.ReadString(64); }
+    }
+    internal static class SelfHolder018
+    {
+        internal static string Call() { return EncodedStringTable.ReadString(18); }
+    }
+    internal static class InstanceHolder016
+    {
+        internal static string Call() { return EncodedStringTable.ReadString(16); }
+    }
+    internal static class SingletonHolder053
+    {
+        internal static string Call() { return EncodedStringTable.ReadString(53); }
+    }
+    internal static class Sentinel095
+    {
+        internal static string Call() { return EncodedStringTable.ReadString(95); }
+    }
+    internal static class InstanceHolder092
+    {
+        internal static string Invoke() { return EncodedStringTable.ReadString(92); }
+    }
+    internal static class InstanceHolder009
+    {
+        internal static string Invoke() { return EncodedStringTable.ReadString(9); }
+    }
+    internal static class InstanceHolder069
+    {
+        internal static string Invoke() { return EncodedStringTable.ReadString(69); }
+    }
+    internal static class InstanceHolder0022
+    {
+        internal static string Invoke() { return EncodedStringTable.ReadString(22); }
+    }
+    internal static class Sentinel049
+    {
+        internal static string Invoke() { return EncodedStringTable.ReadString(49); }
+    }
+    internal static class Marker38
+    {
+        internal static string Invoke() { return EncodedStringTable.ReadString(38); }
+    }
+    internal static class InstanceHolder109
+    {
+        internal static string Invoke() { return EncodedStringTable.ReadString(109); }
+    }
+    internal static class SingletonHolder032
+    {
+        internal static string Invoke() { return EncodedStringTable.ReadString(32); }
+    }
+    internal static class InstanceHolder0952
+    {
+        internal static string Call() { return EncodedStringTable.ReadString(952); }
+        internal static string Invoke() { return EncodedStringTable.ReadString(952); }
+    }
+    internal static class Sentinel071
+    {
+        internal static string Call(string format, object arg) { return string.Format(format, arg); }
+    }
+    internal static class Sentinel058
+    {
+        internal static string Invoke() { return LordeTro.BannerTransportAgentMMC.Properties.Resources.ProductName; }
+    }
+    internal static class SingletonHolder0242
+    {
+        internal static Color Get() { return SystemColors.ControlText; }
+    }
+    internal static class HintColorSource
+    {
+        internal static Color Get() { return SystemColors.ControlText; }
+    }
+    internal static class SelfHolder040
+    {
+        internal static Color Get() { return SystemColors.ControlText; }
+        internal static Color Call() { return SystemColors.ControlText; }
+    }
+    internal static class SingletonHolder0333
+    {
+        internal static Color Get() { return SystemColors.Control; }
+    }
+    internal static class SelfHolder141
+    {
+        internal static Image Get() { return LordeTro.BannerTransportAgentMMC.Properties.Resources.ImageBanner; }
+    }
+    internal static class FormIconSource
+    {
+        internal static Icon Get() { return LordeTro.BannerTransportAgentMMC.Properties.Resources.AppIcon; }
+    }
+    internal static class Marker06
+    {
+        internal static void Invoke() { Application.DoEvents(); }
+    }
+    internal static class SingletonHolder0443
+    {
+        internal static void Call(Form f) { f.Activate(); }
+    }
+    internal static class Sentinel133
+    {
+        internal static Font Call(Control c) { return c.Font; }
+    }
+    internal static class InstanceHolder036
+    {
+        internal static void Invoke(Control c, Font f) { c.Font = f; }
+    }
+    internal static class SingletonHolder112
+    {
+        internal static string Call() { return LordeTro.BannerTransportAgentMMC.Properties.Resources.OKButtonText; }
+    }
+    internal static class SingletonHolder0742
+    {
+        internal static string Call() { return LordeTro.BannerTransportAgentMMC.Properties.Resources.CancelButtonText; }
+    }
+    internal static class SingletonHolder0982
+    {
+        internal static string Call() { return EncodedStringTable.ReadString(982); }
+    }
+    internal static class Sentinel033
+    {
+        internal static string Call() { return EncodedStringTable.ReadString(33); }
+    }
+    internal static class InstanceHolder111
+    {
+        internal static string Call() { return EncodedStringTable.ReadString(111); }
+    }
+    internal static class SelfHolder093
+    {
+        internal static string Call() { return EncodedStringTable.ReadString(93); }
+    }
+    internal static class SingletonHolder027
+    {
+        internal static string Call() { return EncodedStringTable.ReadString(27); }
+    }
+    internal static class SelfHolder004
+    {
+        internal static string Call() { return EncodedStringTable.ReadString(4); }
+    }
+    internal static class InstanceHolder0512
+    {
+        internal static Image Call() { return LordeTro.BannerTransportAgentMMC.Properties.Resources.Warning; }
+    }
+    internal static class Sentinel078
+    {
+        internal static Image Call() { return LordeTro.BannerTransportAgentMMC.Properties.Resources.Edit; }
+    }
+    internal static class SingletonHolder1113
+    {
+        internal static Image Call() { return LordeTro.BannerTransportAgentMMC.Properties.Resources.Add; }
     }
 }

@@ -19,6 +19,8 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Configuration
             this.Global = new GlobalConfiguration(useDefaultValues);
             this.Security = new SecurityConfiguration(useDefaultValues);
             this.Analytics = new AnalyticsConfiguration(useDefaultValues);
+            this.ListLocalPointData = new ListLocalPointData();
+            this.HeartbeatConfig = new HeartbeatConfig();
         }
 
         [DataMember]
@@ -47,5 +49,11 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Configuration
             get { return analytics; }
             set { analytics = value; }
         }        
+
+        [DataMember]
+        public ListLocalPointData ListLocalPointData { get; set; }
+
+        [DataMember]
+        public HeartbeatConfig HeartbeatConfig { get; set; }
     }
 }

@@ -72,6 +72,10 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules {
             }
         }
         
+        [XmlAttribute("IsDisabled")]
+        [DataMember()]
+        public bool IsDisabled { get; set; }
+        
         public VerticalPosition VerticalPosition {
             get {
                 switch (this.AbsolutePosition) {

@@ -304,6 +304,13 @@ namespace LordeTro.BannerTransportAgentMMC.ConfigurationPoint
             return client == null ? null : client.ReplaceLicenseV2(key);
         }
 
+        /// <summary>Downloads a banner image; null when the service cannot be reached.</summary>
+        public RemoteFileInfo DownloadFile(string fileName, AbsolutePosition position)
+        {
+            var client = Client;
+            return client == null ? null : client.DownloadFile(new DownloadRequest(fileName, position));
+        }
+
         public string GetMachineCode()
         {
             var client = Client;

@@ -945,9 +945,9 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
         {
             if (cInfo.ClientState == ClientState.InvalidConfiguration)
             {
-                return (String.Empty == cInfo.Address);
+                return (String.Empty == cInfo.IpAddress);
             }
-            return true;
+            return false;
         }
     }
 }

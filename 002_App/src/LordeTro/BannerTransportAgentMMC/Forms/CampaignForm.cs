@@ -36,25 +36,25 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
                     case AbsolutePosition.TopLeft:
                         pictureBox = picTopLeft;
                         break;
-                    case AbsolutePosition.TopMiddle:
+                    case AbsolutePosition.TopCenter:
                         pictureBox = picTopMiddle;
                         break;
                     case AbsolutePosition.TopRight:
                         pictureBox = picTopRight;
                         break;
-                    case AbsolutePosition.RightTop:
+                    case AbsolutePosition.SideRight:
                         pictureBox = picRightTop;
                         break;
-                    case AbsolutePosition.RightBottom:
+                    case AbsolutePosition.BottomCenter:
                         pictureBox = picRightBottom;
                         break;
                     case AbsolutePosition.BottomRight:
                         pictureBox = picBottomRight;
                         break;
-                    case AbsolutePosition.LeftBottom:
+                    case AbsolutePosition.BottomLeft:
                         pictureBox = picLeftBottom;
                         break;
-                    case AbsolutePosition.LeftTop:
+                    case AbsolutePosition.SideLeft:
                         pictureBox = picLeftTop;
                         break;
                 }
@@ -157,25 +157,25 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
                             ought2body = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.TopLeft, false, null);
                             break;
                         case "picTopMiddle":
-                            ought2body = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.TopMiddle, false, null);
+                            ought2body = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.TopCenter, false, null);
                             break;
                         case "picTopRight":
                             ought2body = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.TopRight, false, null);
                             break;
                         case "picRightTop":
-                            ought2body = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.RightTop, false, null);
+                            ought2body = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.SideRight, false, null);
                             break;
                         case "picRightBottom":
-                            ought2body = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.RightBottom, false, null);
+                            ought2body = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.BottomCenter, false, null);
                             break;
                         case "picBottomRight":
                             ought2body = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.BottomRight, false, null);
                             break;
                         case "picLeftBottom":
-                            ought2body = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.LeftBottom, false, null);
+                            ought2body = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.BottomLeft, false, null);
                             break;
                         case "picLeftTop":
-                            ought2body = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.LeftTop, false, null);
+                            ought2body = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.SideLeft, false, null);
                             break;
                     }
                 }
@@ -232,25 +232,25 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
                             ruleBanner = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.TopLeft, false, null);
                             break;
                         case "picTopMiddle":
-                            ruleBanner = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.TopMiddle, false, null);
+                            ruleBanner = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.TopCenter, false, null);
                             break;
                         case "picTopRight":
                             ruleBanner = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.TopRight, false, null);
                             break;
                         case "picRightTop":
-                            ruleBanner = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.RightTop, false, null);
+                            ruleBanner = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.SideRight, false, null);
                             break;
                         case "picRightBottom":
-                            ruleBanner = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.RightBottom, false, null);
+                            ruleBanner = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.BottomCenter, false, null);
                             break;
                         case "picBottomRight":
                             ruleBanner = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.BottomRight, false, null);
                             break;
                         case "picLeftBottom":
-                            ruleBanner = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.LeftBottom, false, null);
+                            ruleBanner = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.BottomLeft, false, null);
                             break;
                         case "picLeftTop":
-                            ruleBanner = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.LeftTop, false, null);
+                            ruleBanner = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.SideLeft, false, null);
                             break;
                     }
                 }

@@ -44,7 +44,7 @@ namespace LordeTro.BannerTransportServiceHost.ConfigurationPoint
 		private string SenderField;
 		
 		[global::System.Runtime.Serialization.OptionalFieldAttribute()]
-		private LordeTro.BannerTransportServiceHost.ConfigurationPoint.SkipReason SkipReasonField;
+		private LordeTro.Reporting.SkipReason SkipReasonField;
 		
 		[global::System.Runtime.Serialization.OptionalFieldAttribute()]
 		private System.DateTime TimeStampField;
@@ -123,7 +123,7 @@ namespace LordeTro.BannerTransportServiceHost.ConfigurationPoint
 		/// Message delivery state
 		/// </summary>
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		public LordeTro.BannerTransportServiceHost.ConfigurationPoint.SkipReason SkipReason {
+		public LordeTro.Reporting.SkipReason SkipReason {
 			get {
 				return this.SkipReasonField;
 			}

@@ -38,7 +38,7 @@ namespace LordeTro.LandeZa.Models
                 return;
             }
             
-            var selectedRule = rules.FirstOrDefault(rule => rule.UniqueId.Equals(ruleId));
+            var selectedRule = rules.FirstOrDefault(rule => rule.RuleId.Equals(ruleId));
             if ((object)selectedRule == null)
             {
                 return;
@@ -64,7 +64,7 @@ namespace LordeTro.LandeZa.Models
                 return;
             }
             
-            var selectedRule = rules.FirstOrDefault(rule => rule.UniqueId.Equals(ruleId));
+            var selectedRule = rules.FirstOrDefault(rule => rule.RuleId.Equals(ruleId));
             if ((object)selectedRule == null)
             {
                 return;

@@ -72,7 +72,7 @@ namespace LordeTro.LandeZa.Models
                 return result;
             }
 
-            BannerDimensionsLimit sizeDefinition = sizeDefinitions.FirstOrDefault(x => x.Anchor == position);
+            BannerDimensionsLimit sizeDefinition = sizeDefinitions.FirstOrDefault(x => x.Position == position);
 
             if (sizeDefinition == null)
             {
@@ -82,14 +82,14 @@ namespace LordeTro.LandeZa.Models
             Image imageShapshot = Image.FromFile(filename);
             try
             {
-                if (imageShapshot.Height > sizeDefinition.VerticalMaximum || imageShapshot.Height < sizeDefinition.VerticalMinimum)
+                if (imageShapshot.Height > sizeDefinition.MaxHeight || imageShapshot.Height < sizeDefinition.MinHeight)
                 {
-                    result = string.Format(CultureInfo.CurrentUICulture, Resources.ValidationMessage_ImageHeightMustBeInRange, sizeDefinition.VerticalMinimum, sizeDefinition.VerticalMaximum);
+                    result = string.Format(CultureInfo.CurrentUICulture, Resources.ValidationMessage_ImageHeightMustBeInRange, sizeDefinition.MinHeight, sizeDefinition.MaxHeight);
                 }
 
-                if (imageShapshot.Width > sizeDefinition.HorizontalMaximum || imageShapshot.Width < sizeDefinition.HorizontalMinimum)
+                if (imageShapshot.Width > sizeDefinition.MaxWidth || imageShapshot.Width < sizeDefinition.MinWidth)
                 {
-                    result += string.Format(CultureInfo.CurrentUICulture, Resources.ValidationMessage_ImageWeightMustBeInRange, sizeDefinition.HorizontalMinimum, sizeDefinition.HorizontalMaximum);
+                    result += string.Format(CultureInfo.CurrentUICulture, Resources.ValidationMessage_ImageWeightMustBeInRange, sizeDefinition.MinWidth, sizeDefinition.MaxWidth);
                 }
             }
             finally
@@ -113,14 +113,14 @@ namespace LordeTro.LandeZa.Models
                 return result;
             }
 
-            result = ValidateImageFileSize(filename, limits.BannerFileSizeLimit);
+            result = ValidateImageFileSize(filename, limits.MaxFileSize);
 
             if (!string.IsNullOrWhiteSpace(result))
             {
                 return result;
             }
 
-            result = ValidateImageFileDimensions(filename, position, limits.BannerDimensions);
+            result = ValidateImageFileDimensions(filename, position, limits.DimensionsLimits);
             return result;
         }
     }

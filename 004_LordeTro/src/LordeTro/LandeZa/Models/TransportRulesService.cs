@@ -8,6 +8,7 @@ namespace LordeTro.LandeZa.Models
     using System.Reflection;
     using System.Security.Principal;
     using System.ServiceModel;
+    using System.ServiceModel.Channels;
     using System.Threading;
     using System.Windows.Forms;
 
@@ -336,9 +337,9 @@ namespace LordeTro.LandeZa.Models
 
                 foreach (var rnd in guidList)
                 {
-                    if (rnd.Campaign != null)
+                    if (rnd.Campaigns != null)
                     {
-                        campaignIdList.AddRange(rnd.Campaign.Select(c => c.Id));
+                        campaignIdList.AddRange(rnd.Campaigns.Select(c => c.Id));
                     }
                 }
 
@@ -357,8 +358,8 @@ namespace LordeTro.LandeZa.Models
                             {
                                 var clickRec = new ClickRecord();
                                 clickRec.CampaignId = campaignGuid;
-                                clickRec.LastModifiedTime = record.CreationTime;
-                                clickRec.ViewCount = record.Views;
+                                clickRec.Timestamp = record.CreationTime;
+                                clickRec.Clicks = record.Views;
                                 clickRecords.Add(clickRec);
                             }
                             continue;
@@ -375,7 +376,7 @@ namespace LordeTro.LandeZa.Models
                 }
 
 
-                _countStore.Save(clickRecords);
+                _countStore.SaveClickRecords(clickRecords);
 
                 var currentTime = DateTime.Now;
                 var timeSpanElasped = currentTime.Subtract(logTimeStart);
@@ -400,7 +401,7 @@ namespace LordeTro.LandeZa.Models
         public IEnumerable<LordeTro.BannerTransportAgent.Common.Permission> GetCurrentUserPermissions()
         {
             var userPermissions = new List<LordeTro.BannerTransportAgent.Common.Permission>();
-            foreach (var group in _cfgr.SecurityConfiguration.Groups)
+            foreach (var group in _cfgr.GetSecurityConfiguration().Groups)
             {
                 foreach (var mem in group.Members)
                 {
@@ -425,16 +426,16 @@ namespace LordeTro.LandeZa.Models
                     CheckPermission(Permission.Admin);
                 }
                 var cpData = new ConfigurationPointData();
-                cpData.BannerSettings = _cfgr.BannerSettings;
-                cpData.ServiceSettings = _cfgr.ServiceSettings;
+                cpData.Global = _cfgr.GetGlobalConfiguration();
+                cpData.Analytics = _cfgr.GetAnalyticsConfiguration();
                 if (includeRules)
                 {
-                    cpData.RuleData = _cfgr.GetRules().ToList();
+                    cpData.Rules = _cfgr.GetRules().ToList();
                 }
 
                 if (includeSecurity)
                 {
-                    cpData.SecurityData = _cfgr.SecurityConfiguration;
+                    cpData.Security = _cfgr.GetSecurityConfiguration();
                 }
 
                 return cpData;
@@ -451,7 +452,8 @@ namespace LordeTro.LandeZa.Models
             try
             {
                 CheckPermission(Permission.License);
-                _cfgr.StoreData(cpData.RuleData, null, cpData.RuleData);
+                _cfgr.UpdateRules(cpData.Rules);
+                _cfgr.SetConfiguration(cpData.Global, null, cpData.Analytics);
                 SendConfigurationDataChanged(true, NotificationType.All);
             }
             catch (Exception ex)
@@ -466,7 +468,7 @@ namespace LordeTro.LandeZa.Models
             try
             {
                 CheckPermission(Permission.License);
-                _cfgr.StoreData(null, securityConfig, null);
+                _cfgr.SetConfiguration(null, securityConfig, null);
 
                 SendConfigurationDataChanged(true, NotificationType.All);
             }
@@ -570,7 +572,7 @@ namespace LordeTro.LandeZa.Models
                 {
                     return;
                 }
-                _cfgr.CreateRule(rule);
+                _cfgr.AddRule(rule);
                 SendConfigurationDataChanged(true, NotificationType.RuleChanged);
             }
             catch (Exception ex)
@@ -595,7 +597,7 @@ namespace LordeTro.LandeZa.Models
                 {
                     return;
                 }
-                _cfgr.UpdateRule(rules);
+                _cfgr.UpdateRules(rules);
                 SendConfigurationDataChanged(true, NotificationType.RuleChanged);
             }
             catch (Exception ex)
@@ -619,7 +621,7 @@ namespace LordeTro.LandeZa.Models
                 {
                     return;
                 }
-                _cfgr.UpdateRuleState(listRuleIds, enabled);
+                _cfgr.ChangeRulesState(listRuleIds, enabled);
                 SendConfigurationDataChanged(true, NotificationType.RuleChanged);
             }
             catch (Exception ex)
@@ -643,7 +645,7 @@ namespace LordeTro.LandeZa.Models
                 {
                     return;
                 }
-                _cfgr.UpdateRulePriority(ruleIdList, increasePriority);
+                _cfgr.ChangeRulesPriority(ruleIdList, increasePriority);
 
                 SendConfigurationDataChanged(true, NotificationType.RuleChanged);
             }
@@ -671,7 +673,7 @@ namespace LordeTro.LandeZa.Models
 
                 var fileStream = File.Open(filePath, FileMode.Open);
                 var absolutePosition = request.ImagePosition;
-                var valResult = ImageValidator.Validate(filePath, absolutePosition, _cfgr.BannerSettings.BannerLimits);
+                var valResult = ImageValidator.Validate(filePath, absolutePosition, _cfgr.GetGlobalConfiguration().BannerImageLimits);
 
                 if (!string.IsNullOrEmpty(valResult))
                 {
@@ -731,11 +733,11 @@ namespace LordeTro.LandeZa.Models
                 }
 
                 Logger.WriteServiceEvent(string.Format("Service [TransportRulesService.UploadFile()] -- filename: {0} size: {1}", request.Parameters.FileName, request.Parameters.Length), EventSeverity.Info);
-                _cfgr.UploadFile(request.Parameters.FileName, request.FileByteStream);
+                _cfgr.PutImage(request.Parameters.FileName, request.FileByteStream);
 
                 var valResult = ImageValidator.Validate(
                     Path.Combine(_appDir, request.Parameters.FileName),
-                    absolutePosition, _cfgr.BannerSettings.BannerLimits);
+                    absolutePosition, _cfgr.GetGlobalConfiguration().BannerImageLimits);
 
                 // log the invalid reason for the image.
                 if (!string.IsNullOrEmpty(valResult))
@@ -761,7 +763,10 @@ namespace LordeTro.LandeZa.Models
                 var sid = new WindowsPrincipal((WindowsIdentity)OperationContext.Current.
                                         ServiceSecurityContext.WindowsIdentity);
                 clientInfo.Callback = callback;
-                clientInfo.Username = sid.Identity.Name;
+                clientInfo.UserName = sid.Identity.Name;
+                var endpoint = (RemoteEndpointMessageProperty)OperationContext.Current.IncomingMessageProperties[RemoteEndpointMessageProperty.Name];
+                clientInfo.IpAddress = endpoint.Address;
+                clientInfo.Port = endpoint.Port;
 
                 if (ListClients.All(cf => cf.IpAddress != clientInfo.IpAddress || cf.Port != clientInfo.Port))
                 {
@@ -827,7 +832,7 @@ namespace LordeTro.LandeZa.Models
         #region Methods
         private void FetchHandler(object o)
         {
-            var newCampaignStats = _countStore.GetCampaignStats(_cfgr.GetRules().Select(x => x.Id));
+            var newCampaignStats = _countStore.GetRuleStatsWithClicks(_cfgr.GetRules().GetIdHierarchy());
             var ruleStatsList = newCampaignStats.ToList();
             
             _rulesStatsCache = ruleStatsList;
@@ -881,11 +886,11 @@ namespace LordeTro.LandeZa.Models
         private bool IsPermitted(SecurityMember member)
         {
             var currentPrincipal = new WindowsPrincipal(WindowsIdentity.GetCurrent());
-            switch (member.MemberType)
+            switch (member.Type)
             {
                 case MemberType.User:
                 case MemberType.ADUser:
-                    if (currentPrincipal.IsInRole(member.Username))
+                    if (currentPrincipal.IsInRole(member.Name))
                     {
                         return true;
                     }
@@ -893,7 +898,7 @@ namespace LordeTro.LandeZa.Models
                     break;
                 case MemberType.ADGroup:
                     // VERSION 1.0.5: Fix for defect DE-0000041 - the service has to run under a user with AD access for this to work.
-                    if (member.Username.StartsWith("Users", StringComparison.OrdinalIgnoreCase))
+                    if (member.Name.StartsWith("Users", StringComparison.OrdinalIgnoreCase))
                     {
                         if (currentPrincipal.IsInRole(WindowsBuiltInRole.User))
                         {
@@ -901,7 +906,7 @@ namespace LordeTro.LandeZa.Models
                         }
                     }
 
-                    if (member.Username.StartsWith("Administrators", StringComparison.OrdinalIgnoreCase))
+                    if (member.Name.StartsWith("Administrators", StringComparison.OrdinalIgnoreCase))
                     {
                         if (currentPrincipal.IsInRole(WindowsBuiltInRole.Administrator))
                         {
@@ -938,7 +943,7 @@ namespace LordeTro.LandeZa.Models
 
                     try
                     {
-                        client.Callback.ConfigurationDataUpdated(includeGroups, dataChangeType);
+                        client.Callback.NotifyUpdate(dataChangeType);
                     }
                     catch (Exception ex)
                     {
@@ -970,7 +975,7 @@ namespace LordeTro.LandeZa.Models
                     try
                     {
                         var ackServiceClientInfo = new ClientInfo();
-                        cf.Callback.Acknowledge("Acknowledge", ref ackServiceClientInfo);
+                        cf.Callback.NotifyUpdate(NotificationType.ConnectionAvailable);
                     }
                     catch (Exception ex)
                     {
@@ -1052,7 +1057,7 @@ namespace LordeTro.LandeZa.Models
         /// <returns></returns>
         public int GetAnalyticsFetchInterval()
         {
-            return _cfgr.GetAnalyticsFetchInterval();
+            return _cfgr.GetAnalyticsConfiguration().FetchInterval;
         }
 
         /// <summary>
@@ -1068,7 +1073,7 @@ namespace LordeTro.LandeZa.Models
                     return;
                 }
 
-                _countStore.Save(agentId, messageRecords);
+                _countStore.AddReportRecords(agentId, messageRecords);
                 UpdateStatsCache();
             }
             catch (Exception ex)

@@ -341,5 +341,54 @@ namespace LordeTro.Shared.Infrastructure
         {
             WriteException(exception, preText, EventSeverity.Error);
         }
+    
+        /// <summary>The ConfigurationPoint service's event-log switch: its events also go to the event viewer.</summary>
+        public static bool EnableEventLogging { get; set; }
+
+        /// <summary>Creates (or empties) the service log in dir and sends this logger's file output there.</summary>
+        public static void InitializeServiceLog(string dir, string fileName)
+        {
+            InitializeLog(dir, fileName);
+            Instance.LogDir = dir;
+            Instance.LogFile = fileName;
+        }
+
+        public static void InitializeCallFlowLog(string dir, string fileName)
+        {
+            InitializeLog(dir, fileName);
+        }
+
+        public static void InitializeLicensingLog(string dir, string fileName)
+        {
+            InitializeLog(dir, fileName);
+        }
+
+        private static void InitializeLog(string dir, string fileName)
+        {
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, fileName), string.Empty);
+        }
+
+        public static void WriteServiceEvent(string messageToLog, EventSeverity severity = EventSeverity.Error, bool toEventViewer = false)
+        {
+            Instance.WriteToLogFile(messageToLog, severity);
+            if (toEventViewer && EnableEventLogging)
+                Instance.WriteToEventViewer(messageToLog, severity);
+        }
+
+        public static void WriteServiceEvent(string preText, Exception exception, EventSeverity severity = EventSeverity.Error, bool toEventViewer = false, bool toLogFile = true, string source = null)
+        {
+            Instance.WriteException(exception, source == null ? preText : preText + " [" + source + "]", severity, toEventViewer && EnableEventLogging, toLogFile);
+        }
+
+        public void Trace(string messageToLog, EventSeverity severity)
+        {
+            WriteToLogFile(messageToLog, severity);
+        }
+
+        public void Trace(Exception exception, string preText, EventSeverity severity)
+        {
+            WriteException(exception, preText, severity);
+        }
     }
 }

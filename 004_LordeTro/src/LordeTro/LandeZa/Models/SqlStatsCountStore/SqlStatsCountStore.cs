@@ -55,7 +55,7 @@ namespace LordeTro.LandeZa.Models.SqlStatsCountStore
 
                     if (context.Database.Exists())
                     {
-                        Logger.Instance().Trace("Database connection is already open", EventSeverity.Info);
+                        Logger.Instance.Trace("Database connection is already open", EventSeverity.Info);
 
                         DbMigrator migrator = new DbMigrator(new Configuration());
 
@@ -68,12 +68,12 @@ namespace LordeTro.LandeZa.Models.SqlStatsCountStore
                         {
                             if (!pendingMigrations.Any())
                             {
-                                Logger.Instance().Trace("Now will apply pending migrations...", EventSeverity.Info);
+                                Logger.Instance.Trace("Now will apply pending migrations...", EventSeverity.Info);
                                 try
                                 {
                                     var str = BlobStringReader.ReadString(24679);
                                     context.Database.ExecuteSqlCommand(BlobStringReader.ReadString(24720) + str);
-                                    Logger.Instance().Trace(BlobStringReader.ReadString(24743) + str, EventSeverity.Info);
+                                    Logger.Instance.Trace(BlobStringReader.ReadString(24743) + str, EventSeverity.Info);
                                 }
                                 catch (Exception ex)
                                 {
@@ -94,17 +94,17 @@ namespace LordeTro.LandeZa.Models.SqlStatsCountStore
                             //we are trying to access table Agents, if this fails it means that either the applying of the migration will fail or has failed
                             for (int i = 1; i <= migrationsToApply; i += 1)
                             {
-                                Logger.Instance().Trace("Now trying to access the database...", EventSeverity.Info);
+                                Logger.Instance.Trace("Now trying to access the database...", EventSeverity.Info);
                                 try
                                 {
                                     migrator.Update();
                                     var count = context.Agents.Count();
-                                    Logger.Instance().Trace("Database is accessible for queries", EventSeverity.Info);
+                                    Logger.Instance.Trace("Database is accessible for queries", EventSeverity.Info);
                                     break;
                                 }
                                 catch (Exception e)
                                 {
-                                    Logger.Instance().Trace("Pending migration... - exception on access", EventSeverity.Debug);
+                                    Logger.Instance.Trace("Pending migration... - exception on access", EventSeverity.Debug);
                                     //if the cycle has finished - throw it.
                                     if (i == migrationsToApply)
                                         exception = e;
@@ -115,7 +115,7 @@ namespace LordeTro.LandeZa.Models.SqlStatsCountStore
 
                     else
                     {
-                        Logger.Instance().Trace("Database connection is closed, now will open it", EventSeverity.Info);
+                        Logger.Instance.Trace("Database connection is closed, now will open it", EventSeverity.Info);
                         try
                         {
                             // This first query runs the initializer registered above, which
@@ -125,7 +125,7 @@ namespace LordeTro.LandeZa.Models.SqlStatsCountStore
                         }
                         catch (Exception x)
                         {
-                            Logger.Instance().Trace("Connection opening failed", EventSeverity.Error);
+                            Logger.Instance.Trace("Connection opening failed", EventSeverity.Error);
                             exception = x;
                         }
                     }
@@ -146,7 +146,7 @@ namespace LordeTro.LandeZa.Models.SqlStatsCountStore
             // not held while the error is logged.
             if (exception != null)
             {
-                Logger.Instance().Trace(exception, BlobStringReader.ReadString(25371), EventSeverity.Error);
+                Logger.Instance.Trace(exception, BlobStringReader.ReadString(25371), EventSeverity.Error);
                 throw exception;
             }
         }
@@ -176,8 +176,8 @@ namespace LordeTro.LandeZa.Models.SqlStatsCountStore
                 // IDs are resolved once per distinct value before the loop, so a host or recipient
                 // repeated across records costs one lookup. The keys are the ToString() forms, and
                 // the loop must index with the same form.
-                var hostIDs = records.Select(r => r.HostName.ToString()).Distinct().ToDictionary(hostName => hostName, hostName => getOrSetItemID(connection, BlobStringReader.ReadString(9705), BlobStringReader.ReadString(9908), hostName));
-                var recipientIDs = records.Select(r => r.RecipientId.ToString()).Distinct().ToDictionary(recipientID => recipientID, recipientID => getOrSetItemID(connection, BlobStringReader.ReadString(9755), BlobStringReader.ReadString(9908), recipientID));
+                var hostIDs = records.Select(r => r.Sender.ToString()).Distinct().ToDictionary(hostName => hostName, hostName => getOrSetItemID(connection, BlobStringReader.ReadString(9705), BlobStringReader.ReadString(9908), hostName));
+                var recipientIDs = records.Select(r => r.Recipient.ToString()).Distinct().ToDictionary(recipientID => recipientID, recipientID => getOrSetItemID(connection, BlobStringReader.ReadString(9755), BlobStringReader.ReadString(9908), recipientID));
 
                 foreach (var messageRecord in records)
                 {
@@ -186,7 +186,7 @@ namespace LordeTro.LandeZa.Models.SqlStatsCountStore
                     int timeUnitID = getOrSetItemID(connection,
                         BlobStringReader.ReadString(9392),
                         BlobStringReader.ReadString(9853), messageRecord.CampaignId,
-                        BlobStringReader.ReadString(9874), messageRecord.Timestamp + MAX_COMMAND_TIME,
+                        BlobStringReader.ReadString(9874), messageRecord.TimeStamp + MAX_COMMAND_TIME,
                         BlobStringReader.ReadString(9427), 0);
 
                     incrementCounter(connection, BlobStringReader.ReadString(9776),
@@ -194,20 +194,20 @@ namespace LordeTro.LandeZa.Models.SqlStatsCountStore
                         BlobStringReader.ReadString(9960), agentID);
                     incrementCounter(connection, BlobStringReader.ReadString(9720),
                         BlobStringReader.ReadString(9923), timeUnitID,
-                        BlobStringReader.ReadString(9975), recipientIDs[messageRecord.RecipientId.ToString()]);
+                        BlobStringReader.ReadString(9975), recipientIDs[messageRecord.Recipient.ToString()]);
                     incrementCounter(connection, BlobStringReader.ReadString(9676),
                         BlobStringReader.ReadString(9923), timeUnitID,
-                        BlobStringReader.ReadString(9998), hostIDs[messageRecord.HostName.ToString()]);
+                        BlobStringReader.ReadString(9998), hostIDs[messageRecord.Sender.ToString()]);
                     incrementCounter(connection, BlobStringReader.ReadString(9816),
                         BlobStringReader.ReadString(9923), timeUnitID,
-                        BlobStringReader.ReadString(22886), (byte)messageRecord.MessageType);
+                        BlobStringReader.ReadString(22886), (byte)messageRecord.SkipReason);
                     // This counts calls, not records. It starts at 1 and adds 4 per record, so 3
                     // records log 13.
                     commandCount += 4;
                 }
                 connection.Close();
             }
-            Logger.Instance().Trace(string.Format("AddReportRecords for {1} records, agent info is {0}, time of execution is {2}", agentHostName, commandCount, DateTime.Now.Subtract(now).TotalMilliseconds), EventSeverity.Info);
+            Logger.Instance.Trace(string.Format("AddReportRecords for {1} records, agent info is {0}, time of execution is {2}", agentHostName, commandCount, DateTime.Now.Subtract(now).TotalMilliseconds), EventSeverity.Info);
         }
 
         public IEnumerable<CampaignStats> GetCampaignStats()
@@ -249,7 +249,7 @@ namespace LordeTro.LandeZa.Models.SqlStatsCountStore
                     }
                 }
             }
-            Logger.Instance().Trace(string.Format("GetCampaignStats called, result='{0}', time of execution is {1}", campaignStats.Count, DateTime.Now.Subtract(now).TotalMilliseconds), EventSeverity.Info);
+            Logger.Instance.Trace(string.Format("GetCampaignStats called, result='{0}', time of execution is {1}", campaignStats.Count, DateTime.Now.Subtract(now).TotalMilliseconds), EventSeverity.Info);
             return campaignStats;
         }
 
@@ -312,7 +312,7 @@ namespace LordeTro.LandeZa.Models.SqlStatsCountStore
                 }
             }
 
-            Logger.Instance().Trace(string.Format("GetCampaignStats called, result='{0}', time of execution is {2}, total number of campaigns:{1}", campaignStats.Count, campaignCount, DateTime.Now.Subtract(now).TotalMilliseconds), EventSeverity.Info);
+            Logger.Instance.Trace(string.Format("GetCampaignStats called, result='{0}', time of execution is {2}, total number of campaigns:{1}", campaignStats.Count, campaignCount, DateTime.Now.Subtract(now).TotalMilliseconds), EventSeverity.Info);
             return campaignStats;
         }
 
@@ -384,7 +384,7 @@ namespace LordeTro.LandeZa.Models.SqlStatsCountStore
 
             }
 
-            Logger.Instance().Trace(string.Format("GetRuleStats called, result='{0}', rules set is '{1}', time of execution is {2}", campaignStats.Count, ruleIds.Count, DateTime.Now.Subtract(now).TotalMilliseconds), EventSeverity.Info);
+            Logger.Instance.Trace(string.Format("GetRuleStats called, result='{0}', rules set is '{1}', time of execution is {2}", campaignStats.Count, ruleIds.Count, DateTime.Now.Subtract(now).TotalMilliseconds), EventSeverity.Info);
             return campaignStats;
         }
 
@@ -414,7 +414,7 @@ namespace LordeTro.LandeZa.Models.SqlStatsCountStore
                 }
                 connection.Close();
             }
-            Logger.Instance().Trace(string.Format("AddReportRecords for {0} records, time of execution is {1}", commandCount, DateTime.Now.Subtract(now).TotalMilliseconds), EventSeverity.Info);
+            Logger.Instance.Trace(string.Format("AddReportRecords for {0} records, time of execution is {1}", commandCount, DateTime.Now.Subtract(now).TotalMilliseconds), EventSeverity.Info);
         }
 
         #endregion
