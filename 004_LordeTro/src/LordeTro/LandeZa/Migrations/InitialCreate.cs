@@ -25,6 +25,7 @@ namespace LordeTro.LandeZa.Migrations
                     Id = c.Int(nullable: false, identity: true),
                     CampaignId = c.Guid(nullable: false),
                     TimeUnit = c.DateTime(nullable: false),
+                    Clicks = c.Int(nullable: false),
                 })
                 .PrimaryKey(t => t.Id);
 
@@ -35,6 +36,7 @@ namespace LordeTro.LandeZa.Migrations
                     Id = c.Int(nullable: false, identity: true),
                     CampaignTimeUnitId = c.Int(nullable: false),
                     SenderId = c.Int(nullable: false),
+                    Counter = c.Int(nullable: false),
                 })
                 .PrimaryKey(t => new { t.CampaignTimeUnitId, t.SenderId })
                 .ForeignKey("dbo.CampaignTimeUnit", t => t.CampaignTimeUnitId, cascadeDelete: true)
@@ -58,6 +60,7 @@ namespace LordeTro.LandeZa.Migrations
                     Id = c.Int(nullable: false, identity: true),
                     CampaignTimeUnitId = c.Int(nullable: false),
                     RecipientId = c.Int(nullable: false),
+                    Counter = c.Int(nullable: false),
                 })
                 .PrimaryKey(t => new { t.CampaignTimeUnitId, t.RecipientId })
                 .ForeignKey("dbo.CampaignTimeUnit", t => t.CampaignTimeUnitId, cascadeDelete: true)
@@ -81,6 +84,7 @@ namespace LordeTro.LandeZa.Migrations
                     Id = c.Int(nullable: false, identity: true),
                     CampaignTimeUnitId = c.Int(nullable: false),
                     AgentId = c.Int(nullable: false),
+                    Counter = c.Int(nullable: false),
                 })
                 .PrimaryKey(t => new { t.CampaignTimeUnitId, t.AgentId })
                 .ForeignKey("dbo.CampaignTimeUnit", t => t.CampaignTimeUnitId, cascadeDelete: true)
@@ -104,6 +108,7 @@ namespace LordeTro.LandeZa.Migrations
                     Id = c.Int(nullable: false, identity: true),
                     SkipReasonId = c.Byte(nullable: false),
                     CampaignTimeUnitId = c.Int(nullable: false),
+                    Counter = c.Int(nullable: false),
                 })
                 .PrimaryKey(t => new { t.CampaignTimeUnitId, t.SkipReasonId })
                 .ForeignKey("dbo.CampaignTimeUnit", t => t.CampaignTimeUnitId, cascadeDelete: true)
@@ -165,7 +170,7 @@ namespace LordeTro.LandeZa.Migrations
 
         string IMigrationMetadata.Target
         {
-            get { return "MIGRATION_TARGET_MODEL_PLACEHOLDER"; }
+            get { return LordeTro.LandeZa.Models.SqlStatsCountStore.SqlStatsCountContext.GetCompressedModel(); }
         }
     }
 }
