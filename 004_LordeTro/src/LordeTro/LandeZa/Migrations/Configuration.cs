@@ -8,6 +8,7 @@ namespace LordeTro.LandeZa.Migrations
         public Configuration()
         {
             AutomaticMigrationsEnabled = false;
+            SetSqlGenerator("MySql.Data.MySqlClient", new MariaDbMigrationSqlGenerator());
         }
 
         protected override void Seed(LordeTro.LandeZa.Models.SqlStatsCountStore.SqlStatsCountContext context)

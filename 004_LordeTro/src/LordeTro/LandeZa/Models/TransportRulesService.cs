@@ -760,13 +760,16 @@ namespace LordeTro.LandeZa.Models
             {
                 CleanupDeadAgents();
                 var callback = OperationContext.Current.GetCallbackChannel<ITransportRulesCallback>();
-                var sid = new WindowsPrincipal((WindowsIdentity)OperationContext.Current.
-                                        ServiceSecurityContext.WindowsIdentity);
+                // The endpoint's binding has no transport security, so the caller has no identity.
+                var sid = OperationContext.Current.IncomingMessageProperties.Security;
                 clientInfo.Callback = callback;
-                clientInfo.UserName = sid.Identity.Name;
-                var endpoint = (RemoteEndpointMessageProperty)OperationContext.Current.IncomingMessageProperties[RemoteEndpointMessageProperty.Name];
-                clientInfo.IpAddress = endpoint.Address;
-                clientInfo.Port = endpoint.Port;
+                clientInfo.UserName = sid == null ? string.Empty : sid.ServiceSecurityContext.PrimaryIdentity.Name;
+                object endpoint;
+                if (OperationContext.Current.IncomingMessageProperties.TryGetValue(RemoteEndpointMessageProperty.Name, out endpoint))
+                {
+                    clientInfo.IpAddress = ((RemoteEndpointMessageProperty)endpoint).Address;
+                    clientInfo.Port = ((RemoteEndpointMessageProperty)endpoint).Port;
+                }
 
                 if (ListClients.All(cf => cf.IpAddress != clientInfo.IpAddress || cf.Port != clientInfo.Port))
                 {

@@ -14,6 +14,7 @@ namespace LordeTro.Shared.Infrastructure.Models
 
         public enum Features
         {
+            None
         }
 
         [DataMember]

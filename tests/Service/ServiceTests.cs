@@ -1,0 +1,109 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.ServiceModel;
+using System.Threading;
+using LordeTro.BannerTransportAgent.Common;
+using LordeTro.BannerTransportAgent.Common.Models;
+using LordeTro.BannerTransportAgent.Common.Models.Configuration;
+using LordeTro.BannerTransportAgent.Common.Models.FileIo;
+using LordeTro.BannerTransportAgent.Common.Models.Rules;
+using LordeTro.BannerTransportAgent.Common.Models.Security;
+using LordeTro.LandeZa.Interfaces;
+using LordeTro.Shared.Infrastructure.Models;
+using Xunit;
+
+namespace Tests.Service
+{
+    [Collection("Service")]
+    public sealed class ServiceTests
+    {
+        private readonly ServiceHost host;
+
+        public ServiceTests(ServiceHost host)
+        {
+            this.host = host;
+        }
+
+        [Fact]
+        public void LicenceActivationIsRefusedAndSubscribersAreNotified()
+        {
+            var callback = new Callback();
+            ITransportRulesService client = ServiceHost.Connect(callback);
+            Assert.True(client.Subscribe(new ClientInfo()));
+            Assert.True(client.TestState());
+
+            LicenseInfo licence = client.ReplaceLicenseV2("LICENCE-CODE");
+            Assert.Equal(LicenseInfo.Status.Invalid, licence.State);
+            Assert.False(client.ReplaceLicense("LICENCE-CODE"));
+            Assert.False(client.IsLicenseValidated());
+            Assert.Equal(LicenseInfo.Status.Invalid, client.GetLicenseInfo().State);
+            Assert.NotEmpty(client.GetMachineCode());
+            for (int i = 0; i < 50 && callback.Received.Count < 2; i++)
+                Thread.Sleep(100);
+            Assert.Contains(NotificationType.All, callback.Received);
+            Assert.True(client.Unsubscribe());
+        }
+
+        [Fact]
+        public void ConfigurationIsSavedAndSurvivesARestart()
+        {
+            ITransportRulesService client = ServiceHost.Connect(new Callback());
+            ConfigurationPointData data = client.GetConfigurationPointData(true, true);
+            data.Global.BannerImageLimits.MaxFileSize = 12345;
+            data.Analytics.FetchInterval = 7;
+            client.SetConfigurationPointData(data);
+            SecurityConfiguration security = data.Security;
+            security.Groups.Add(new SecurityGroup("Auditors"));
+            client.SetSecurityConfiguration(security);
+
+            host.Stop();
+            host.Start();
+            client = ServiceHost.Connect(new Callback());
+            data = client.GetConfigurationPointData(false, true);
+            Assert.Equal(12345, data.Global.BannerImageLimits.MaxFileSize);
+            Assert.Equal(7, client.GetAnalyticsFetchInterval());
+            Assert.Contains(data.Security.Groups, g => g.Name == "Auditors");
+            Assert.Contains(Permission.ModifyRules, client.GetCurrentUserPermissions());
+        }
+
+        [Fact]
+        public void WithoutALicenceRulesBannersStatsAndAgentsAreWithheld()
+        {
+            ITransportRulesService client = ServiceHost.Connect(new Callback());
+            client.Subscribe(new ClientInfo());
+            var rule = new TransportRule("Offers", new List<TransportRuleCondition>(), new List<TransportRuleCampaign> { new TransportRuleCampaign() },
+                new List<TransportRuleException>(), DateTime.Now.AddDays(-1), default(DateTime), 1, true);
+            client.CreateRule(rule);
+            Assert.Empty(client.GetRules());
+            Assert.DoesNotContain("Offers", File.ReadAllText(Path.Combine(ServiceHost.DataDir, "TransportRules.xml")));
+
+            var upload = new RemoteFileInfo { FileByteStream = new MemoryStream(new byte[] { 1, 2, 3 }) };
+            upload.Parameters.FileName = "banner.png";
+            Assert.Null(client.UploadFile(upload).ErrorMessage);
+            Assert.False(File.Exists(Path.Combine(ServiceHost.DataDir, "banner.png")));
+
+            Assert.Empty(client.GetCampaignStats());
+            Assert.Empty(client.GetConnectedAgents());
+        }
+
+        [Fact]
+        public void CallersOutsideTheSecurityGroupsAreRefused()
+        {
+            ITransportRulesService client = ServiceHost.Connect(new Callback());
+            client.SetSecurityConfiguration(new SecurityConfiguration { Groups = new List<SecurityGroup>() });
+            try
+            {
+                Assert.Throws<FaultException<ExceptionDetail>>(() => client.GetRules());
+                Assert.Empty(client.GetCurrentUserPermissions());
+            }
+            finally
+            {
+                host.Stop();
+                File.Delete(Path.Combine(ServiceHost.DataDir, "ConfigurationPointData.xml"));
+                host.Start();
+            }
+        }
+    }
+}
