@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.ServiceModel;
@@ -104,6 +105,23 @@ namespace Tests.Service
                 File.Delete(Path.Combine(ServiceHost.DataDir, "ConfigurationPointData.xml"));
                 host.Start();
             }
+        }
+    
+        [Fact]
+        public void TheAgentExampleJoinsTheServiceAndWithoutALicenceLeavesTheMessageAsItWas()
+        {
+            string dir = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "001_LordeTroBannerTransportAgentClas", "example", "bin", "Debug"));
+            string input = Path.GetTempFileName(), output = input + ".out";
+            string eml = "From: a@sender.example\r\nTo: b@x.example\r\nSubject: Special offer\r\nContent-Type: text/html; charset=utf-8\r\n\r\n<p>Hi</p>\r\n";
+            File.WriteAllText(input, eml);
+            var info = new ProcessStartInfo("mono", "BannerTransportAgentExample.exe " + input + " " + output + " sender.example") { WorkingDirectory = dir, UseShellExecute = false };
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            Process example = Process.Start(info);
+            example.WaitForExit();
+            Assert.Equal(0, example.ExitCode);
+            Assert.Contains("<p>Hi</p>", File.ReadAllText(output));
+            Assert.DoesNotContain("img", File.ReadAllText(output));
+            Assert.Contains("New Agent has subscribed", File.ReadAllText(Path.Combine(ServiceHost.DataDir, "ServiceLog.log")));
         }
     }
 }
