@@ -45,6 +45,10 @@ namespace System.DirectoryServices
             get { throw new InvalidOperationException("The directory '" + Path + "' cannot be reached: this machine is in no domain."); }
         }
 
+        public void Close()
+        {
+        }
+
         public void Dispose()
         {
         }

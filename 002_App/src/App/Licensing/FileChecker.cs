@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using LordeTro.BannerTransportAgent.Common;
 using RemoteFileParameters = LordeTro.BannerTransportAgent.Common.Models.FileIo.RemoteFileParameters;
 using LordeTro.BannerTransportAgentMMC.ConfigurationPoint;
@@ -20,6 +22,11 @@ namespace App.Licensing
             get { return instance; }
         }
 
+        internal static Service Reader
+        {
+            get { return instance; }
+        }
+
         /// <summary>Connects to the service at the address; true when the connection is open.</summary>
         internal static bool Check(string endPointAddress)
         {
@@ -29,6 +36,20 @@ namespace App.Licensing
 
         internal sealed class Service
         {
+            /// <summary>Each campaign's statistics on the service: clicks as its status, the share of unique recipients
+            /// as its progress, and its recipients as its count.</summary>
+            internal IEnumerable<CampaignStatus> GetCampaignStatus(IEnumerable<Guid> campaignIds)
+            {
+                var stats = TransportWCFServiceMgr.Instance.GetCampaignStatsWithClicks(campaignIds.ToList()) ?? new List<CampaignStats>();
+                return stats.Select(s => new CampaignStatus
+                {
+                    Id = s.CampaignId,
+                    Status = s.ClickCount,
+                    Progress = s.TotalRecipientsCount == 0 ? 0 : s.UniqueRecipientsCount * 100 / s.TotalRecipientsCount,
+                    Count = s.TotalRecipientsCount
+                });
+            }
+
             /// <summary>Activates the licence on the service with the customer's name or key; the result is the new licence state.</summary>
             internal LicenseInfo Check(string customerName)
             {
@@ -51,5 +72,16 @@ namespace App.Licensing
                 }
             }
         }
+    }
+
+    internal sealed class CampaignStatus
+    {
+        internal Guid Id { get; set; }
+
+        internal int Status { get; set; }
+
+        internal int Progress { get; set; }
+
+        internal int Count { get; set; }
     }
 }

@@ -249,6 +249,14 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
 
         public Guid RootHeader { get { return RuleId; } }
 
+        /// <summary>The directory objects that the rule editor applies the rule to; not stored.</summary>
+        [XmlIgnore]
+        public List<string> ApplyUserRange { get; set; }
+
+        /// <summary>What the rule does; 0 adds the campaigns' banners, the only action there is.</summary>
+        [XmlIgnore]
+        public int ActionType { get; set; }
+
         [XmlIgnore]
         public List<TransportRuleCondition> Rules { get { return Conditions; } }
 

@@ -75,6 +75,15 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules {
         [XmlAttribute("IsDisabled")]
         [DataMember()]
         public bool IsDisabled { get; set; }
+
+        /// <summary>The banner's code in the rule editor's messages; not stored.</summary>
+        [XmlIgnore]
+        public string BannerPsnCode { get; set; }
+
+        /// <summary>The client types among the given one that the banner is not shown to: all of them when it is disabled.</summary>
+        public System.Collections.Generic.IEnumerable<string> GetClientTypes(ClientType clientType) {
+            return IsDisabled ? new[] { clientType.ToString() } : new string[0];
+        }
         
         public VerticalPosition VerticalPosition {
             get {

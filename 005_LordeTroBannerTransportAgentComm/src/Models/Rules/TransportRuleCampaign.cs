@@ -119,6 +119,14 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
 			}
 		}
 
+		/// <summary>The campaign's place in the rule editor's list; not stored.</summary>
+		[XmlIgnore]
+		public int Priority { get; set; }
+
+		/// <summary>The client type the campaign's banners are meant for; not stored.</summary>
+		[XmlIgnore]
+		public ClientType Ruledeclienttype { get; set; }
+
 		public TransportRuleCampaign()
 		{
 			Banners = new List<TransportRuleBanner>();

@@ -325,6 +325,21 @@ namespace LordeTro.BannerTransportAgentMMC.ConfigurationPoint
             return string.IsNullOrEmpty(result) ? (error ?? string.Empty) : result;
         }
 
+        /// <summary>The statistics of the campaigns.</summary>
+        public IEnumerable<CampaignStats> GetCampaignStatsWithClicks(List<Guid> campaignIds)
+        {
+            try
+            {
+                var client = Client;
+                return client == null ? null : client.GetCampaignStatsWithClicks(campaignIds);
+            }
+            catch (Exception ex)
+            {
+                Logger.Instance.WriteException(ex, "GetCampaignStatsWithClicks");
+                return null;
+            }
+        }
+
         /// <summary>The statistics of each rule, keyed by the rule's id in CampaignId.</summary>
         public IEnumerable<CampaignStats> GetCampaignStats()
         {

@@ -56,6 +56,8 @@ namespace LordeTro.BannerTransportAgentMMC.ViewModels
 
         public int Status { get; set; }
 
+        public string EventLogTime { get; set; } = string.Empty;
+
         public DateTime LastUpdateRule { get; set; }
 
         public bool ShowToolTip
