@@ -70,6 +70,12 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Configuration
     [DataContract]
     public sealed class PointConfig
     {
+        /// <summary>Seconds; 30 unless set, as the global settings dialog starts.</summary>
+        public PointConfig()
+        {
+            this.HeartbeatInterval = 30;
+        }
+
         [DataMember]
         public int HeartbeatInterval { get; set; }
     }

@@ -71,7 +71,9 @@ namespace LordeTro.BannerTransportAgentMMC.ConfigurationPoint
                         if (_client.State == CommunicationState.Opened)
                         {
                             _client.Unsubscribe();
-                            _client.Close();
+                            // Unsubscribed, nothing is left to close gracefully: Mono's WCF would wait its whole
+                            // close timeout on this duplex session.
+                            _client.Abort();
                         }
                         else
                         {
