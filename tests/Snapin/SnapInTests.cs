@@ -6,6 +6,7 @@ using LordeTro.BannerTransportAgentMMC;
 using Microsoft.ManagementConsole;
 using Microsoft.ManagementConsole.Advanced;
 using SnapInExample;
+using LordeTro.BannerTransportAgent.Common.Models.Security;
 using LordeTro.BannerTransportAgentMMC.Forms;
 using LordeTro.LandeZa.Interfaces;
 using Tests.Service;
@@ -93,6 +94,25 @@ namespace Tests.Snapin
             Run(view, 5);
             Assert.Equal(service.GetConfigurationPointData(false, false).Global.BannerImageLimits.MaxFileSize, maxFileSize);
             Assert.Equal(9, service.GetAnalyticsFetchInterval());
+        }
+
+        [Fact]
+        public void ThePermissionsDialogShowsTheServiceGroupsAndSavesThem()
+        {
+            FormView view = OpenRules(Connect());
+            ITransportRulesService service = ServiceHost.Connect(new Callback());
+            int groups = service.GetConfigurationPointData(false, true).Security.Groups.Count;
+            int shownGroups = -1;
+            OnDialog(dialog =>
+            {
+                var permissions = (PermissionsForm)dialog;
+                shownGroups = permissions.SecurityConfig.Groups.Count;
+                permissions.SecurityConfig.Groups.Add(new SecurityGroup("Editors"));
+                Field<Button>(permissions, "okButton").PerformClick();
+            });
+            Run(view, 4);
+            Assert.Equal(groups, shownGroups);
+            Assert.Contains(service.GetConfigurationPointData(false, true).Security.Groups, g => g.Name == "Editors");
         }
 
         [Fact]

@@ -699,7 +699,7 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
             // 
             // _securityGroupBindingSource
             // 
-            this._securityGroupBindingSource.DataMember = "SecurityGroups";
+            this._securityGroupBindingSource.DataMember = "Groups";
             // 
             // securityGroupTabPanel
             // 
