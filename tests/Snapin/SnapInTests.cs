@@ -79,6 +79,25 @@ namespace Tests.Snapin
         }
 
         [Fact]
+        public void TheLoginDialogRefusesAPortOutOfRange()
+        {
+            SnapIn snapIn = Connect();
+            string message = null;
+            bool stayedOpen = false;
+            OnDialog(login =>
+            {
+                Field<TextBox>(login, "portTextBox").Text = "70000";
+                OnDialog(box => { message = box.Text; box.Close(); });
+                Field<Button>(login, "okButton").PerformClick();
+                stayedOpen = login.Visible;
+                login.Close();
+            });
+            SnapInHost.RunAction(snapIn.RootNode, (SyncAction)snapIn.RootNode.ActionsPaneItems[0]);
+            Assert.NotNull(message);
+            Assert.True(stayedOpen);
+        }
+
+        [Fact]
         public void TheGlobalSettingsDialogShowsTheServiceDataAndSavesIt()
         {
             FormView view = OpenRules(Connect());
