@@ -3,7 +3,6 @@
 // nothing. Only the members that the program calls are here.
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.Collections.Specialized;
 
 namespace System.DirectoryServices
@@ -56,19 +55,9 @@ namespace System.DirectoryServices
 
     public class PropertyCollection
     {
-        private readonly Dictionary<string, PropertyValueCollection> values = new Dictionary<string, PropertyValueCollection>(StringComparer.OrdinalIgnoreCase);
-
         public PropertyValueCollection this[string propertyName]
         {
-            get
-            {
-                PropertyValueCollection value;
-                if (!values.TryGetValue(propertyName, out value))
-                {
-                    values[propertyName] = value = new PropertyValueCollection();
-                }
-                return value;
-            }
+            get { return new PropertyValueCollection(); }
         }
     }
 

@@ -74,9 +74,7 @@ namespace Tests.Service
         {
             ITransportRulesService client = ServiceHost.Connect(new Callback());
             client.Subscribe(new ClientInfo());
-            var rule = new TransportRule("Offers", new List<TransportRuleCondition>(), new List<TransportRuleCampaign> { new TransportRuleCampaign() },
-                new List<TransportRuleException>(), DateTime.Now.AddDays(-1), default(DateTime), 1, true);
-            client.CreateRule(rule);
+            client.CreateRule(Tests.Agent.AgentFixture.Rule("Offers", TransportRuleParameter.SUBJECT_KEYWORDS, "offer"));
             Assert.Empty(client.GetRules());
             Assert.DoesNotContain("Offers", File.ReadAllText(Path.Combine(ServiceHost.DataDir, "TransportRules.xml")));
 

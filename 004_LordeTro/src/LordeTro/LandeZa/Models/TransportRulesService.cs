@@ -767,8 +767,9 @@ namespace LordeTro.LandeZa.Models
                 object endpoint;
                 if (OperationContext.Current.IncomingMessageProperties.TryGetValue(RemoteEndpointMessageProperty.Name, out endpoint))
                 {
-                    clientInfo.IpAddress = ((RemoteEndpointMessageProperty)endpoint).Address;
-                    clientInfo.Port = ((RemoteEndpointMessageProperty)endpoint).Port;
+                    var remote = (RemoteEndpointMessageProperty)endpoint;
+                    clientInfo.IpAddress = remote.Address;
+                    clientInfo.Port = remote.Port;
                 }
 
                 if (ListClients.All(cf => cf.IpAddress != clientInfo.IpAddress || cf.Port != clientInfo.Port))
