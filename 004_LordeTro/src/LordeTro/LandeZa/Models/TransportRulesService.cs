@@ -772,17 +772,21 @@ namespace LordeTro.LandeZa.Models
                     clientInfo.Port = remote.Port;
                 }
 
-                if (ListClients.All(cf => cf.IpAddress != clientInfo.IpAddress || cf.Port != clientInfo.Port))
+                // The clients are shared by every call and the stats timer; each use of the list holds its lock.
+                lock (ListClients)
                 {
-                    ListClients.Add(clientInfo);
-                    Logger.WriteServiceEvent(string.Format("Service [TransportRulesService.Subscribe()] -- New Agent has subscribed from ip = {0}",
-                        clientInfo.IpAddress), EventSeverity.Info);
-                }
-                else
-                {
-                    Logger.WriteServiceEvent(string.Format(
-                        "Service [TransportRulesService.Subscribe()] -- Duplicate Agent request to subscribed from ip = {0}",
-                        clientInfo.IpAddress), EventSeverity.Info);
+                    if (ListClients.All(cf => cf.IpAddress != clientInfo.IpAddress || cf.Port != clientInfo.Port))
+                    {
+                        ListClients.Add(clientInfo);
+                        Logger.WriteServiceEvent(string.Format("Service [TransportRulesService.Subscribe()] -- New Agent has subscribed from ip = {0}",
+                            clientInfo.IpAddress), EventSeverity.Info);
+                    }
+                    else
+                    {
+                        Logger.WriteServiceEvent(string.Format(
+                            "Service [TransportRulesService.Subscribe()] -- Duplicate Agent request to subscribed from ip = {0}",
+                            clientInfo.IpAddress), EventSeverity.Info);
+                    }
                 }
                 return true;
             }
@@ -798,11 +802,14 @@ namespace LordeTro.LandeZa.Models
             try
             {
                 var callback = OperationContext.Current.GetCallbackChannel<ITransportRulesCallback>();
-                var clientInfo = ListClients.Find(cf => cf.Callback == callback);
-                if (clientInfo != null)
+                lock (ListClients)
                 {
-                    var returnValue = ListClients.Remove(clientInfo);
-                    Logger.WriteServiceEvent(string.Format("Service [TransportRulesService.Unsubscribe()] -- Agent has unsubscribed from ip = {0}.", clientInfo.IpAddress), EventSeverity.Info);
+                    var clientInfo = ListClients.Find(cf => cf.Callback == callback);
+                    if (clientInfo != null)
+                    {
+                        var returnValue = ListClients.Remove(clientInfo);
+                        Logger.WriteServiceEvent(string.Format("Service [TransportRulesService.Unsubscribe()] -- Agent has unsubscribed from ip = {0}.", clientInfo.IpAddress), EventSeverity.Info);
+                    }
                 }
                 return true;
             }
@@ -822,8 +829,11 @@ namespace LordeTro.LandeZa.Models
                 {
                     return new List<ClientInfo>();
                 }
-                CleanupDeadAgents();
-                return ListClients;
+                lock (ListClients)
+                {
+                    CleanupDeadAgents();
+                    return ListClients.ToList();
+                }
             }
             catch (Exception ex)
             {
@@ -959,39 +969,44 @@ namespace LordeTro.LandeZa.Models
                                                  client.IpAddress);
                     }
                 };
-            CleanupDeadAgents();
-            ListClients.ForEach(doConfigDataChanged);
+            lock (ListClients)
+            {
+                CleanupDeadAgents();
+                ListClients.ForEach(doConfigDataChanged);
+            }
         }
 
         private void CleanupDeadAgents()
         {
             var deadClients = new List<ClientInfo>();
-
-            // After the subscribe using callback - we will have IsWebServicesAgent either true or flase
-            //  Only checks the web service clients only
-            ListClients.ForEach(cf =>
-                {
-                    if (cf.Version == null || cf.Callback == null || cf.IsWebServicesAgent != null)
-                    {
-                        return;
-                    }
-
-                    try
-                    {
-                        var ackServiceClientInfo = new ClientInfo();
-                        cf.Callback.NotifyUpdate(NotificationType.ConnectionAvailable);
-                    }
-                    catch (Exception ex)
-                    {
-                        deadClients.Add(cf);
-                        var msg = string.Format("Service [TransportRulesService.CleanupDeadAgents()] Callback failed for client on IP = {0}. Dead Client removed. {1}", cf.IpAddress, ex.ToString());
-                        Logger.WriteServiceEvent(msg, EventSeverity.Debug, true);
-                    }
-                });
-
-            foreach (var client in deadClients)
+            lock (ListClients)
             {
-                ListClients.Remove(client);
+                // After the subscribe using callback - we will have IsWebServicesAgent either true or flase
+                //  Only checks the web service clients only
+                ListClients.ForEach(cf =>
+                    {
+                        if (cf.Version == null || cf.Callback == null || cf.IsWebServicesAgent != null)
+                        {
+                            return;
+                        }
+
+                        try
+                        {
+                            var ackServiceClientInfo = new ClientInfo();
+                            cf.Callback.NotifyUpdate(NotificationType.ConnectionAvailable);
+                        }
+                        catch (Exception ex)
+                        {
+                            deadClients.Add(cf);
+                            var msg = string.Format("Service [TransportRulesService.CleanupDeadAgents()] Callback failed for client on IP = {0}. Dead Client removed. {1}", cf.IpAddress, ex.ToString());
+                            Logger.WriteServiceEvent(msg, EventSeverity.Debug, true);
+                        }
+                    });
+
+                foreach (var client in deadClients)
+                {
+                    ListClients.Remove(client);
+                }
             }
         }
 
