@@ -14,7 +14,7 @@ using Xunit;
 
 namespace Tests.Agent
 {
-    public sealed class AgentFixture : IDisposable
+    public sealed class AgentFixture
     {
         public static readonly TransportRule OfferRule = Rule("Offers", TransportRuleParameter.SUBJECT_KEYWORDS, "offer");
         public static readonly TransportRule PartnerRule = Rule("Partners", TransportRuleParameter.TARGET_RECIPIENTS, "partner.example");
@@ -25,11 +25,6 @@ namespace Tests.Agent
             ConfigurationPointDouble.Rules = new List<TransportRule> { OfferRule, PartnerRule };
             ConfigurationPointDouble.Start();
             Agent = new BannerTransportAgentFactory().CreateAgent(new SmtpServer("sender.example"));
-        }
-
-        public void Dispose()
-        {
-            ConfigurationPointDouble.Stop();
         }
 
         public static TransportRule Rule(string name, string parameter, string value)

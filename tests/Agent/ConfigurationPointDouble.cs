@@ -36,11 +36,6 @@ namespace Tests.Agent
             host.Open();
         }
 
-        public static void Stop()
-        {
-            host.Abort();
-        }
-
         public void Dispose() { }
         public bool Subscribe(ClientInfo clientInfo) { Subscribers.Add(OperationContext.Current.GetCallbackChannel<ITransportRulesCallback>()); return true; }
         public bool Unsubscribe() { return true; }
