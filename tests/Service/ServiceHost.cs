@@ -8,6 +8,7 @@ using System.ServiceModel;
 using System.Threading;
 using LordeTro.BannerTransportAgent.Common;
 using LordeTro.BannerTransportAgent.Common.Interfaces;
+using LordeTro.BannerTransportAgent.Common.Models;
 using LordeTro.LandeZa.Interfaces;
 using Xunit;
 
@@ -41,8 +42,9 @@ namespace Tests.Service
             {
                 try
                 {
-                    using (new TcpClient("127.0.0.1", 8733))
-                        return;
+                    new TcpClient("127.0.0.1", 8733).Close();
+                    AwaitStatsFetch();
+                    return;
                 }
                 catch (SocketException)
                 {
@@ -50,6 +52,18 @@ namespace Tests.Service
                 }
             }
             throw new TimeoutException("The service host did not start.");
+        }
+
+        // The service's first call starts a fetch of the statistics that notifies every subscriber when it ends:
+        // waiting for it here keeps that notification out of the tests.
+        private static void AwaitStatsFetch()
+        {
+            var probe = new Callback();
+            ITransportRulesService client = Connect(probe);
+            client.Subscribe(new ClientInfo());
+            for (int i = 0; i < 50 && probe.Received.Count == 0; i++)
+                Thread.Sleep(100);
+            client.Unsubscribe();
         }
 
         public void Stop()

@@ -30,9 +30,12 @@ namespace Tests.Service
         [Fact]
         public void LicenceActivationIsRefusedAndSubscribersAreNotified()
         {
-            var callback = new Callback();
+            // Two sessions subscribe (the first of them twice): each is called back once for each of the two licence changes.
+            Callback callback = new Callback(), second = new Callback();
             ITransportRulesService client = ServiceHost.Connect(callback);
             Assert.True(client.Subscribe(new ClientInfo()));
+            Assert.True(client.Subscribe(new ClientInfo()));
+            Assert.True(ServiceHost.Connect(second).Subscribe(new ClientInfo()));
             Assert.True(client.TestState());
 
             LicenseInfo licence = client.ReplaceLicenseV2("LICENCE-CODE");
@@ -41,9 +44,12 @@ namespace Tests.Service
             Assert.False(client.IsLicenseValidated());
             Assert.Equal(LicenseInfo.Status.Invalid, client.GetLicenseInfo().State);
             Assert.NotEmpty(client.GetMachineCode());
-            for (int i = 0; i < 50 && callback.Received.Count < 2; i++)
+            for (int i = 0; i < 50 && (callback.Received.Count < 2 || second.Received.Count < 2); i++)
                 Thread.Sleep(100);
-            Assert.Contains(NotificationType.All, callback.Received);
+            Thread.Sleep(500);
+            var twice = new List<NotificationType> { NotificationType.All, NotificationType.All };
+            Assert.Equal(twice, callback.Received);
+            Assert.Equal(twice, second.Received);
             Assert.True(client.Unsubscribe());
         }
 

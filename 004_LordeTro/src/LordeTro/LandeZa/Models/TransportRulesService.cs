@@ -773,9 +773,11 @@ namespace LordeTro.LandeZa.Models
                 }
 
                 // The clients are shared by every call and the stats timer; each use of the list holds its lock.
+                // A client is known by its callback channel's session, and by its address where the transport gives one.
+                var session = ((IContextChannel)callback).SessionId;
                 lock (ListClients)
                 {
-                    if (ListClients.All(cf => cf.IpAddress != clientInfo.IpAddress || cf.Port != clientInfo.Port))
+                    if (ListClients.All(cf => ((IContextChannel)cf.Callback).SessionId != session && (string.IsNullOrEmpty(clientInfo.IpAddress) || cf.IpAddress != clientInfo.IpAddress || cf.Port != clientInfo.Port)))
                     {
                         ListClients.Add(clientInfo);
                         Logger.WriteServiceEvent(string.Format("Service [TransportRulesService.Subscribe()] -- New Agent has subscribed from ip = {0}",
