@@ -35,7 +35,8 @@ namespace Tests.Service
             ITransportRulesService client = ServiceHost.Connect(callback);
             Assert.True(client.Subscribe(new ClientInfo()));
             Assert.True(client.Subscribe(new ClientInfo()));
-            Assert.True(ServiceHost.Connect(second).Subscribe(new ClientInfo()));
+            ITransportRulesService other = ServiceHost.Connect(second);
+            Assert.True(other.Subscribe(new ClientInfo()));
             Assert.True(client.TestState());
 
             LicenseInfo licence = client.ReplaceLicenseV2("LICENCE-CODE");
@@ -50,7 +51,15 @@ namespace Tests.Service
             var twice = new List<NotificationType> { NotificationType.All, NotificationType.All };
             Assert.Equal(twice, callback.Received);
             Assert.Equal(twice, second.Received);
+
+            // Once the first has unsubscribed (its channel still open), a further change calls back the second only.
             Assert.True(client.Unsubscribe());
+            Assert.False(other.ReplaceLicense("LICENCE-CODE"));
+            for (int i = 0; i < 50 && second.Received.Count < 3; i++)
+                Thread.Sleep(100);
+            Thread.Sleep(500);
+            Assert.Equal(twice, callback.Received);
+            Assert.Equal(3, second.Received.Count);
         }
 
         [Fact]

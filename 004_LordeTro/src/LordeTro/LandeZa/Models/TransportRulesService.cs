@@ -806,7 +806,7 @@ namespace LordeTro.LandeZa.Models
                 var callback = OperationContext.Current.GetCallbackChannel<ITransportRulesCallback>();
                 lock (ListClients)
                 {
-                    var clientInfo = ListClients.Find(cf => cf.Callback == callback);
+                    var clientInfo = ListClients.Find(cf => ((IContextChannel)cf.Callback).SessionId == ((IContextChannel)callback).SessionId);
                     if (clientInfo != null)
                     {
                         var returnValue = ListClients.Remove(clientInfo);
