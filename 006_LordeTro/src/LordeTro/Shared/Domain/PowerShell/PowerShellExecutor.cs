@@ -864,7 +864,7 @@ namespace LordeTro.Shared.Domain.PowerShell
         }
 
         /// <summary>
-        /// Passes output of the asynchronous pipeline to the data handlers.
+        /// Passes output of the asynchronous pipeline to the data ready handler.
         /// </summary>
         /// <param name="sender">the output reader</param>
         /// <param name="e">the event arguments</param>
@@ -880,14 +880,6 @@ namespace LordeTro.Shared.Domain.PowerShell
             if (this.dataReadyEventHandler != null)
             {
                 this.dataReadyEventHandler(inActiveDataStream);
-            }
-
-            if (pipeline.Output.EndOfPipeline)
-            {
-                if (this.dataEndEventHandler != null)
-                {
-                    this.dataEndEventHandler(inActiveDataStream);
-                }
             }
         }
 
