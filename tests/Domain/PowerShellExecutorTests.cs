@@ -1,6 +1,8 @@
 using System.Linq;
+using System.Management.Automation;
 using System.Management.Automation.Runspaces;
 using LordeTro.Shared.Domain;
+using LordeTro.Shared.Domain.Models;
 using LordeTro.Shared.Domain.PowerShell;
 using Xunit;
 
@@ -39,6 +41,14 @@ namespace Tests.Domain
             Assert.Throws<PowerShellSessionException>(() => executor.RunCmdletCommand(
                 new CmdletCommand("", "Get-Missing", "Get-Missing", ExchangeVersions.ExchangeServer2013), false));
             Assert.Throws<PowerShellSessionException>(() => executor.RunCmdletCommand(echo));
+        }
+
+        [Fact]
+        public void PsObjKeepsMultiValuedProperties()
+        {
+            var obj = new PsObj(new PSObject(new { Emails = new[] { "a@example.test", "b@example.test" } }));
+
+            Assert.Equal("a@example.test,b@example.test", obj["Emails"]);
         }
     }
 }

@@ -61,8 +61,12 @@ namespace LordeTro.Shared.Domain.Models
 							str = value.TrimEnd(separator);
 							this[info.Name] = str;
 						}
+						else
+						{
+							this[info.Name] = (info.Value).ToString();
+						}
 					}
-					else if (info.Value is System.Array)
+					else if (info.Value is byte[])
 					{
 						System.Array array = (info.Value) as System.Array;
 						byte[] buffer = new byte[array.Length];
@@ -73,6 +77,10 @@ namespace LordeTro.Shared.Domain.Models
 							num++;
 						}
 						this[info.Name] = Convert.ToBase64String(buffer);
+					}
+					else if (info.Value is System.Array)
+					{
+						this[info.Name] = string.Join(",", ((System.Array) (info.Value)).Cast<object>());
 					}
 					else
 					{

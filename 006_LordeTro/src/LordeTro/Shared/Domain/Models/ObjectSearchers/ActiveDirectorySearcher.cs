@@ -109,7 +109,6 @@ namespace LordeTro.Shared.Domain.Models.ObjectSearchers
                 }
                 else if (Filter[0] != '(' || Filter[Filter.Length - 1] != ')')
                 {
-                    Scope = String.Format("CN={0},CN=Microsoft Exchange System Objects", Filter);
                     filter = _defaultFilter;
                 }
                 else if (String.IsNullOrEmpty(_defaultFilter))
@@ -145,20 +144,19 @@ namespace LordeTro.Shared.Domain.Models.ObjectSearchers
                                                 + " [Filter: " + Filter 
                                                 + " [Error: " + e.Message + "]", EventSeverity.High);
                     _abortSearch = true;
+                    entry.Dispose();
                     return;
                 }
                 if (Scope.Trim().Length == 0)
                     Scope = "";
 
-                DirectorySearcher searcher = Filter.Trim().Length == 0
-                                                ? new DirectorySearcher()
-                                                : new DirectorySearcher(entry);
+                DirectorySearcher searcher = new DirectorySearcher(entry);
                 try
                 {
                     searcher.SearchScope = SearchScope.Subtree;
                     searcher.Filter = String.Format((_filter.Trim().Length == 0
                                         ? _defaultFilter
-                                        : filter), _filter);
+                                        : filter), EscapeFilterValue(_filter));
                     searcher.SizeLimit = MaxResults;
                     searcher.CacheResults = true;
                     searcher.PropertiesToLoad.Add("cn");
@@ -171,8 +169,7 @@ namespace LordeTro.Shared.Domain.Models.ObjectSearchers
                     searcher.PropertiesToLoad.Add("name");
                     searcher.PropertiesToLoad.Add("msExchMailboxGuid");
 
-                    SearchResultCollection results = searcher.FindAll();
-
+                    using (SearchResultCollection results = searcher.FindAll())
                     foreach (SearchResult result in results)
                     {
                         if (!_abortSearch)
@@ -213,7 +210,7 @@ namespace LordeTro.Shared.Domain.Models.ObjectSearchers
                                                         : tempGuid;
                                     break;
                             }
-                            foreach (string prop in result.Properties["objectClass"])
+                            foreach (string prop in result.Properties["objectClass"].Cast<string>().Reverse())
                             {
                                 if (!String.IsNullOrEmpty(searchResult.Category))
                                     continue;
@@ -223,7 +220,7 @@ namespace LordeTro.Shared.Domain.Models.ObjectSearchers
                             {
                                 searchResult.MailEnabled = true;
                             }
-                            else
+                            else if (result.Properties.Contains("mail"))
                             {
                                 searchResult.Attributes.Add(result.Properties["mail"][0].ToString());
                             }
@@ -246,6 +243,7 @@ namespace LordeTro.Shared.Domain.Models.ObjectSearchers
                 finally
                 {
                     if (searcher != null) searcher.Dispose();
+                    entry.Dispose();
                 }
             }
             catch (Exception e)
@@ -302,6 +300,14 @@ namespace LordeTro.Shared.Domain.Models.ObjectSearchers
             get { return _scope; }
             set { _scope = value; }
         }
+        /// <summary>
+        /// Escapes the characters of an LDAP filter value (RFC 4515), all but the * wildcard.
+        /// </summary>
+        private static string EscapeFilterValue(string value)
+        {
+            return value.Replace("\\", "\\5c").Replace("(", "\\28").Replace(")", "\\29").Replace("\0", "\\00");
+        }
+
         private void AddSearchResults(IEnumerable<IObjectSearchResult> objectSearchResults)
         {
             _searchResults.AddRange(objectSearchResults);

@@ -203,7 +203,7 @@ namespace LordeTro.Shared.Domain.Models.ObjectSearchers
 
 						//	Apply exclude and name filters:
 						if (Exclude.Contains(alias) ||
-							!string.IsNullOrEmpty(Filter) && !Regex.IsMatch(alias, Filter.Replace("*", ""), RegexOptions.IgnoreCase)
+							!string.IsNullOrEmpty(Filter) && !Regex.IsMatch(alias, "^" + Regex.Escape(Filter).Replace(@"\*", ".*") + "$", RegexOptions.IgnoreCase)
 						)
 						{
 							continue;
