@@ -48,6 +48,18 @@ namespace Tests.Libraries
         }
 
         [Fact]
+        public void TextBannerWithoutSecondLineOrLinkShowsPoweredBy()
+        {
+            var banner = new TransportRuleTextBanner(AbsolutePosition.TopLeft, "Winter sale", "Half price", null, null, false);
+
+            string html = banner.GetHtml(false, Guid.NewGuid(), "Winter sale", false);
+
+            Assert.Contains("Half price<br/>", html);
+            Assert.Contains(">Powered by", html);
+            Assert.DoesNotContain("{0}", html);
+        }
+
+        [Fact]
         public void RuleIsValidOnlyBetweenItsDates()
         {
             var rule = new TransportRule { StartDate = DateTime.Now.AddDays(-1), EndDate = DateTime.Now.AddDays(1) };
@@ -57,12 +69,14 @@ namespace Tests.Libraries
         }
 
         [Fact]
-        public void DefaultSecurityGivesEveryoneAllButDenySend()
+        public void DefaultSecurityLeavesDenySendAdministrationAndRuleEditingOutOfEveryone()
         {
             var security = new SecurityConfiguration();
             Assert.Equal(new[] { "!Everyone", "!Nobody", "Administrator" }, security.Groups.Select(g => g.Name));
             Assert.DoesNotContain(Permission.DenySend, security.Groups[0].Permissions);
-            Assert.Equal(Enum.GetValues(typeof(Permission)).Length - 1, security.Groups[0].Permissions.Count);
+            Assert.DoesNotContain(Permission.Administration, security.Groups[0].Permissions);
+            Assert.DoesNotContain(Permission.EditRules, security.Groups[0].Permissions);
+            Assert.Contains(Permission.Send, security.Groups[0].Permissions);
             Assert.Empty(new SecurityConfiguration(false).Groups);
         }
 

@@ -22,8 +22,11 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Configuration
         /// <param name="useDefaultValues">Indicates whether to populate the configuration with default values.</param>
         public AnalyticsConfiguration(bool useDefaultValues)
         {
-            FetchInterval = 60;
-            DaysBack = 30;
+            if (useDefaultValues)
+            {
+                FetchInterval = 60;
+                DaysBack = 30;
+            }
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Configuration {
       if( useDefaultValues ) { 
         var permissions = new List<Permission>();
         foreach( Permission permission in Enum.GetValues(typeof(Permission)) ) { 
-          if ( permission != Permission.DenySend )  {// This is not a real permission, it overrides all other permissions 
+          if ( permission != Permission.DenySend && permission != Permission.Administration && permission != Permission.EditRules )  {// DenySend is not a real permission, it overrides all other permissions; administration and rule editing are the administrators'
             permissions.Add(permission);
           }
         }

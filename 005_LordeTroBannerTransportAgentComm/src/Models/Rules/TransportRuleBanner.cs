@@ -175,7 +175,7 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules {
                 return query;
             }
             string trackingUrlQuery = string.Format("{0}=Banner_{1}&{2}=EDAA", UtmSource, campaignId.ToString().Replace("-", ""), UtmMedium);
-            if (!string.Equals(query, UtmCampaign)) {
+            if (!query.Contains(UtmCampaign + "=")) {
                 trackingUrlQuery = string.Concat(trackingUrlQuery, string.Format("&{0}={1}", UtmCampaign, WebUtility.UrlEncode(campaignName)));
             }
             if (string.IsNullOrEmpty(query)) {

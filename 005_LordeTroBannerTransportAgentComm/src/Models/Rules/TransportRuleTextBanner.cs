@@ -56,19 +56,20 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
         {
             var poweredByContainer = HidePoweredBy
                 ? string.Empty
-                : @"<div id=""poweredBy"" align=""right"" style=""margin-top: -8px; margin-bottom: -24px;"">{0}</div>";
+                : string.Format(@"<div id=""poweredBy"" align=""right"" style=""margin-top: -8px; margin-bottom: -24px;"">{0}</div>",
+                                string.Format(PoweredByHtml, "http://www.novelcampaigns.com/", "Powered by Novel"));
             var header = string.Empty;
             const string BreakingLine = @"<br/>";
-            if (!string.IsNullOrEmpty(line1.Trim()))
+            if (!string.IsNullOrWhiteSpace(line1))
             {
                 header += string.Concat(line1.Trim(), BreakingLine);
             }
-            if (!string.IsNullOrEmpty(line2.Trim()))
+            if (!string.IsNullOrWhiteSpace(line2))
             {
                 header += string.Concat(line2.Trim(), BreakingLine);
             }
             var linkContainer = string.Empty;
-            if (!string.IsNullOrEmpty(Link.Trim()))
+            if (!string.IsNullOrWhiteSpace(Link))
             {
                 linkContainer = string.Format(@"<a style=""font-size:10px;"" href=""{0}"" target=""_blank"">{1}</a>",
                                               GetAnalyticsUrl(campaignId, campaignName, analyticsEnabled),
