@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Management.Automation;
 using System.Management.Automation.Runspaces;
@@ -41,6 +43,29 @@ namespace Tests.Domain
             Assert.Throws<PowerShellSessionException>(() => executor.RunCmdletCommand(
                 new CmdletCommand("", "Get-Missing", "Get-Missing", ExchangeVersions.ExchangeServer2013), false));
             Assert.Throws<PowerShellSessionException>(() => executor.RunCmdletCommand(echo));
+        }
+
+        [Fact]
+        public void ConnectsAsEachGivenUserAndGivesExchangeOutputAsText()
+        {
+            var users = new List<string>();
+            // The Microsoft Online connect command's name is hidden: the string table's stand-in gives its key.
+            RunspaceFactory.RegisterCommand("4222", (command, host) =>
+            {
+                users.Add(((PSCredential)command.Parameters.First(p => p.Name == "Credential").Value).UserName);
+                return null;
+            });
+            RunspaceFactory.RegisterCommand("New-PSSession", (command, host) => null);
+            RunspaceFactory.RegisterCommand("Get-Box", (command, host) => new object[] { "box1", "box2" });
+            PowerShellExecutor executor = PowerShellExecutor.GetInstance("connections");
+
+            executor.ConnectMsolService("anna@example.test", "secret");
+            executor.ConnectMsolService("anna@example.test", "secret");
+            executor.ConnectMsolService("bob@example.test", "secret");
+            Assert.Equal(new[] { "anna@example.test", "bob@example.test" }, users);
+
+            executor.ConnectExchangeOnPremise();
+            Assert.Equal("box1" + Environment.NewLine + "box2", executor.RunExchangeCommandString("Get-Box"));
         }
 
         [Fact]

@@ -390,7 +390,7 @@ namespace LordeTro.Shared.Domain.PowerShell
 
                         if (psRunSpace != null)
                         {
-                            returnVal = psRunSpace.RunspaceStateInfo.State ==
+                            returnVal |= psRunSpace.RunspaceStateInfo.State ==
                                         RunspaceState.Broken;
                         }
                     }
@@ -425,6 +425,11 @@ namespace LordeTro.Shared.Domain.PowerShell
                 connectExchangeCommand.Parameters["ConnectionUri"].CmdletParameterValue = StringTable.ReadString(3701);
                 connectExchangeCommand.Parameters["Credential"].CmdletParameterValue = StringTable.ReadString(3701);
                 Collection<PSObject> results = RunCmdletCommand(connectExchangeCommand, false);
+                if (Errors != null && Errors.Count > 0)
+                {
+                    throw new PowerShellSessionException(Errors[0].ToString());
+                }
+
                 connectionState |= BufferFlags.OnPremiseExchange;
             }
             catch (Exception ex)
@@ -514,6 +519,11 @@ namespace LordeTro.Shared.Domain.PowerShell
                 Logger.Log(EventTitle.NA, ex, StringTable.ReadString(3801), EventSeverity.Warning);
                 throw;
             }
+            catch (ArgumentNullException ex)
+            {
+                Logger.Log(EventTitle.NA, ex, StringTable.ReadString(3801), EventSeverity.Warning);
+                throw;
+            }
             catch (Exception ex)
             {
                 Logger.Log(EventTitle.NA, ex, StringTable.ReadString(3801), EventSeverity.Warning);
@@ -560,7 +570,7 @@ namespace LordeTro.Shared.Domain.PowerShell
                     }
                 }
 
-                connectionState = BufferFlags.OnlineExchange;
+                connectionState |= BufferFlags.OnlineExchange;
             }
             catch (ParameterBindingException ex)
             {
@@ -585,7 +595,7 @@ namespace LordeTro.Shared.Domain.PowerShell
             {
                 if (msonlineCredentials != null)
                 {
-                    if (connectedMsolUserName == msonlineCredentials.UserName)
+                    if (connectedMsolUserName == userName)
                     {
                         return;
                     }
@@ -709,7 +719,7 @@ namespace LordeTro.Shared.Domain.PowerShell
         /// <returns>the output of the exchange command</returns>
         public string RunExchangeCommandString(string commandText)
         {
-            return RunExchangeCommand(commandText).ToString();
+            return string.Join(Environment.NewLine, RunExchangeCommand(commandText));
         }
 
         /// <summary>

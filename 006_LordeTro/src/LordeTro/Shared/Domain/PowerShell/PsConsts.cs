@@ -332,7 +332,7 @@ namespace LordeTro.Shared.Domain.PowerShell
         /// <summary>-ForceChangePassword</summary>
         public const string FORCE_CHANGE_PASSWORD = "ForceChangePassword"; //$NON-NLS-$
         /// <summary>PasswordNeverExpires</summary>
-        public const string DONT_EXPIRE_PASSWD = "paswordNeverExpires"; //$NON-NLS-$
+        public const string DONT_EXPIRE_PASSWD = "PasswordNeverExpires"; //$NON-NLS-$
         /// <summary>-ForceUpgrade</summary>
         public const string FORCE_UPGRADE = "ForceUpgrade"; //$NON-NLS-$
 
@@ -1224,7 +1224,7 @@ namespace LordeTro.Shared.Domain.PowerShell
 
         /// <summary>Set-MsolUserLicense</summary>
         // http://technet.microsoft.com/en-us/library/dn194100.aspx
-        public const string EXCH_SET_MSOL_USER_LICENSE = "SetMsolUserLicense"; //$NON-NLS-$
+        public const string EXCH_SET_MSOL_USER_LICENSE = "Set-MsolUserLicense"; //$NON-NLS-$
 
         /// <summary>Set-MSOLUser</summary>
         // http://technet.microsoft.com/en-us/library/dn194123.aspx
