@@ -121,6 +121,26 @@ namespace Tests.Service
         }
     
         [Fact]
+        public void AStatisticsFetchThatFailsLeavesTheServiceRunning()
+        {
+            // The fetch that the first call starts reads the rules: an empty rules file makes it fail.
+            string rules = Path.Combine(ServiceHost.DataDir, "TransportRules.xml");
+            host.Stop();
+            File.WriteAllText(rules, string.Empty);
+            try
+            {
+                host.Start();
+                Assert.NotEmpty(ServiceHost.Connect(new Callback()).GetCurrentUserPermissions());
+            }
+            finally
+            {
+                host.Stop();
+                File.Delete(rules);
+                host.Start();
+            }
+        }
+
+        [Fact]
         public void TheAgentExampleJoinsTheServiceAndWithoutALicenceLeavesTheMessageAsItWas()
         {
             string dir = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "001_LordeTroBannerTransportAgentClas", "example", "bin", "Debug"));

@@ -848,14 +848,22 @@ namespace LordeTro.LandeZa.Models
         #region Methods
         private void FetchHandler(object o)
         {
-            var newCampaignStats = _countStore.GetRuleStatsWithClicks(_cfgr.GetRules().GetIdHierarchy());
-            var ruleStatsList = newCampaignStats.ToList();
+            try
+            {
+                var newCampaignStats = _countStore.GetRuleStatsWithClicks(_cfgr.GetRules().GetIdHierarchy());
+                var ruleStatsList = newCampaignStats.ToList();
             
-            _rulesStatsCache = ruleStatsList;
-            _lastStatsCacheUpdateTime = DateTime.Now;
-            _analyticsFetchTimerActive = false;
+                _rulesStatsCache = ruleStatsList;
+                _lastStatsCacheUpdateTime = DateTime.Now;
+                _analyticsFetchTimerActive = false;
 
-            SendConfigurationDataChanged(true, NotificationType.All);
+                SendConfigurationDataChanged(true, NotificationType.All);
+            }
+            catch (Exception ex)
+            {
+                _analyticsFetchTimerActive = false;
+                Logger.WriteServiceEvent("Service [TransportRulesService.FetchHandler()]", ex);
+            }
         }
 
         /// <summary>
