@@ -468,6 +468,7 @@ namespace LordeTro.LandeZa.Models
             try
             {
                 CheckPermission(Permission.License);
+                CheckPermission(Permission.Admin);
                 _cfgr.SetConfiguration(null, securityConfig, null);
 
                 SendConfigurationDataChanged(true, NotificationType.All);
