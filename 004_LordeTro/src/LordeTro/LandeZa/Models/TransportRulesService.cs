@@ -660,6 +660,7 @@ namespace LordeTro.LandeZa.Models
         public RemoteFileInfo DownloadFile(DownloadRequest request)
         {
             var fileInfo = new RemoteFileInfo();
+            FileStream fileStream = null;
             try
             {
                 CheckPermission(Permission.ReadRules);
@@ -672,7 +673,7 @@ namespace LordeTro.LandeZa.Models
                 // VERSION 1.0.5: send the file back from the location _appDir
                 var filePath = Path.Combine(_appDir, Path.GetFileName(request.FileName));
 
-                var fileStream = File.Open(filePath, FileMode.Open);
+                fileStream = File.Open(filePath, FileMode.Open, FileAccess.Read, FileShare.Read);
                 var absolutePosition = request.ImagePosition;
                 var valResult = ImageValidator.Validate(filePath, absolutePosition, _cfgr.GetGlobalConfiguration().BannerImageLimits);
 
@@ -685,8 +686,8 @@ namespace LordeTro.LandeZa.Models
                     fileInfo.Parameters.FileName = request.FileName + @"InvalidImage.JPG";
                     fileInfo.Parameters.Length = 0;
                     fileInfo.FileByteStream = File.Open(
-                        request.FileName + @"InvalidImage.JPG",
-                        FileMode.Open);
+                        Path.Combine(_appDir, @"InvalidImage.JPG"),
+                        FileMode.Open, FileAccess.Read, FileShare.Read);
                     fileInfo.ErrorMessage = valResult;
                 }
                 else
@@ -709,13 +710,17 @@ namespace LordeTro.LandeZa.Models
                         Length = 0
                     },
                     FileByteStream = File.Open(
-                        request.FileName + @"InvalidImage.JPG",
-                        FileMode.Open)
+                        Path.Combine(_appDir, @"InvalidImage.JPG"),
+                        FileMode.Open, FileAccess.Read, FileShare.Read)
                 };
                 return fileInfo;
             }
             catch (Exception ex)
             {
+                if (fileStream != null)
+                {
+                    fileStream.Close();
+                }
                 Logger.WriteServiceEvent("Service [TransportRulesService.DownloadFile()]", ex);
                 throw new FaultException(ex.Message);
             }
