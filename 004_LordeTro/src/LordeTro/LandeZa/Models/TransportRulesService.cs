@@ -900,6 +900,10 @@ namespace LordeTro.LandeZa.Models
                         _listLicensedFiles.Add(result.Properties["DIRECTORY_NAME_PROPERTY_2"][0].ToString());
                     }
                 }
+                results.Dispose();
+                searcher.Dispose();
+                searchRoot.Dispose();
+                rootEntry.Dispose();
             }
             catch (Exception ex)
             {
