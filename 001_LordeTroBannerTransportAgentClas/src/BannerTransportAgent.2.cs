@@ -60,11 +60,11 @@ namespace LordeTro.BannerTransportAgent.Classes
 
                 var messageDocument = eventArgs.MailItem.Message.MimeDocument;
                 var messageHeaders = messageDocument.RootPart.Headers;
-                var headerNames = messageHeaders.FindAll(StringTable.Get(2557)).Select(h => h.Name);
+                var headerValues = messageHeaders.FindAll(StringTable.Get(2557)).Select(h => h.Value);
 
                 foreach (var rule in transportRules)
                 {
-                    if (ContainsItem(headerNames, rule.RootHeader.ToString()))
+                    if (ContainsItem(headerValues, rule.RootHeader.ToString()))
                     {
                         EventLogger.LogTrace(StringTable.Get(2016), eventArgs.MailItem.Message.MessageId, StringTable.Get(2594) + rule.Name + StringTable.Get(2607), (EventSeverity)Constants.Get(292));
                         continue;

@@ -86,6 +86,8 @@ namespace Tests.Agent
             Assert.Equal(new[] { "c@other.example" }, copy.Recipients.Select(r => r.Address.ToString()));
             Assert.Equal(AgentFixture.PartnerRule.RuleId.ToString(), Marked(mailItem));
             Assert.Null(Marked(copy));
+            Submit(mailItem);
+            Assert.Single(mailItem.Message.MimeDocument.RootPart.Headers.FindAll(StringTable.Get(3246)));
         }
 
         [Theory]
