@@ -148,6 +148,17 @@ namespace LordeTro.BannerTransportAgent.Classes {
 
                                     EventLogger.Log(source, mailTriggerArgs.Message.Subject, "the 'subject' value '" + str + "' of the condition has not been found within the email", EventSeverity.Informational);
                                     break;
+                                case ParameterType.Domain:
+                                    if (MatchesSenderDomain(str, mailTriggerArgs)) {
+
+                                        parameterFound = true;
+                                        EventLogger.Log(source, mailTriggerArgs.Message.Subject, "the 'domain' value '" + str + "' of the condition has been found within the email", EventSeverity.Informational);
+                                        break;
+
+                                    }
+
+                                    EventLogger.Log(source, mailTriggerArgs.Message.Subject, "the 'domain' value '" + str + "' of the condition has not been found within the email", EventSeverity.Informational);
+                                    break;
                             }
                         }
                     }
