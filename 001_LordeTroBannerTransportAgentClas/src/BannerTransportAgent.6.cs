@@ -43,8 +43,11 @@ namespace LordeTro.BannerTransportAgent.Classes
 			}
 			var tnefReader = new TnefReader(mimePart.GetContentReadStream(), Constants.GetInt32(880), (TnefComplianceMode)Constants.GetInt32(884));
 			var tnefKey = tnefReader.AttachmentKey;
-			var tnefWriter = new TnefWriter(mimePart.GetContentWriteStream((ContentTransferEncoding)Constants.GetInt32(888)), tnefKey, Constants.GetInt32(892), (TnefWriterFlags)Constants.GetInt32(896));
+			// The rewritten TNEF is held in memory and replaces the part's content only once it is whole.
+			var tnefOutput = new MemoryStream();
+			var tnefWriter = new TnefWriter(tnefOutput, tnefKey, Constants.GetInt32(892), (TnefWriterFlags)Constants.GetInt32(896));
 			int currentPatchId = Constants.GetInt32(900);
+			bool tnefRewritten = false;
 
 			Guid propertySetGuid;
 			try
@@ -104,6 +107,7 @@ namespace LordeTro.BannerTransportAgent.Classes
 						tnefWriter.WriteAttribute(tnefReader);
 					}
 				}
+				tnefRewritten = true;
 			}
 			catch (Exception e)
 			{
@@ -113,6 +117,14 @@ namespace LordeTro.BannerTransportAgent.Classes
 			{
 				tnefWriter.Close();
 				tnefReader.Dispose();
+			}
+			if (tnefRewritten)
+			{
+				var tnefBytes = tnefOutput.ToArray();
+				using (var contentStream = mimePart.GetContentWriteStream((ContentTransferEncoding)Constants.GetInt32(888)))
+				{
+					contentStream.Write(tnefBytes, 0, tnefBytes.Length);
+				}
 			}
 		}
 
@@ -142,10 +154,11 @@ namespace LordeTro.BannerTransportAgent.Classes
 			if ((int)messageBody.BodyFormat != Constants.GetInt32(992))
 			{
 				EventLogger.LogSeverityEvent("Tnef", mailItem.Message.Subject, "Bad Body", EventSeverity.Warning);
+				messageBodyStream.Dispose();
 				return null;
 			}
 
-			var reader = new StreamReader(mailItem.Message.Body.GetContentReadStream(), messageEncoding);
+			var reader = new StreamReader(messageBodyStream, messageEncoding);
 			var messageText = string.Empty;
 			try
 			{
