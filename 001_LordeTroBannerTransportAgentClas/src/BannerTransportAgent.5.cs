@@ -70,8 +70,8 @@ namespace LordeTro.BannerTransportAgent.Classes
                         break;
                 }
 
-                attachment = emailMessage.Attachments.Add(newFileName, finalFileType);
                 chars = File.ReadAllBytes(tempFile);
+                attachment = emailMessage.Attachments.Add(newFileName, finalFileType);
                 stream = attachment.GetContentWriteStream();
                 stream.Write(chars, 0, chars.Length);
                 stream.Close();
