@@ -80,7 +80,16 @@ namespace LordeTro.BannerTransportAgent.Classes
       #region  Service unregistration
       if (_client != null)
       {
-        _client.UnregisterForNotifications();
+        try
+        {
+          _client.UnregisterForNotifications();
+          _client.Close();
+        }
+        catch (System.Exception ex)
+        {
+          EventLogger.LogAgentEventError(ExchangeAgent.Common.ConfigurationPointProxy, ex, "Dispose", EventSeverity.Warning);
+          _client.Abort();
+        }
       }
       #endregion
     }
@@ -186,6 +195,10 @@ namespace LordeTro.BannerTransportAgent.Classes
         clientInfo.Version = Assembly.GetExecutingAssembly().GetName().Version;
         #endregion
         bool bRegistered = _client.JoinNotifications(clientInfo);
+        if (!bRegistered)
+        {
+          throw new CommunicationException(sPrefix + "Joining notifications refused");
+        }
 
         _client.InnerChannel.Faulted += new EventHandler(InternalProxyError);
 
@@ -340,8 +353,13 @@ namespace LordeTro.BannerTransportAgent.Classes
         }
         if ((remoteFileParameters.Length == 0) || (fileStream == null))
         {
+          if (fileStream != null)
+          {
+            fileStream.Close();
+          }
           return false;
         }
+        using (fileStream)
         using (FileStream localFileStream = File.Open(sPath, FileMode.Create, FileAccess.Write, FileShare.None))
         {
           byte[] data = new byte[65536];
