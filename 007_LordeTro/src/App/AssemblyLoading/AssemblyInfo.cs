@@ -41,9 +41,11 @@ namespace App.AssemblyLoading
             {
                 return null;
             }
-            Stream stream = entryAssembly.GetManifestResourceStream(fileName);
-            byte[] assemblyData = ResourceDecoder.DecodePayload(0, stream);
-            return Assembly.Load(assemblyData);
+            using (Stream stream = entryAssembly.GetManifestResourceStream(fileName))
+            {
+                byte[] assemblyData = ResourceDecoder.DecodePayload(0, stream);
+                return Assembly.Load(assemblyData);
+            }
         }
 
         private static string GetRealAssemblyShortName(Assembly entryAssembly)
