@@ -35,8 +35,10 @@ namespace LordeTro.BannerTransportServiceHost.Service
         {
             // The name must match ServiceName set in InitializeComponent, or Start finds no
             // service to start.
-            ServiceController serviceController = new ServiceController("BannerTransportService");
-            serviceController.Start();
+            using (ServiceController serviceController = new ServiceController("BannerTransportService"))
+            {
+                serviceController.Start();
+            }
         }
 
         protected override void Dispose(bool disposing)
