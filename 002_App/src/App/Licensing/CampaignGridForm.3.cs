@@ -46,7 +46,7 @@ namespace App.Licensing
 					}
 				}
 
-				if (Validator.Options.Count > 1)
+				if (Validator.Options.Count > 0)
 				{
 					foreach (CampaignGridRow row in Validator.Options)
 					{
@@ -78,7 +78,7 @@ namespace App.Licensing
 				var campaignViewModelList = this.campaignGrid.DataSource as List<CampaignViewModel>;
 				if (campaignViewModelList != null)
 				{
-					if (campaignViewModelList.Count > 1)
+					if (campaignViewModelList.Count > 0)
 					{
 						if (campaignViewModelList.Any(item=>item.EventLogTime.Length>30  ))
 						{
