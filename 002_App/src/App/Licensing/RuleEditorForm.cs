@@ -67,9 +67,10 @@ namespace App.Licensing
 
         internal static TransportRuleBanner ShowRuleEditor(IWin32Window owner, AbsolutePosition parentBannerRelativePosition, bool isUpdateState, TransportRuleBanner ruleBanner)
         {
+            RuleEditorForm ruleEditorForm = null;
             try
             {
-                RuleEditorForm ruleEditorForm = new RuleEditorForm();
+                ruleEditorForm = new RuleEditorForm();
 
                 ruleEditorForm.Text = string.Format(Res.Fmt_BannerEditTitle, parentBannerRelativePosition);
 
@@ -138,6 +139,13 @@ namespace App.Licensing
             {
                 PublicMethods.ShowErrorMessageBox(Res.Err_Unexpected, ex, EncodedStringTable.ReadString(1));
             }
+            finally
+            {
+                if (ruleEditorForm != null)
+                {
+                    ruleEditorForm.Dispose();
+                }
+            }
 
             return null;
         }
@@ -192,7 +200,7 @@ namespace App.Licensing
 
             DialogResult result = MessageBox.Show(this, string.Concat(Res.Q_SaveWhenInvalid, errMsg), Res.Title_Information, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
 
-            DialogResult = DialogResult.OK;
+            DialogResult = result == DialogResult.Yes ? DialogResult.OK : DialogResult.None;
         }
 
         private bool CheckValid()
