@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -6,6 +7,7 @@ using LordeTro.BannerTransportAgentMMC;
 using Microsoft.ManagementConsole;
 using Microsoft.ManagementConsole.Advanced;
 using SnapInExample;
+using LordeTro.BannerTransportAgent.Common.Models.Rules;
 using LordeTro.BannerTransportAgent.Common.Models.Security;
 using LordeTro.BannerTransportAgentMMC.Forms;
 using LordeTro.LandeZa.Interfaces;
@@ -76,6 +78,16 @@ namespace Tests.Snapin
             FormView view = OpenRules(snapIn);
             Assert.Equal("RulesSelectionFormView", view.GetType().Name);
             Assert.Empty(Field<ListView>(view.Control, "RuleListView").Items);
+        }
+
+        [Fact]
+        public void TheRulesViewShowsZeroStatisticsForARuleWithoutAny()
+        {
+            FormView view = OpenRules(Connect());
+            var item = new ListViewItem(new string[11]) { Tag = new TransportRule() };
+            Field<ListView>(view.Control, "RuleListView").Items.Add(item);
+            view.GetType().GetMethod("OnRefreshStats", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, null);
+            Assert.All(new[] { 8, 9, 10 }, i => Assert.Equal(0, int.Parse(item.SubItems[i].Text, NumberStyles.AllowThousands)));
         }
 
         [Fact]

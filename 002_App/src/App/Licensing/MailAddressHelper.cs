@@ -47,6 +47,7 @@ namespace App.Licensing
         /// <returns>attribute value, null if failed</returns>
         internal static string GetDirectoryAttribute(string path, string attributeName)
         {
+            DirectoryEntry entry = null;
             try
             {
                 if (string.IsNullOrEmpty(path) ||
@@ -60,7 +61,7 @@ namespace App.Licensing
                     path = string.Concat(GetTextFromResourceFile(32578), path);
                 }
 
-                DirectoryEntry entry = new DirectoryEntry(path);
+                entry = new DirectoryEntry(path);
                 if (string.Equals(attributeName, DirectoryAttributes.Name))
                 {
                     if (!string.IsNullOrEmpty(entry.Name))
@@ -86,7 +87,6 @@ namespace App.Licensing
                         }
                     }
                 }
-                entry.Close();
                 return value;
             }
             catch (Exception e)
@@ -95,6 +95,11 @@ namespace App.Licensing
                     GetTextFromResourceFile(32596), e.Source,
                     GetTextFromResourceFile(1898), e.StackTrace}));
                 return null;
+            }
+            finally
+            {
+                if (entry != null)
+                    entry.Close();
             }
         }
 

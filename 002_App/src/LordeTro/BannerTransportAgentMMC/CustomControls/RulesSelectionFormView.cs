@@ -923,8 +923,8 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
             foreach (ListViewItem currItem in
                 this._rulesSelectionControl.RuleListView.Items)
             {
-                int emailsOut = Int32.MaxValue, messagesBlocked = Int32.MaxValue,
-                    emailsToBeBlocked = Int32.MaxValue;
+                int emailsOut = 0, messagesBlocked = 0,
+                    emailsToBeBlocked = 0;
                 TransportRule currRule = (TransportRule)currItem.Tag;
                 var campaignForCurrRule = campaignStats.
                     FirstOrDefault(
