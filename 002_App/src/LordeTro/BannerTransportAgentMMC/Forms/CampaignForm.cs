@@ -82,10 +82,12 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
         internal static TransportRuleCampaign EditCampaign(IWin32Window owner, TransportRuleCampaign ruleCampaign)
         {
             try{
-                var dlg = new CampaignForm(ruleCampaign);
-                if (dlg.ShowDialog(owner) == DialogResult.OK)
+                using (var dlg = new CampaignForm(ruleCampaign))
                 {
-                    return dlg.SaveChanges();
+                    if (dlg.ShowDialog(owner) == DialogResult.OK)
+                    {
+                        return dlg.SaveChanges();
+                    }
                 }
             }
             catch(Exception ex){
@@ -98,9 +100,10 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
         internal static void PublishCampaign(IWin32Window owner, TransportRuleCampaign ruleCampaign)
         {
             try{
-                var dlg = new CampaignForm(ruleCampaign);
-
-                dlg.btnPreview_Click(owner, null);
+                using (var dlg = new CampaignForm(ruleCampaign))
+                {
+                    dlg.btnPreview_Click(owner, null);
+                }
             }
             catch(Exception ex){
                 Logger.MMC.Error(ex, "Publishing the campaign preview failed.");
@@ -357,17 +360,21 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
                 var campaignTop = activeScreen.Height / 2 - campaignHeight / 2 - 10;
 
                 webPreview.Navigate(previewPath);
+                while (webPreview.ReadyState != WebBrowserReadyState.Complete)
+                {
+                    Application.DoEvents();
+                }
 
                 var browserWindow = webPreview.Document.Window;
                 browserWindow.Open(previewPath, "setupCampaignData", string.Concat(new object[]{
-                                                                        "width: ",
+                                                                        "width=",
+                                                                        campaignWidth,
+                                                                        ",height=",
                                                                         campaignHeight,
-                                                                        " height: ",
+                                                                        ",left=",
                                                                         campaignLeft,
-                                                                        " campaign",
-                                                                        campaignTop,
-                                                                        ", ",
-                                                                        campaignWidth
+                                                                        ",top=",
+                                                                        campaignTop
                     }), true);
 
                 btnPreview.Enabled = true;
@@ -375,6 +382,7 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
             catch(Exception ex)
             {
                 Logger.MMC.Log(ex, "Showing the campaign preview failed.", EventSeverity.Error);
+                btnPreview.Enabled = true;
             }
         }
 
