@@ -25,7 +25,7 @@ namespace App.Licensing
                     url = url + "#_客户端上报策略";
                     break;
             }
-            Help.ShowHelp(this, "Images/LordeTro.BannerTransport.chm", HelpNavigator.TopicId, url);
+            Help.ShowHelp(this, "Images/LordeTro.BannerTransport.chm", HelpNavigator.Topic, url);
             e.Handled = true;
         }
         private static CampaignViewModel ToViewModel(TransportRuleCampaign campaign)

@@ -108,6 +108,7 @@ namespace App.Licensing
             InstanceHolder1122.c2a9ea56deb9155d9f5c343ae9858fb75(backBrush);
             InstanceHolder1122.c2a9ea56deb9155d9f5c343ae9858fb75(textBrush);
             InstanceHolder1122.c2a9ea56deb9155d9f5c343ae9858fb75(linkBrush);
+            format.Dispose();
         }
 
         private static int MeasureTextWidth(System.Drawing.Graphics graphics, string text, System.Drawing.Font font)
@@ -124,6 +125,11 @@ namespace App.Licensing
             SingletonHolder0393.c2a9ea56deb9155d9f5c343ae9858fb75(format, ranges);
             regions = MeasureCharacterRanges.c2a9ea56deb9155d9f5c343ae9858fb75(graphics, text, font, layout, format);
             layout = SingletonHolder1042.c2a9ea56deb9155d9f5c343ae9858fb75(regions[ValueTable.c2d73f86c612eeecb72dd5df86c45fcd2(108)], graphics);
+            foreach (System.Drawing.Region region in regions)
+            {
+                region.Dispose();
+            }
+            format.Dispose();
             return (int)(SelfHolder111.ce122ca698537aa403ab679b85688a9c6(ref layout) + ValueTable.c6bfda296d258e7b33e16a03cb25830f7(112));
         }
 

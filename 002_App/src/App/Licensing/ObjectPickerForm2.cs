@@ -188,6 +188,7 @@ namespace App.Licensing
                 System.DirectoryServices.DirectorySearcher ds = new System.DirectoryServices.DirectorySearcher();
                 ds.Filter = string.Format("({0}={1})", CommonNames.DisplayName, EscapeLdapFilterValue(displayName));
                 System.DirectoryServices.SearchResult search = ds.FindOne();
+                ds.Dispose();
                 if (search != null)
                 {
                     string type = GetSearchResult(search, CommonNames.Type);
@@ -304,7 +305,8 @@ namespace App.Licensing
         #region 私有方法
         private string GetSearchResult(System.DirectoryServices.SearchResult result, string propertyName)
         {
-            return (string)((System.DirectoryServices.ResultPropertyValueCollection)result.Properties[propertyName])[0];
+            System.DirectoryServices.ResultPropertyValueCollection values = result.Properties[propertyName];
+            return values.Count > 0 ? (string)values[0] : null;
         }
 
         private static string EscapeLdapFilterValue(string value)

@@ -135,7 +135,7 @@ namespace LordeTro.BannerTransportAgentMMC
             catch (Exception e)
             {
                 Logger.Instance.Error(EncodedStringTable.ReadString(33584) + e.Message + EncodedStringTable.ReadString(1893) + e.StackTrace + EncodedStringTable.ReadString(1898) + e.Source);
-                return true;
+                return false;
             }
         }
 
