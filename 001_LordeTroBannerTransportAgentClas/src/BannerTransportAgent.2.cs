@@ -80,7 +80,7 @@ namespace LordeTro.BannerTransportAgent.Classes
                     {
                         EventLogger.LogTrace(StringTable.Get(2016), eventArgs.MailItem.Message.MessageId, StringTable.Get(2737) + rule.Name, (EventSeverity)Constants.Get(300));
                     }
-                    else if (!rule.DestinationIsPublic)
+                    else if (!rule.IsInDateRange)
                     {
                         EventLogger.LogTrace(StringTable.Get(2016), eventArgs.MailItem.Message.MessageId, StringTable.Get(2780) + rule.Name, (EventSeverity)Constants.Get(304));
                     }

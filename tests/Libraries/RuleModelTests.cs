@@ -63,9 +63,9 @@ namespace Tests.Libraries
         public void RuleIsValidOnlyBetweenItsDates()
         {
             var rule = new TransportRule { StartDate = DateTime.Now.AddDays(-1), EndDate = DateTime.Now.AddDays(1) };
-            Assert.True(rule.IsDateVaildNow());
+            Assert.True(rule.IsDateValidNow());
             rule.EndDate = DateTime.Now.AddMinutes(-1);
-            Assert.False(rule.IsDateVaildNow());
+            Assert.False(rule.IsDateValidNow());
         }
 
         [Fact]

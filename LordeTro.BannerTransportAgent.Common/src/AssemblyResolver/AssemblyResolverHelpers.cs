@@ -27,7 +27,7 @@ namespace AssemblyResolver
         }
     }
 
-    internal static class AssemblyLocator
+    internal static class CoreLibraryLocator
     {
         internal static string Locate()
         {
@@ -83,9 +83,9 @@ namespace AssemblyResolver
         }
     }
 
-    internal static class FileBytesReader
+    internal static class Base64Decoder
     {
-        internal static byte[] ReadBytes(string base64)
+        internal static byte[] Decode(string base64)
         {
             return Convert.FromBase64String(base64);
         }
@@ -99,9 +99,9 @@ namespace AssemblyResolver
         }
     }
 
-    internal static class NameQuoter
+    internal static class AssemblyNameFormatter
     {
-        internal static string Quote(AssemblyName name)
+        internal static string Format(AssemblyName name)
         {
             return name.ToString();
         }

@@ -12,9 +12,9 @@ namespace AssemblyResolver
         internal static void ValidateCurrentAssembly()
         {
             var expectedPublicKeyToken = "WK8NCz6GpSY=";
-            if (FileSizeReader.GetSize(AssemblyLocator.Locate()) >= PackedDataReader.ReadInt32(644))
+            if (FileSizeReader.GetSize(CoreLibraryLocator.Locate()) >= PackedDataReader.ReadInt32(644))
             {
-                StrongNameValidator.ClrHost.ValidateAssemblyPath(expectedPublicKeyToken);
+                StrongNameValidator.ClrHost.ValidatePublicKeyToken(expectedPublicKeyToken);
                 return;
             }
 
@@ -29,7 +29,7 @@ namespace AssemblyResolver
             private static Guid MetaHostInterfaceId;
             private static Guid RuntimeInfoInterfaceId;
 
-            internal static void ValidateAssemblyPath(string expectedPublicKeyToken)
+            internal static void ValidatePublicKeyToken(string expectedPublicKeyToken)
             {
                 bool isValid = (byte)PackedDataReader.ReadInt32(680) != 0;
                 Exception lastException = null;
@@ -39,7 +39,7 @@ namespace AssemblyResolver
                     {
                         if (StringLengthHelper.GetLength(expectedPublicKeyToken) > PackedDataReader.ReadInt32(684))
                         {
-                            byte[] expectedToken = FileBytesReader.ReadBytes(expectedPublicKeyToken);
+                            byte[] expectedToken = Base64Decoder.Decode(expectedPublicKeyToken);
                             if (expectedToken != null)
                             {
                                 byte[] actualToken = PublicKeyHasher.Compute(AssemblyNameExtractor.GetName(CurrentAssemblyProvider.GetCurrent()));
@@ -75,7 +75,7 @@ namespace AssemblyResolver
 
                 if (!isValid)
                 {
-                    var errorMessage = StringFormatter.Format("Strong name validation for the assembly '", NameQuoter.Quote(AssemblyNameExtractor.GetName(CurrentAssemblyProvider.GetCurrent())), "'  failed. Assembly not strong-named or is tampered. ");
+                    var errorMessage = StringFormatter.Format("Strong name validation for the assembly '", AssemblyNameFormatter.Format(AssemblyNameExtractor.GetName(CurrentAssemblyProvider.GetCurrent())), "'  failed. Assembly not strong-named or is tampered. ");
                     if (lastException != null)
                     {
                         errorMessage = StringConcatenator.Concat(errorMessage, ExceptionMessageFormatter.Format(lastException));
@@ -87,9 +87,9 @@ namespace AssemblyResolver
 
             private static bool VerifyViaClrApi(string assemblyPath)
             {
-                IRuntimeLocator runtimeLocator = null;
-                IRuntimeInfo runtimeInfo = null;
-                IStrongNameVerifier strongNameVerifier = null;
+                ICLRMetaHost runtimeLocator = null;
+                ICLRRuntimeInfo runtimeInfo = null;
+                ICLRStrongName strongNameVerifier = null;
                 try
                 {
                     IntPtr pointer = IntPtr.Zero;
@@ -98,16 +98,16 @@ namespace AssemblyResolver
                     {
                         if (IntPtr.Zero != pointer)
                         {
-                            runtimeLocator = Marshal.GetObjectForIUnknown(pointer) as IRuntimeLocator;
+                            runtimeLocator = Marshal.GetObjectForIUnknown(pointer) as ICLRMetaHost;
                             Marshal.Release(pointer);
-                            string runtimeVersion = AssemblyVersionReader.GetVersion(AssemblyLocator.Locate());
+                            string runtimeVersion = AssemblyVersionReader.GetVersion(CoreLibraryLocator.Locate());
                             runtimeVersion = "v" + runtimeVersion.Substring(PackedDataReader.ReadInt32(700), runtimeVersion.IndexOf((char)PackedDataReader.ReadInt32(704)));
                             result = runtimeLocator.GetRuntime(runtimeVersion, ref RuntimeInfoInterfaceId, out pointer);
                             if (result == 0)
                             {
                                 if (IntPtr.Zero != pointer)
                                 {
-                                    runtimeInfo = Marshal.GetObjectForIUnknown(pointer) as IRuntimeInfo;
+                                    runtimeInfo = Marshal.GetObjectForIUnknown(pointer) as ICLRRuntimeInfo;
                                     Marshal.Release(pointer);
                                     pointer = IntPtr.Zero;
                                     result = runtimeInfo.GetInterface(ref StrongNameClassId, ref StrongNameInterfaceId, ref pointer);
@@ -115,7 +115,7 @@ namespace AssemblyResolver
                                     {
                                         if (IntPtr.Zero != pointer)
                                         {
-                                            strongNameVerifier = Marshal.GetObjectForIUnknown(pointer) as IStrongNameVerifier;
+                                            strongNameVerifier = Marshal.GetObjectForIUnknown(pointer) as ICLRStrongName;
                                             Marshal.Release(pointer);
                                             var verified = (byte)PackedDataReader.ReadInt32(708);
                                             result = strongNameVerifier.VerifyStrongName(assemblyPath, (byte)PackedDataReader.ReadInt32(712), ref verified);
@@ -154,7 +154,7 @@ namespace AssemblyResolver
             [ComImport]
             [Guid("D332DB9E-B9B3-4125-8207-A14884F53216")]
             [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-            private interface IRuntimeLocator
+            private interface ICLRMetaHost
             {
                 [MethodImpl(MethodImplOptions.PreserveSig)]
                 int GetRuntime(string version, ref Guid interfaceId, out IntPtr runtime);
@@ -181,7 +181,7 @@ namespace AssemblyResolver
             [ComImport]
             [Guid("9FD93CCF-3280-4391-B3A9-96E1CDE77C8D")]
             [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-            private interface IStrongNameVerifier
+            private interface ICLRStrongName
             {
                 [MethodImpl(MethodImplOptions.PreserveSig)]
                 int Operation01();
@@ -262,7 +262,7 @@ namespace AssemblyResolver
             [ComImport]
             [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
             [Guid("BD39D1D2-BA2F-486a-89B0-B4B0CB466891")]
-            private interface IRuntimeInfo
+            private interface ICLRRuntimeInfo
             {
                 [MethodImpl(MethodImplOptions.PreserveSig)]
                 int Operation01();

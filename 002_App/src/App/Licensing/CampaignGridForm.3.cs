@@ -96,10 +96,10 @@ namespace App.Licensing
 							{
 								foreach (TransportRuleBanner transportRuleBanner in transportRuleCampaign.Banners )
 								{
-									foreach (string ruledeclienttype in transportRuleBanner.GetClientTypes(transportRuleCampaign.Ruledeclienttype))
+									foreach (string clientType in transportRuleBanner.GetClientTypes(transportRuleCampaign.ClientType))
 									{
 										errorMessages.Add(string.Format( "推广计划{0},广告{1},客户端类型:{2}",
-											transportRuleCampaign.Name,transportRuleBanner.BannerPsnCode ,ruledeclienttype
+											transportRuleCampaign.Name,transportRuleBanner.BannerPsnCode ,clientType
 											));
 									}
 								}

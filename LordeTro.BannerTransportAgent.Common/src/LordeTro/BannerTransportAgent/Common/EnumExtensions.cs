@@ -11,10 +11,10 @@ namespace LordeTro.BannerTransportAgent.Common {
             }
         }
 
-        public static UserType GetUserType(this string smail) {
-            if (smail.Length < 2) return UserType.Unknown;
+        public static UserType GetUserType(this string value) {
+            if (value.Length < 2) return UserType.Unknown;
 
-            string code = smail.Substring(0, 2);
+            string code = value.Substring(0, 2);
 
             switch (code) {
                 case "nn":

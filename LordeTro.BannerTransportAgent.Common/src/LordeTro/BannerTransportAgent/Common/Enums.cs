@@ -37,7 +37,7 @@ namespace LordeTro.BannerTransportAgent.Common {
     None,
     Read,
     Modify,
-    // The names the ConfigurationPoint service (004) checks, on the default groups' permissions.
+    // The names the ConfigurationPoint service checks, on the default groups' permissions.
     Admin = Administration,
     License = Administration,
     ReadRules = EditRules,

@@ -17,7 +17,6 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Configuration {
         public BannerLimits(bool useDefaultValues) {
             this.DimensionsLimits = new List<BannerDimensionsLimit>();
             if (useDefaultValues) {
-                BannerLimits limits = this;
                 List<BannerDimensionsLimit> bannerDimensionsLimit = new List<BannerDimensionsLimit>();
                 bannerDimensionsLimit.Add(new BannerDimensionsLimit().WithBannerPosition(AbsolutePosition.TopLeft).WithWidthRange(468, 728).WithHeightRange(30, 120).WithEmbededFileSize(30).WithExpandedFileSize(100));
                 bannerDimensionsLimit.Add(new BannerDimensionsLimit().WithBannerPosition(AbsolutePosition.TopRight).WithWidthRange(468, 728).WithHeightRange(30, 120).WithEmbededFileSize(30).WithExpandedFileSize(100));
@@ -28,7 +27,7 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Configuration {
                 bannerDimensionsLimit.Add(new BannerDimensionsLimit().WithBannerPosition(AbsolutePosition.SideLeft).WithWidthRange(100, 220).WithHeightRange(468, int.MaxValue).WithEmbededFileSize(30).WithExpandedFileSize(100));
                 bannerDimensionsLimit.Add(new BannerDimensionsLimit().WithBannerPosition(AbsolutePosition.SideRight).WithWidthRange(100, 220).WithHeightRange(468, int.MaxValue).WithEmbededFileSize(30).WithExpandedFileSize(100));
                 bannerDimensionsLimit.Add(new BannerDimensionsLimit().WithBannerPosition(AbsolutePosition.FullScreen).WithWidthRange(600, int.MaxValue).WithHeightRange(400, int.MaxValue).WithEmbededFileSize(40).WithExpandedFileSize(100));
-                limits.DimensionsLimits = bannerDimensionsLimit;
+                this.DimensionsLimits = bannerDimensionsLimit;
             }
             else {
                 this.DimensionsLimits = new List<BannerDimensionsLimit>();

@@ -126,7 +126,7 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules {
         }
         
         protected string GetAnalyticsUrl(System.Guid campaignId, string campaignName, bool analyticsEnabled) {
-            if ((analyticsEnabled == false)) {
+            if (!analyticsEnabled) {
                 return this.Link;
             }
             try {
@@ -135,16 +135,16 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules {
                     AppController.Logger.Log(string.Concat("Failed: Trying to track \'javascript\' URL - ", validLink.ToString()), EventSeverity.Error);
                     return this.Link;
                 }
-                if (((validLink.Scheme != Uri.UriSchemeHttp) 
-                            && (validLink.Scheme != Uri.UriSchemeHttps))) {
+                if (validLink.Scheme != Uri.UriSchemeHttp
+                            && validLink.Scheme != Uri.UriSchemeHttps) {
                     AppController.Logger.Log(string.Concat("Failed: Trying to track invalid protocol - ", validLink), EventSeverity.Warning);
                     return this.Link;
                 }
                 string query = this.GetTrackingUrlQuery(validLink.Query, campaignId, campaignName);
                 if (string.IsNullOrEmpty(validLink.Fragment)) {
-                    return (validLink.GetLeftPart(UriPartial.Path) + query);
+                    return validLink.GetLeftPart(UriPartial.Path) + query;
                 }
-                return (validLink.GetLeftPart(UriPartial.Path) + (query + validLink.Fragment));
+                return validLink.GetLeftPart(UriPartial.Path) + query + validLink.Fragment;
             }
             catch (Exception ex) {
                 AppController.Logger.Log(ex, "Error in generating new Analytics URL," +
@@ -170,7 +170,7 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules {
         }
         
         private string GetTrackingUrlQuery(string query, System.Guid campaignId, string campaignName) {
-            if (string.Equals(query, "javascript:void(0);") || string.Equals(query, "javascript:void(0);")) {
+            if (string.Equals(query, "javascript:void(0);")) {
                 AppController.Logger.Log(string.Concat("Failed: Trying to remove query from problematic URL - ", query), EventSeverity.Warning);
                 return query;
             }

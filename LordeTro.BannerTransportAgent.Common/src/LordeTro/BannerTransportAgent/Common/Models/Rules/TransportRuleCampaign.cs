@@ -11,7 +11,7 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
 	/// Defines the transport objects for banner rule campaigns
 	/// </summary>
 	[DataContract, XmlType(TypeName = "RuleCampaign")]
-	public sealed partial class TransportRuleCampaign
+	public sealed class TransportRuleCampaign
 	{
 		#region Constants
 
@@ -102,8 +102,7 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
 			get
 			{
 				// Throws ArgumentNullException if Banners is null.
-				return (Banners).Count
-					(banner => (int)banner.BannerType == PackedDataReader.ReadInt32(60));
+				return Banners.Count(banner => (int)banner.BannerType == PackedDataReader.ReadInt32(60));
 			}
 		}
 
@@ -114,7 +113,7 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
 		{
 			get
 			{
-				return (Banners).Count(
+				return Banners.Count(
 					banner => (int)banner.BannerType == PackedDataReader.ReadInt32(64));
 			}
 		}
@@ -125,7 +124,7 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
 
 		/// <summary>The client type the campaign's banners are meant for; not stored.</summary>
 		[XmlIgnore]
-		public ClientType Ruledeclienttype { get; set; }
+		public ClientType ClientType { get; set; }
 
 		public TransportRuleCampaign()
 		{
@@ -170,21 +169,21 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
 				bodyEndIndex = originalHtml.Length;
 			}
 
-			var content1 = "";
+			var head = "";
 			if (bodyStartIndex > PackedDataReader.ReadInt32(24))
 			{
-				content1 = originalHtml.Substring(PackedDataReader.ReadInt32(28), bodyStartIndex);
+				head = originalHtml.Substring(PackedDataReader.ReadInt32(28), bodyStartIndex);
 			}
-			var content3 = "";
+			var tail = "";
 
-			var content2 = bodyEndIndex - bodyStartIndex > PackedDataReader.ReadInt32(32)
+			var body = bodyEndIndex - bodyStartIndex > PackedDataReader.ReadInt32(32)
 										? (originalHtml.Substring(bodyStartIndex, bodyEndIndex - bodyStartIndex))
 										: (originalHtml.Substring(bodyStartIndex));
 
 			// The tail starts at the closing tag and keeps everything after it.
 			if (bodyEndIndex < originalHtml.Length)
 			{
-				content3 = originalHtml.Substring(bodyEndIndex, originalHtml.Length - bodyEndIndex);
+				tail = originalHtml.Substring(bodyEndIndex, originalHtml.Length - bodyEndIndex);
 			}
 
 			var hasTopBanners = Banners.Any(banner => (int)banner.VerticalPosition == PackedDataReader.ReadInt32(68));
@@ -193,7 +192,7 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
 
 			if (hasTopBanners)
 			{
-				// Picks by ImagePosition from all banners, not only top-area ones. Only the first
+				// Picks by AbsolutePosition from all banners, not only top-area ones. Only the first
 				// match per position is used, and a missing one leaves its cell empty.
 				var bLeft = Banners.FirstOrDefault(banner => (int)banner.AbsolutePosition == PackedDataReader.ReadInt32(80));
 				var bRight = Banners.FirstOrDefault(banner => (int)banner.AbsolutePosition == PackedDataReader.ReadInt32(84));
@@ -217,29 +216,27 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
 				var bottom = (bBottom == null ? "" : bBottom.GetHtml(isPreview, campaignId, Name, EnableGoogleAnalytics));
 
 				// The original body becomes the wide middle cell between the side banners.
-				content = content + string.Format(LAYOUT_BANNERS_TEXT_RIGHT, top, content2, bottom);
+				content = content + string.Format(LAYOUT_BANNERS_TEXT_RIGHT, top, body, bottom);
 			}
 			else
 			{
-				content = content + content2;
+				content = content + body;
 			}
 
 			if (hasBottomBanners)
 			{
-				var b0 = Banners.FirstOrDefault(banner => (int)banner.AbsolutePosition == PackedDataReader.ReadInt32(100));
-				var b3 = Banners.FirstOrDefault(banner => (int)banner.AbsolutePosition == PackedDataReader.ReadInt32(104));
-				var b5 = Banners.FirstOrDefault(banner => (int)banner.AbsolutePosition == PackedDataReader.ReadInt32(108));
+				var bBottomLeft = Banners.FirstOrDefault(banner => (int)banner.AbsolutePosition == PackedDataReader.ReadInt32(100));
+				var bBottomCenter = Banners.FirstOrDefault(banner => (int)banner.AbsolutePosition == PackedDataReader.ReadInt32(104));
+				var bBottomRight = Banners.FirstOrDefault(banner => (int)banner.AbsolutePosition == PackedDataReader.ReadInt32(108));
 
-				var arg = b0 == null ? "" : b0.GetHtml(isPreview, campaignId, Name, EnableGoogleAnalytics);
-				var arg2 = b3 == null ? "" : b3.GetHtml(isPreview, campaignId, Name, EnableGoogleAnalytics);
-				var arg3 = b5 == null ? "" : b5.GetHtml(isPreview, campaignId, Name, EnableGoogleAnalytics);
-				content = content + string.Format(LAYOUT_BANNERS_TEXT, arg, arg2, arg3);
+				var bottomLeft = bBottomLeft == null ? "" : bBottomLeft.GetHtml(isPreview, campaignId, Name, EnableGoogleAnalytics);
+				var bottomCenter = bBottomCenter == null ? "" : bBottomCenter.GetHtml(isPreview, campaignId, Name, EnableGoogleAnalytics);
+				var bottomRight = bBottomRight == null ? "" : bBottomRight.GetHtml(isPreview, campaignId, Name, EnableGoogleAnalytics);
+				content = content + string.Format(LAYOUT_BANNERS_TEXT, bottomLeft, bottomCenter, bottomRight);
 			}
 
 			// Head and tail are added last so the banners stay inside the body.
-			content = content1 + content + content3;
-
-			return content;
+			return head + content + tail;
 		}
 
 		private int GetIndex(string originalHtml, string value)
@@ -249,9 +246,9 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
 			var result = originalHtml.IndexOf(string.Format("\n{0}", value), (StringComparison)PackedDataReader.ReadInt32(36));
 			if (result != PackedDataReader.ReadInt32(40))
 			{
-				var result1 = originalHtml.Substring(result).IndexOf(">", (StringComparison)PackedDataReader.ReadInt32(44));
+				var closingBracketOffset = originalHtml.Substring(result).IndexOf(">", (StringComparison)PackedDataReader.ReadInt32(44));
 
-				result = result1 == PackedDataReader.ReadInt32(48) ? originalHtml.Length : result + result1 + PackedDataReader.ReadInt32(52);
+				result = closingBracketOffset == PackedDataReader.ReadInt32(48) ? originalHtml.Length : result + closingBracketOffset + PackedDataReader.ReadInt32(52);
 			}
 			return result;
 		}
@@ -260,8 +257,7 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
 		{
 			// Returns where the newline before the closing tag starts, so the tail keeps that
 			// newline and the tag.
-			var result = originalHtml.IndexOf(string.Format("\n{0}", value), (StringComparison)PackedDataReader.ReadInt32(56));
-			return result;
+			return originalHtml.IndexOf(string.Format("\n{0}", value), (StringComparison)PackedDataReader.ReadInt32(56));
 		}
 		#endregion
 	}

@@ -23,10 +23,10 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
 
         public TransportRuleException() { }
 
-        public TransportRuleException(string name, List<TransportRuleParameter> val)
+        public TransportRuleException(string name, List<TransportRuleParameter> parameters)
         {
             Name = name;
-            Parameters = val;
+            Parameters = parameters;
         }
     }
 }

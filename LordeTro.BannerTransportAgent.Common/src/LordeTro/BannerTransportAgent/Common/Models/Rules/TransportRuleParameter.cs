@@ -8,9 +8,9 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules {
   public sealed class TransportRuleParameter  { 
 
     public TransportRuleParameter() { }
-    public TransportRuleParameter(string name, string val) {
+    public TransportRuleParameter(string name, string value) {
       Name = name;
-      Value = val;
+      Value = value;
     }
 
     public const string SUBJECT_KEYWORDS = "Subject Keywords";

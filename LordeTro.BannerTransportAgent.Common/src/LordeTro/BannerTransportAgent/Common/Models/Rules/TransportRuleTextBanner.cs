@@ -75,8 +75,7 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
                                               GetAnalyticsUrl(campaignId, campaignName, analyticsEnabled),
                                               Link);
             }
-            var html = string.Format(HTML, Title, header, linkContainer, poweredByContainer);
-            return html;
+            return string.Format(HTML, Title, header, linkContainer, poweredByContainer);
         }
         public override BannerType BannerType
         {

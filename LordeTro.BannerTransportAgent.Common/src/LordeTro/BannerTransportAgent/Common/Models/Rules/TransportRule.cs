@@ -32,11 +32,11 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
                 + "{2}"
                 + "</div>";
 
-        private const string PreviewUrlFormat = "file:///";
+        private const string PreviewUrlPrefix = "file:///";
 
-        private const string AnalyticsBaseUrl = "{0}";
+        private const string FileLocationFormat = "{0}";
 
-        private const string ContentUrlFormat = "cid:";
+        private const string ContentIdUrlPrefix = "cid:";
 
         #region Serializable Properties
 
@@ -102,8 +102,8 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
             string html = String.Empty;
             string poweredBy = (HidePoweredBy ? String.Empty : "<a href=\"http://www.novelcampaigns.com/\" target=\"_blank\">Powered by Novel</a>");
             string url = isPreview
-                    ? PreviewUrlFormat + AnalyticsBaseUrl.FormatWith(FileLocation)
-                    : ContentUrlFormat + FileLocation;
+                    ? PreviewUrlPrefix + FileLocationFormat.FormatWith(FileLocation)
+                    : ContentIdUrlPrefix + FileLocation;
 
             if (String.IsNullOrEmpty(Link))
             {
@@ -169,11 +169,11 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
         /// Initializes a new instance of the <see cref="TransportRuleCondition"/> class.
         /// </summary>
         /// <param name="name">The condition type.</param>
-        /// <param name="val">The parameters.</param>
-        public TransportRuleCondition(String name, List<TransportRuleParameter> val)
+        /// <param name="parameters">The parameters.</param>
+        public TransportRuleCondition(String name, List<TransportRuleParameter> parameters)
         {
             Name = name;
-            Parameters = val;
+            Parameters = parameters;
         }
     }
 
@@ -260,7 +260,7 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
         [XmlIgnore]
         public List<TransportRuleCondition> Rules { get { return Conditions; } }
 
-        public bool DestinationIsPublic { get { return IsDateVaildNow(); } }
+        public bool IsInDateRange { get { return IsDateValidNow(); } }
         #region Instance Constructors
 
         /// <summary>
@@ -315,7 +315,7 @@ namespace LordeTro.BannerTransportAgent.Common.Models.Rules
         /// Whether the current time is after <see cref="StartDate"/> and before <see cref="EndDate"/>.
         /// </summary>
         /// <returns>Bool indicating if the current rule is between EndDate and StartDate</returns>
-        public bool IsDateVaildNow()
+        public bool IsDateValidNow()
         {
             DateTime currentDate = DateTime.Now;
             if (DateTime.Compare(currentDate, this.StartDate) >= 0 && DateTime.Compare(currentDate, this.EndDate) <= 0)
