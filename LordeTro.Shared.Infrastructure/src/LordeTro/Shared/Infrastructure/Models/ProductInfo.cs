@@ -105,11 +105,7 @@ namespace LordeTro.Shared.Infrastructure.Models
 		public string GetAnalyticsEnabledUrl(string url)
 		{
 			string productID = Edition.Replace(PackedStrings.ReadString(32), "");
-			string resultingUrl = string.Format(PackedStrings.ReadString(35),
-			                                    url,
-			                                    productID,
-			                                    Version);
-			return resultingUrl;
+			return string.Format(PackedStrings.ReadString(35), url, productID, Version);
 		}
 	}
 }

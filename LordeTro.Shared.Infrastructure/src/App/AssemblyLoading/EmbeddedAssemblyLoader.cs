@@ -17,15 +17,14 @@ namespace App.AssemblyLoading
 {
     internal sealed class EmbeddedAssemblyLoader
     {
-        private static readonly Assembly assemblyMainAssembly;
+        private static readonly Assembly mainAssembly;
 
         static EmbeddedAssemblyLoader()
         {
             AppDomain.CurrentDomain.AssemblyResolve += AssemblyResolveDll;
             AppDomain.CurrentDomain.AssemblyResolve += AssemblyResolveExe;
             Assembly entryAssembly = Assembly.GetEntryAssembly();
-            string name = GetRealAssemblyShortName(entryAssembly);
-            assemblyMainAssembly = Assembly.Load(name);
+            mainAssembly = Assembly.Load(GetRealAssemblyShortName(entryAssembly));
         }
 
         internal static void Initialize()
@@ -36,12 +35,12 @@ namespace App.AssemblyLoading
                                                    ResolveEventArgs args)
         {
             Assembly entryAssembly = Assembly.GetEntryAssembly();
-            string fileName = GetRealAssemblyShortName(entryAssembly);
-            if (!args.Name.Contains(fileName))
+            string resourceName = GetRealAssemblyShortName(entryAssembly);
+            if (!args.Name.Contains(resourceName))
             {
                 return null;
             }
-            using (Stream stream = entryAssembly.GetManifestResourceStream(fileName))
+            using (Stream stream = entryAssembly.GetManifestResourceStream(resourceName))
             {
                 byte[] assemblyData = ResourceDecoder.DecodePayload(0, stream);
                 return Assembly.Load(assemblyData);
@@ -62,18 +61,18 @@ namespace App.AssemblyLoading
         private static Assembly AssemblyResolveDll(object sender,
                                                    ResolveEventArgs args)
         {
-            if (assemblyMainAssembly != null)
+            if (mainAssembly != null)
             {
-                foreach (string resourceName in assemblyMainAssembly.GetManifestResourceNames())
+                foreach (string resourceName in mainAssembly.GetManifestResourceNames())
                 {
                     if (resourceName == args.Name)
                     {
-                        return assemblyMainAssembly;
+                        return mainAssembly;
                     }
                 }
                 return null;
             }
-            return assemblyMainAssembly;
+            return mainAssembly;
         }
     }
 }

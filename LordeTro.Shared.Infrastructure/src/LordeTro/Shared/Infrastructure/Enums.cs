@@ -29,7 +29,7 @@ namespace LordeTro.Shared.Infrastructure
 
     public static class EventSeverityExtensions
     {
-        public static EventLogEntryType ToEventLevel(this EventSeverity severity)
+        public static EventLogEntryType ToEventLogEntryType(this EventSeverity severity)
         {
             if (severity >= EventSeverity.Error)
                 return EventLogEntryType.Error;

@@ -32,19 +32,18 @@ namespace LordeTro.Shared.Infrastructure
             Delimiter = "\t";
         }
 
-        private static object _objDuty = new object();
+        private static object _syncObject = new object();
         public static Logger Instance
         {
             get
             {
                 if (_instance == null)
                 {
-                    lock (_objDuty)
+                    lock (_syncObject)
                     {
                         if (_instance == null)
                         {
-                            Logger logger = new Logger();
-                            _instance = logger;
+                            _instance = new Logger();
                         }
                     }
                 }
@@ -114,16 +113,15 @@ namespace LordeTro.Shared.Infrastructure
             if (severity < MinimumSeverity)
                 return;
 
-            string datecol = "";
+            string datePrefix = "";
             if (UniqueLogFilePerDay)
             {
-                DateTime c = DateTime.Now;
-                datecol = c.ToString("yyyyMMdd_");
+                datePrefix = DateTime.Now.ToString("yyyyMMdd_");
             }
 
-            string logFilePath = string.Format(@"{0}\{1}{2}", LogDir, datecol, LogFile);
+            string logFilePath = string.Format(@"{0}\{1}{2}", LogDir, datePrefix, LogFile);
             
-            TextWriter tw = null;
+            TextWriter writer = null;
             
             string message;
             if (UniqueLogFilePerDay)
@@ -143,7 +141,7 @@ namespace LordeTro.Shared.Infrastructure
             // lock to prevent writing log file using
             // different threads simultaneously
 
-            lock (_objDuty)
+            lock (_syncObject)
             {
                 try
                 {
@@ -154,10 +152,10 @@ namespace LordeTro.Shared.Infrastructure
                     if (!File.Exists(logFilePath))
                         File.Create(logFilePath).Close();
 
-                    tw = File.AppendText(logFilePath);
+                    writer = File.AppendText(logFilePath);
 
                     // write to the log file
-                    tw.WriteLine(message);
+                    writer.WriteLine(message);
                 }
                 catch (IOException)
                 {
@@ -166,10 +164,10 @@ namespace LordeTro.Shared.Infrastructure
                 finally
                 {
                     // close the stream
-                    if (tw != null)
+                    if (writer != null)
                     {
-                        tw.Close();
-                        tw.Dispose();
+                        writer.Close();
+                        writer.Dispose();
                     }
                 }
             }
@@ -194,22 +192,22 @@ namespace LordeTro.Shared.Infrastructure
             if (severity < MinimumSeverity)
                 return;
 
-            EventLog el = new EventLog();
+            EventLog eventLog = new EventLog();
             try
             {
-                el.Log = EventLogName;
-                el.Source = ProductName;
-                el.WriteEntry(messageToLog, severity.ToEventLevel(), eventId);
+                eventLog.Log = EventLogName;
+                eventLog.Source = ProductName;
+                eventLog.WriteEntry(messageToLog, severity.ToEventLogEntryType(), eventId);
             }
             catch (Exception ex)
             {
-                WriteToLogFile("{EventLog.WriteEntry => Exception: " + ex.Message ?? "", EventSeverity.Error);
+                WriteToLogFile("{EventLog.WriteEntry => Exception: " + ex.Message, EventSeverity.Error);
                 WriteToLogFile(messageToLog, severity);
             }
             finally
             {
-                el.Close();
-                el.Dispose();
+                eventLog.Close();
+                eventLog.Dispose();
             }
         }
 
@@ -227,9 +225,8 @@ namespace LordeTro.Shared.Infrastructure
             message = message + "{Exception => " + exception.GetType().Name + ": " + exception.Message + "}";
 
             // [max 5] se identificaron hasta 5 exepciones anidadas.
-            int i;
             Exception currentEx = exception.InnerException;
-            for (i = 1; i <= 5 && currentEx != null; i += 1)
+            for (int i = 1; i <= 5 && currentEx != null; i += 1)
             {
                 message = message + string.Format("{{Inner[{2}] => {0}: {1}}}", currentEx.GetType().Name, currentEx.Message, i);
                 currentEx = currentEx.InnerException;
