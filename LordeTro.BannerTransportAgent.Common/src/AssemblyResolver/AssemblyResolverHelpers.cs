@@ -75,9 +75,9 @@ namespace AssemblyResolver
         }
     }
 
-    internal static class PublicKeyHasher
+    internal static class PublicKeyTokenReader
     {
-        internal static byte[] Compute(AssemblyName name)
+        internal static byte[] GetToken(AssemblyName name)
         {
             return name.GetPublicKeyToken();
         }

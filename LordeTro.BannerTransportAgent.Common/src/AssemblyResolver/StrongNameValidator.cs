@@ -42,7 +42,7 @@ namespace AssemblyResolver
                             byte[] expectedToken = Base64Decoder.Decode(expectedPublicKeyToken);
                             if (expectedToken != null)
                             {
-                                byte[] actualToken = PublicKeyHasher.Compute(AssemblyNameExtractor.GetName(CurrentAssemblyProvider.GetCurrent()));
+                                byte[] actualToken = PublicKeyTokenReader.GetToken(AssemblyNameExtractor.GetName(CurrentAssemblyProvider.GetCurrent()));
                                 for (int i = PackedDataReader.ReadInt32(688); i < expectedToken.Length; i += PackedDataReader.ReadInt32(692))
                                 {
                                     if (expectedToken[i] != actualToken[i])

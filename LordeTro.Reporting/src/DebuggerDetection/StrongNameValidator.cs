@@ -12,13 +12,13 @@ namespace DebuggerDetection
 
 		internal static void VerifyAssembly()
 		{
-			string c = "WK8NCz6GpSY=";
-			if (Token74.Call(Token27.Invoke()) >= ExtensionsHelper.GetInt32(404))
+			string expectedPublicKeyToken = "WK8NCz6GpSY=";
+			if (FileSizeReader.GetSize(CoreLibraryLocator.GetLocation()) >= ExtensionsHelper.GetInt32(404))
 			{
-				ClrHost.ValidateStrongName(c);
+				ClrHost.ValidateStrongName(expectedPublicKeyToken);
 				return;
 			}
-			ValidateStrongNameLegacy(c);
+			ValidateStrongNameLegacy(expectedPublicKeyToken);
 		}
 
 		private sealed class ClrHost
@@ -41,95 +41,95 @@ namespace DebuggerDetection
 				return new Guid((uint)ExtensionsHelper.GetInt32(index), (ushort)ExtensionsHelper.GetInt32(index + 4), (ushort)ExtensionsHelper.GetInt32(index + 8), (byte)ExtensionsHelper.GetInt32(index + 12), (byte)ExtensionsHelper.GetInt32(index + 16), (byte)ExtensionsHelper.GetInt32(index + 20), (byte)ExtensionsHelper.GetInt32(index + 24), (byte)ExtensionsHelper.GetInt32(index + 28), (byte)ExtensionsHelper.GetInt32(index + 32), (byte)ExtensionsHelper.GetInt32(index + 36), (byte)ExtensionsHelper.GetInt32(index + 40));
 			}
 
-			internal static void ValidateStrongName(string expectedPublicKey)
+			internal static void ValidateStrongName(string expectedPublicKeyToken)
 			{
-				bool flag = (byte)ExtensionsHelper.GetInt32(440) != 0;
-				Exception ex = null;
+				bool isValid = (byte)ExtensionsHelper.GetInt32(440) != 0;
+				Exception lastException = null;
 				try
 				{
-					if (expectedPublicKey != null)
+					if (expectedPublicKeyToken != null)
 					{
-						if (SingletonHolderTen.Call(expectedPublicKey) > ExtensionsHelper.GetInt32(444))
+						if (StringLengthHelper.GetLength(expectedPublicKeyToken) > ExtensionsHelper.GetInt32(444))
 						{
-							byte[] array = Token46.Invoke(expectedPublicKey);
-							if (array != null)
+							byte[] expectedToken = Base64Decoder.Decode(expectedPublicKeyToken);
+							if (expectedToken != null)
 							{
-								byte[] array2 = Token78.Call(Token56.Call(Token64.Invoke()));
-								for (int i = ExtensionsHelper.GetInt32(448); i < array.Length; i += ExtensionsHelper.GetInt32(452))
+								byte[] actualToken = PublicKeyTokenReader.GetToken(AssemblyNameExtractor.GetName(CurrentAssemblyProvider.GetCurrent()));
+								for (int i = ExtensionsHelper.GetInt32(448); i < expectedToken.Length; i += ExtensionsHelper.GetInt32(452))
 								{
-									if (array[i] != array2[i])
+									if (expectedToken[i] != actualToken[i])
 									{
-										throw Token71.Invoke("Public Key mistmatch");
+										throw SecurityExceptionFactory.Create("Public Key mistmatch");
 									}
 								}
 							}
 						}
 					}
-					string text = Token44.Call(Token64.Invoke());
-					if (text == null || SingletonHolderTen.Call(text) == 0)
+					string assemblyLocation = AssemblyLocationReader.GetLocation(CurrentAssemblyProvider.GetCurrent());
+					if (assemblyLocation == null || StringLengthHelper.GetLength(assemblyLocation) == 0)
 					{
-						flag = ((byte)ExtensionsHelper.GetInt32(456) != 0);
+						isValid = (byte)ExtensionsHelper.GetInt32(456) != 0;
 					}
 					else
 					{
-						flag = VerifyWithClrApi(text);
-						if (!flag)
+						isValid = VerifyWithClrApi(assemblyLocation);
+						if (!isValid)
 						{
-							throw Token71.Invoke("Verification via API failed.");
+							throw SecurityExceptionFactory.Create("Verification via API failed.");
 						}
 					}
 				}
-				catch (Exception ex2)
+				catch (Exception ex)
 				{
-					ex = ex2;
+					lastException = ex;
 				}
-				if (!flag)
+				if (!isValid)
 				{
-					string text2 = SingletonHolderSeven.Invoke("Strong name validation for the assembly '", Token73.Call(Token56.Call(Token64.Invoke())), "'  failed. Assembly not strong-named or is tampered. ");
-					if (ex != null)
+					string errorMessage = ThreeStringConcatenator.Concat("Strong name validation for the assembly '", AssemblyNameFormatter.Format(AssemblyNameExtractor.GetName(CurrentAssemblyProvider.GetCurrent())), "'  failed. Assembly not strong-named or is tampered. ");
+					if (lastException != null)
 					{
-						text2 = Token04.Invoke(text2, Token40.Call(ex));
+						errorMessage = StringConcatenator.Concat(errorMessage, ExceptionMessageReader.GetMessage(lastException));
 					}
-					throw Token71.Invoke(text2);
+					throw SecurityExceptionFactory.Create(errorMessage);
 				}
 			}
 
 			private static bool VerifyWithClrApi(string assemblyPath)
 			{
-				IRuntimeLocator runtimeLocator = null;
-				IRuntimeClassFactory classFactory = null;
-				IStrongNameVerifier verifier = null;
+				ICLRMetaHost runtimeLocator = null;
+				ICLRRuntimeInfo runtimeInfo = null;
+				ICLRStrongName verifier = null;
 				try
 				{
-					IntPtr zero = IntPtr.Zero;
-					int num = ClrCreateInstance(ref MetaHostClassId, ref MetaHostInterfaceId, ref zero);
-					if (num == 0)
+					IntPtr pointer = IntPtr.Zero;
+					int result = ClrCreateInstance(ref MetaHostClassId, ref MetaHostInterfaceId, ref pointer);
+					if (result == 0)
 					{
-						if (Token65.Invoke(zero, IntPtr.Zero))
+						if (PointerComparer.AreDifferent(pointer, IntPtr.Zero))
 						{
-							runtimeLocator = Token47.Invoke(zero) as IRuntimeLocator;
-							int num2 = Token82.Invoke(zero);
-							string text = Token25.Call(Token27.Invoke());
-							text = Token04.Invoke("v", Token32.Call(text, ExtensionsHelper.GetInt32(460), SingletonHolderFourteen.Call(text, (char)ExtensionsHelper.GetInt32(464))));
-							zero = IntPtr.Zero;
-							num = runtimeLocator.GetRuntime(text, ref RuntimeInfoInterfaceId, out zero);
-							if (num == 0)
+							runtimeLocator = ComObjectReader.FromIUnknown(pointer) as ICLRMetaHost;
+							ComPointerReleaser.Release(pointer);
+							string runtimeVersion = AssemblyVersionReader.GetVersion(CoreLibraryLocator.GetLocation());
+							runtimeVersion = StringConcatenator.Concat("v", SubstringHelper.Substring(runtimeVersion, ExtensionsHelper.GetInt32(460), CharIndexFinder.IndexOf(runtimeVersion, (char)ExtensionsHelper.GetInt32(464))));
+							pointer = IntPtr.Zero;
+							result = runtimeLocator.GetRuntime(runtimeVersion, ref RuntimeInfoInterfaceId, out pointer);
+							if (result == 0)
 							{
-								if (Token65.Invoke(zero, IntPtr.Zero))
+								if (PointerComparer.AreDifferent(pointer, IntPtr.Zero))
 								{
-									classFactory = Token47.Invoke(zero) as IRuntimeClassFactory;
-									int num3 = Token82.Invoke(zero);
-									zero = IntPtr.Zero;
-									num = classFactory.GetClassFactory(ref StrongNameClassId, ref StrongNameInterfaceId, ref zero);
-									if (num == 0)
+									runtimeInfo = ComObjectReader.FromIUnknown(pointer) as ICLRRuntimeInfo;
+									ComPointerReleaser.Release(pointer);
+									pointer = IntPtr.Zero;
+									result = runtimeInfo.GetInterface(ref StrongNameClassId, ref StrongNameInterfaceId, ref pointer);
+									if (result == 0)
 									{
-										if (Token65.Invoke(zero, IntPtr.Zero))
+										if (PointerComparer.AreDifferent(pointer, IntPtr.Zero))
 										{
-											verifier = Token47.Invoke(zero) as IStrongNameVerifier;
-											int num4 = Token82.Invoke(zero);
-											byte b = (byte)ExtensionsHelper.GetInt32(468);
-											num = verifier.VerifyStrongName(assemblyPath, (byte)ExtensionsHelper.GetInt32(472), ref b);
-											return (num != 0 ? ExtensionsHelper.GetInt32(484) : (b == ExtensionsHelper.GetInt32(476) ? 1 : 0)) == ExtensionsHelper.GetInt32(480);
+											verifier = ComObjectReader.FromIUnknown(pointer) as ICLRStrongName;
+											ComPointerReleaser.Release(pointer);
+											byte wasVerified = (byte)ExtensionsHelper.GetInt32(468);
+											result = verifier.StrongNameSignatureVerificationEx(assemblyPath, (byte)ExtensionsHelper.GetInt32(472), ref wasVerified);
+											return (result != 0 ? ExtensionsHelper.GetInt32(484) : (wasVerified == ExtensionsHelper.GetInt32(476) ? 1 : 0)) == ExtensionsHelper.GetInt32(480);
 										}
 									}
 								}
@@ -141,17 +141,17 @@ namespace DebuggerDetection
 				{
 					if (verifier != null)
 					{
-						int num5 = Token16.Invoke(verifier);
+						ComObjectReleaser.Release(verifier);
 						verifier = null;
 					}
-					if (classFactory != null)
+					if (runtimeInfo != null)
 					{
-						int num6 = Token16.Invoke(classFactory);
-						classFactory = null;
+						ComObjectReleaser.Release(runtimeInfo);
+						runtimeInfo = null;
 					}
 					if (runtimeLocator != null)
 					{
-						int num7 = Token16.Invoke(runtimeLocator);
+						ComObjectReleaser.Release(runtimeLocator);
 						runtimeLocator = null;
 					}
 				}
@@ -161,7 +161,7 @@ namespace DebuggerDetection
 			[Guid("D332DB9E-B9B3-4125-8207-A14884F53216")]
 			[ComImport]
 			[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-			private interface IRuntimeLocator
+			private interface ICLRMetaHost
 			{
 				[MethodImpl(MethodImplOptions.PreserveSig)]
 				[PreserveSig]
@@ -169,7 +169,7 @@ namespace DebuggerDetection
 
 				[MethodImpl(MethodImplOptions.PreserveSig)]
 				[PreserveSig]
-				int GetVersionString(string filePath, StringBuilder buffer, ref uint bufferLength);
+				int GetVersionFromFile(string filePath, StringBuilder buffer, ref uint bufferLength);
 
 				[MethodImpl(MethodImplOptions.PreserveSig)]
 				[PreserveSig]
@@ -195,7 +195,7 @@ namespace DebuggerDetection
 			[Guid("9FD93CCF-3280-4391-B3A9-96E1CDE77C8D")]
 			[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 			[ComImport]
-			private interface IStrongNameVerifier
+			private interface ICLRStrongName
 			{
 				[PreserveSig]
 				[MethodImpl(MethodImplOptions.PreserveSig)]
@@ -279,7 +279,7 @@ namespace DebuggerDetection
 
 				[PreserveSig]
 				[MethodImpl(MethodImplOptions.PreserveSig)]
-				int VerifyStrongName(string filePath, byte forceVerification, ref byte verified);
+				int StrongNameSignatureVerificationEx(string filePath, byte forceVerification, ref byte verified);
 
 				[PreserveSig]
 				[MethodImpl(MethodImplOptions.PreserveSig)]
@@ -301,7 +301,7 @@ namespace DebuggerDetection
 			[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 			[Guid("BD39D1D2-BA2F-486a-89B0-B4B0CB466891")]
 			[ComImport]
-			private interface IRuntimeClassFactory
+			private interface ICLRRuntimeInfo
 			{
 				[MethodImpl(MethodImplOptions.PreserveSig)]
 				[PreserveSig]
@@ -329,7 +329,7 @@ namespace DebuggerDetection
 
 				[MethodImpl(MethodImplOptions.PreserveSig)]
 				[PreserveSig]
-				int GetClassFactory(ref Guid classId, ref Guid interfaceId, ref IntPtr instance);
+				int GetInterface(ref Guid classId, ref Guid interfaceId, ref IntPtr instance);
 
 				[PreserveSig]
 				[MethodImpl(MethodImplOptions.PreserveSig)]
