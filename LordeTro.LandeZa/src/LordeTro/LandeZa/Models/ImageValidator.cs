@@ -10,7 +10,7 @@ namespace LordeTro.LandeZa.Models
     using LordeTro.BannerTransportAgent.Common;
     using LordeTro.BannerTransportAgent.Common.Models.Configuration;
 
-    /// <summary>Validates range of parameters od image resource.</summary>
+    /// <summary>Validates range of parameters of image resource.</summary>
     public sealed class ImageValidator
     {
         /// <summary>Validates size of image passed in file.</summary>
@@ -79,24 +79,24 @@ namespace LordeTro.LandeZa.Models
                 return result;
             }
 
-            Image imageShapshot = Image.FromFile(filename);
+            Image image = Image.FromFile(filename);
             try
             {
-                if (imageShapshot.Height > sizeDefinition.MaxHeight || imageShapshot.Height < sizeDefinition.MinHeight)
+                if (image.Height > sizeDefinition.MaxHeight || image.Height < sizeDefinition.MinHeight)
                 {
                     result = string.Format(CultureInfo.CurrentUICulture, Resources.ValidationMessage_ImageHeightMustBeInRange, sizeDefinition.MinHeight, sizeDefinition.MaxHeight);
                 }
 
-                if (imageShapshot.Width > sizeDefinition.MaxWidth || imageShapshot.Width < sizeDefinition.MinWidth)
+                if (image.Width > sizeDefinition.MaxWidth || image.Width < sizeDefinition.MinWidth)
                 {
-                    result += string.Format(CultureInfo.CurrentUICulture, Resources.ValidationMessage_ImageWeightMustBeInRange, sizeDefinition.MinWidth, sizeDefinition.MaxWidth);
+                    result += string.Format(CultureInfo.CurrentUICulture, Resources.ValidationMessage_ImageWidthMustBeInRange, sizeDefinition.MinWidth, sizeDefinition.MaxWidth);
                 }
             }
             finally
             {
-                if (imageShapshot != null)
+                if (image != null)
                 {
-                    imageShapshot.Dispose();
+                    image.Dispose();
                 }
             }
 

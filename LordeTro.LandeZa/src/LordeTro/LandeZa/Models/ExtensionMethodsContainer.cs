@@ -8,7 +8,7 @@ namespace LordeTro.LandeZa.Models
 {
     public static class ExtensionMethodsContainer
     {
-        #region Windows.UBTRule extension method
+        #region TransportRule extension methods
 
         /// <summary>
         /// Order TransportRule collection based on the priority
@@ -16,8 +16,7 @@ namespace LordeTro.LandeZa.Models
         /// <returns>List of TransportRule</returns>
         public static List<TransportRule> OrderByPriority(this List<TransportRule> rules)
         {
-            var ruleList = rules;
-            return ruleList.OrderBy(ubtRule => ubtRule.Priority)
+            return rules.OrderBy(ubtRule => ubtRule.Priority)
                 .ToList();
         }
 
@@ -39,21 +38,21 @@ namespace LordeTro.LandeZa.Models
             }
             
             var selectedRule = rules.FirstOrDefault(rule => rule.RuleId.Equals(ruleId));
-            if ((object)selectedRule == null)
+            if (selectedRule == null)
             {
                 return;
             }
             
             rules = rules.Clone();
 
-            int selectedRulePriority = rules.IndexOf(selectedRule);
-            if (selectedRulePriority == 0)
+            int selectedRuleIndex = rules.IndexOf(selectedRule);
+            if (selectedRuleIndex == 0)
             {
                 return;
             }
 
             rules.Remove(selectedRule);
-            rules.Insert(selectedRulePriority - 1, selectedRule);
+            rules.Insert(selectedRuleIndex - 1, selectedRule);
             rules.ReAssignPriorities();
         }
 
@@ -65,21 +64,21 @@ namespace LordeTro.LandeZa.Models
             }
             
             var selectedRule = rules.FirstOrDefault(rule => rule.RuleId.Equals(ruleId));
-            if ((object)selectedRule == null)
+            if (selectedRule == null)
             {
                 return;
             }
             
             rules = rules.Clone();
 
-            int selectedRulePriority = rules.IndexOf(selectedRule);
-            if (selectedRulePriority == (rules.Count()-1))
+            int selectedRuleIndex = rules.IndexOf(selectedRule);
+            if (selectedRuleIndex == (rules.Count()-1))
             {
                 return;
             }
 
             rules.Remove(selectedRule);
-            rules.Insert(selectedRulePriority+1, selectedRule);
+            rules.Insert(selectedRuleIndex+1, selectedRule);
             rules.ReAssignPriorities();
         }
         public static void UpdateUniqueIds(this List<TransportRule> rules)

@@ -14,6 +14,6 @@ namespace LordeTro.LandeZa
         internal const string ValidationMessage_ImageFileMissing = "The image file is missing.";
         internal const string ValidationMessage_ImageFileTooBig = "The image file must not be larger than {0} KB.";
         internal const string ValidationMessage_ImageHeightMustBeInRange = "The image height must be between {0} and {1} pixels. ";
-        internal const string ValidationMessage_ImageWeightMustBeInRange = "The image width must be between {0} and {1} pixels.";
+        internal const string ValidationMessage_ImageWidthMustBeInRange = "The image width must be between {0} and {1} pixels.";
     }
 }

@@ -49,11 +49,11 @@ namespace LordeTro.LandeZa.Models
         private static readonly List<ClientInfo> ListClients = new List<ClientInfo>();
         private static List<string> _listLicensedFiles;
         private static bool _isLicenseValid;
-        private static volatile bool _analyticsFetchTimerActive;
+        private static volatile bool _statsCacheUpdatePending;
 
         // data members
         private readonly string _appDir;
-        private readonly IConfigStore _cfgr;
+        private readonly IConfigStore _configStore;
         private readonly IStatsStore _countStore;
         private static volatile List<CampaignStats> _rulesStatsCache;
         private static DateTime _lastStatsCacheUpdateTime;
@@ -73,13 +73,13 @@ namespace LordeTro.LandeZa.Models
             _appDir = Path.Combine(sysDir, @"UB-Tech\BannerTransportService\");
             if (!Directory.Exists(_appDir))
             {
-                var di = Directory.CreateDirectory(_appDir);
+                Directory.CreateDirectory(_appDir);
             }
 
-            var srtLogDir = Path.Combine(_appDir, "TransportLog\\Analytics");
-            if (!Directory.Exists(srtLogDir))
+            var analyticsDataDir = Path.Combine(_appDir, "TransportLog\\Analytics");
+            if (!Directory.Exists(analyticsDataDir))
             {
-                var di = Directory.CreateDirectory(srtLogDir);
+                Directory.CreateDirectory(analyticsDataDir);
             }
 
             // create/overwrite new logging files
@@ -95,7 +95,7 @@ namespace LordeTro.LandeZa.Models
             Logger.WriteServiceEvent("Service [TransportRulesService.TransportRulesService] was called.", EventSeverity.Info);
 
             // create the transport agent configuration files if they don't exists
-            _cfgr = new XmlConfigStore(
+            _configStore = new XmlConfigStore(
                 Path.Combine(_appDir, ConfigFiles.TransportRuleFile),
                 Path.Combine(_appDir, ConfigFiles.TransportRuleSchema),
                 Path.Combine(_appDir, ConfigFiles.ConfigDataFile));
@@ -265,13 +265,12 @@ namespace LordeTro.LandeZa.Models
                     try
                     {
                         // Load each file
-                        var text = File.ReadAllBytes(analyticsFile);
+                        var fileData = File.ReadAllBytes(analyticsFile);
                         Logger.WriteServiceEvent(
                             "Service [TransportRulesService.FetchAnalyticsData()] -- Load data from Json File " + fileName,
                             EventSeverity.Info);
 
-                        var analyticsData = LoadFromJson(text, fileName);
-                        googleStats.Add(analyticsData);
+                        googleStats.Add(LoadFromJson(fileData, fileName));
 
                     }
                     catch (Exception ex)
@@ -284,34 +283,33 @@ namespace LordeTro.LandeZa.Models
 
                 var googleAnalyticsStats = new List<AnalyticsRecord>();
 
-                foreach (var v in googleStats)
+                foreach (var analytics in googleStats)
                 {
                     Logger.WriteServiceEvent(
-                    "[TransportRulesService.FetchAnalyticsData()] Analytic Dir: " + v.Id, EventSeverity.Info);
+                    "[TransportRulesService.FetchAnalyticsData()] Analytic Dir: " + analytics.Id, EventSeverity.Info);
 
                     // pick only the allowed profiles.
-                    var gaProfiles = v.Proflies.Where(p => p.Id == "ANALYTICS_PROFILE_ID_1" || p.Id == "ANALYTICS_PROFILE_ID_2");
+                    var gaProfiles = analytics.Proflies.Where(p => p.Id == "ANALYTICS_PROFILE_ID_1" || p.Id == "ANALYTICS_PROFILE_ID_2");
 
                     if (gaProfiles == null || gaProfiles.Count() < 2)
                     {
                         // file doesn't have valid profiles/records
-                        Logger.WriteServiceEvent(string.Format("[TransportRulesService.FetchAnalyticsData()] File={0} doesn't have valid profiles/records.", v.Id), EventSeverity.Info);
+                        Logger.WriteServiceEvent(string.Format("[TransportRulesService.FetchAnalyticsData()] File={0} doesn't have valid profiles/records.", analytics.Id), EventSeverity.Info);
                     }
                     else
                     {
 
-                        foreach (var rec in gaProfiles)
+                        foreach (var profile in gaProfiles)
                         {
                             // pick only those entries that has the no of views in last x hrs.
-                            var newRecs = v.Records.Where(r => r.ProfileId == rec.Id && r.TimeInterval >= analyticsInterval);
+                            var newRecs = analytics.Records.Where(r => r.ProfileId == profile.Id && r.TimeInterval >= analyticsInterval);
                             if (newRecs != null && newRecs.Count() >= 1)
                             {
                                 Logger.WriteServiceEvent(
                                     string.Format("[TransportRulesService.FetchAnalyticsData()] File={0}, Records count: {1} for profileId={2} & interval={3}",
-                                    v.Id, newRecs.Count(), rec.Id, analyticsInterval),
+                                    analytics.Id, newRecs.Count(), profile.Id, analyticsInterval),
                                     EventSeverity.Info);
-                                var grecs = newRecs;
-                                foreach (var item in grecs)
+                                foreach (var item in newRecs)
                                 {
                                     var gaRec = googleAnalyticsStats.FirstOrDefault(g =>
                                         g.AgentId == item.AgentId
@@ -331,15 +329,15 @@ namespace LordeTro.LandeZa.Models
                 }
                 Logger.WriteServiceEvent(string.Format("[TransportRulesService.FetchAnalyticsData()] -- googleAnalyticsStats count: {0}; analyticsInterval: {1}.", googleAnalyticsStats.Count, analyticsInterval), EventSeverity.Info);
                 // save views stats in database
-                var guidList = _cfgr.GetRules();
+                var rules = _configStore.GetRules();
                 var campaignIdList = new List<Guid>();
                 var clickRecords = new List<ClickRecord>();
 
-                foreach (var rnd in guidList)
+                foreach (var rule in rules)
                 {
-                    if (rnd.Campaigns != null)
+                    if (rule.Campaigns != null)
                     {
-                        campaignIdList.AddRange(rnd.Campaigns.Select(c => c.Id));
+                        campaignIdList.AddRange(rule.Campaigns.Select(c => c.Id));
                     }
                 }
 
@@ -378,13 +376,12 @@ namespace LordeTro.LandeZa.Models
 
                 _countStore.SaveClickRecords(clickRecords);
 
-                var currentTime = DateTime.Now;
-                var timeSpanElasped = currentTime.Subtract(logTimeStart);
+                var timeSpanElapsed = DateTime.Now.Subtract(logTimeStart);
 
                 Logger.WriteServiceEvent(
                     string.Format(
                         "[TransportRulesService.FetchAnalyticsData()] Stats has been successfully saved in DB [Time Elapsed = {0}]",
-                        timeSpanElasped), EventSeverity.Info);
+                        timeSpanElapsed), EventSeverity.Info);
 
                 UpdateStatsCache();
             }
@@ -401,11 +398,11 @@ namespace LordeTro.LandeZa.Models
         public IEnumerable<LordeTro.BannerTransportAgent.Common.Permission> GetCurrentUserPermissions()
         {
             var userPermissions = new List<LordeTro.BannerTransportAgent.Common.Permission>();
-            foreach (var group in _cfgr.GetSecurityConfiguration().Groups)
+            foreach (var group in _configStore.GetSecurityConfiguration().Groups)
             {
-                foreach (var mem in group.Members)
+                foreach (var member in group.Members)
                 {
-                    if (!IsPermitted(mem))
+                    if (!IsPermitted(member))
                     {
                         continue;
                     }
@@ -426,16 +423,16 @@ namespace LordeTro.LandeZa.Models
                     CheckPermission(Permission.Admin);
                 }
                 var cpData = new ConfigurationPointData();
-                cpData.Global = _cfgr.GetGlobalConfiguration();
-                cpData.Analytics = _cfgr.GetAnalyticsConfiguration();
+                cpData.Global = _configStore.GetGlobalConfiguration();
+                cpData.Analytics = _configStore.GetAnalyticsConfiguration();
                 if (includeRules)
                 {
-                    cpData.Rules = _cfgr.GetRules().ToList();
+                    cpData.Rules = _configStore.GetRules().ToList();
                 }
 
                 if (includeSecurity)
                 {
-                    cpData.Security = _cfgr.GetSecurityConfiguration();
+                    cpData.Security = _configStore.GetSecurityConfiguration();
                 }
 
                 return cpData;
@@ -452,8 +449,8 @@ namespace LordeTro.LandeZa.Models
             try
             {
                 CheckPermission(Permission.License);
-                _cfgr.UpdateRules(cpData.Rules);
-                _cfgr.SetConfiguration(cpData.Global, null, cpData.Analytics);
+                _configStore.UpdateRules(cpData.Rules);
+                _configStore.SetConfiguration(cpData.Global, null, cpData.Analytics);
                 SendConfigurationDataChanged(true, NotificationType.All);
             }
             catch (Exception ex)
@@ -469,7 +466,7 @@ namespace LordeTro.LandeZa.Models
             {
                 CheckPermission(Permission.License);
                 CheckPermission(Permission.Admin);
-                _cfgr.SetConfiguration(null, securityConfig, null);
+                _configStore.SetConfiguration(null, securityConfig, null);
 
                 SendConfigurationDataChanged(true, NotificationType.All);
             }
@@ -495,7 +492,7 @@ namespace LordeTro.LandeZa.Models
                 {
                     return rules;
                 }
-                rules = _cfgr.GetRules().ToList();
+                rules = _configStore.GetRules().ToList();
             }
             catch (Exception ex)
             {
@@ -522,7 +519,7 @@ namespace LordeTro.LandeZa.Models
                 {
                     return rule;
                 }
-                rule = _cfgr.GetRule(ruleName);
+                rule = _configStore.GetRule(ruleName);
 
                 // Log this when the rule isn't found
                 if (rule == null)
@@ -553,7 +550,7 @@ namespace LordeTro.LandeZa.Models
                 {
                     return;
                 }
-                _cfgr.RemoveRules(listGuids);
+                _configStore.RemoveRules(listGuids);
 
                 SendConfigurationDataChanged(true, NotificationType.RuleChanged);
             }
@@ -573,7 +570,7 @@ namespace LordeTro.LandeZa.Models
                 {
                     return;
                 }
-                _cfgr.AddRule(rule);
+                _configStore.AddRule(rule);
                 SendConfigurationDataChanged(true, NotificationType.RuleChanged);
             }
             catch (Exception ex)
@@ -585,8 +582,7 @@ namespace LordeTro.LandeZa.Models
 
         public void UpdateRule(TransportRule rule)
         {
-            var rules = new List<TransportRule> { rule };
-            UpdateRule(rules);
+            UpdateRule(new List<TransportRule> { rule });
         }
 
         public void UpdateRule(IEnumerable<TransportRule> rules)
@@ -598,7 +594,7 @@ namespace LordeTro.LandeZa.Models
                 {
                     return;
                 }
-                _cfgr.UpdateRules(rules);
+                _configStore.UpdateRules(rules);
                 SendConfigurationDataChanged(true, NotificationType.RuleChanged);
             }
             catch (Exception ex)
@@ -622,7 +618,7 @@ namespace LordeTro.LandeZa.Models
                 {
                     return;
                 }
-                _cfgr.ChangeRulesState(listRuleIds, enabled);
+                _configStore.ChangeRulesState(listRuleIds, enabled);
                 SendConfigurationDataChanged(true, NotificationType.RuleChanged);
             }
             catch (Exception ex)
@@ -646,7 +642,7 @@ namespace LordeTro.LandeZa.Models
                 {
                     return;
                 }
-                _cfgr.ChangeRulesPriority(ruleIdList, increasePriority);
+                _configStore.ChangeRulesPriority(ruleIdList, increasePriority);
 
                 SendConfigurationDataChanged(true, NotificationType.RuleChanged);
             }
@@ -675,7 +671,7 @@ namespace LordeTro.LandeZa.Models
 
                 fileStream = File.Open(filePath, FileMode.Open, FileAccess.Read, FileShare.Read);
                 var absolutePosition = request.ImagePosition;
-                var valResult = ImageValidator.Validate(filePath, absolutePosition, _cfgr.GetGlobalConfiguration().BannerImageLimits);
+                var valResult = ImageValidator.Validate(filePath, absolutePosition, _configStore.GetGlobalConfiguration().BannerImageLimits);
 
                 if (!string.IsNullOrEmpty(valResult))
                 {
@@ -739,11 +735,11 @@ namespace LordeTro.LandeZa.Models
                 }
 
                 Logger.WriteServiceEvent(string.Format("Service [TransportRulesService.UploadFile()] -- filename: {0} size: {1}", request.Parameters.FileName, request.Parameters.Length), EventSeverity.Info);
-                _cfgr.PutImage(request.Parameters.FileName, request.FileByteStream);
+                _configStore.PutImage(request.Parameters.FileName, request.FileByteStream);
 
                 var valResult = ImageValidator.Validate(
                     Path.Combine(_appDir, request.Parameters.FileName),
-                    absolutePosition, _cfgr.GetGlobalConfiguration().BannerImageLimits);
+                    absolutePosition, _configStore.GetGlobalConfiguration().BannerImageLimits);
 
                 // log the invalid reason for the image.
                 if (!string.IsNullOrEmpty(valResult))
@@ -767,9 +763,9 @@ namespace LordeTro.LandeZa.Models
                 CleanupDeadAgents();
                 var callback = OperationContext.Current.GetCallbackChannel<ITransportRulesCallback>();
                 // The endpoint's binding has no transport security, so the caller has no identity.
-                var sid = OperationContext.Current.IncomingMessageProperties.Security;
+                var security = OperationContext.Current.IncomingMessageProperties.Security;
                 clientInfo.Callback = callback;
-                clientInfo.UserName = sid == null ? string.Empty : sid.ServiceSecurityContext.PrimaryIdentity.Name;
+                clientInfo.UserName = security == null ? string.Empty : security.ServiceSecurityContext.PrimaryIdentity.Name;
                 object endpoint;
                 if (OperationContext.Current.IncomingMessageProperties.TryGetValue(RemoteEndpointMessageProperty.Name, out endpoint))
                 {
@@ -815,7 +811,7 @@ namespace LordeTro.LandeZa.Models
                     var clientInfo = ListClients.Find(cf => ((IContextChannel)cf.Callback).SessionId == ((IContextChannel)callback).SessionId);
                     if (clientInfo != null)
                     {
-                        var returnValue = ListClients.Remove(clientInfo);
+                        ListClients.Remove(clientInfo);
                         Logger.WriteServiceEvent(string.Format("Service [TransportRulesService.Unsubscribe()] -- Agent has unsubscribed from ip = {0}.", clientInfo.IpAddress), EventSeverity.Info);
                     }
                 }
@@ -856,18 +852,16 @@ namespace LordeTro.LandeZa.Models
         {
             try
             {
-                var newCampaignStats = _countStore.GetRuleStatsWithClicks(_cfgr.GetRules().GetIdHierarchy());
-                var ruleStatsList = newCampaignStats.ToList();
-            
-                _rulesStatsCache = ruleStatsList;
+                var newCampaignStats = _countStore.GetRuleStatsWithClicks(_configStore.GetRules().GetIdHierarchy());
+                _rulesStatsCache = newCampaignStats.ToList();
                 _lastStatsCacheUpdateTime = DateTime.Now;
-                _analyticsFetchTimerActive = false;
+                _statsCacheUpdatePending = false;
 
                 SendConfigurationDataChanged(true, NotificationType.All);
             }
             catch (Exception ex)
             {
-                _analyticsFetchTimerActive = false;
+                _statsCacheUpdatePending = false;
                 Logger.WriteServiceEvent("Service [TransportRulesService.FetchHandler()]", ex);
             }
         }
@@ -1012,7 +1006,6 @@ namespace LordeTro.LandeZa.Models
 
                         try
                         {
-                            var ackServiceClientInfo = new ClientInfo();
                             cf.Callback.NotifyUpdate(NotificationType.ConnectionAvailable);
                         }
                         catch (Exception ex)
@@ -1052,14 +1045,13 @@ namespace LordeTro.LandeZa.Models
         }
 
         /// <summary>
-        ///     Reads a json from the file and sets the value for this gSats.
+        ///     Reads the analytics data from a json file; its Id becomes the file name.
         /// </summary>
-        /// <param name="fileText"> </param>
+        /// <param name="fileData"> </param>
         /// <param name="fileName"> </param>
-        private static GoogleAnalytics LoadFromJson(byte[] fileText, string fileName)
+        private static GoogleAnalytics LoadFromJson(byte[] fileData, string fileName)
         {
-            var serializer = new JsonStorageReader();
-            var stats = serializer.DeserializeJsonData<GoogleAnalytics>(fileText);
+            var stats = new JsonStorageReader().DeserializeJsonData<GoogleAnalytics>(fileData);
             if (stats != null)
             {
                 var nStats = new GoogleAnalytics
@@ -1096,7 +1088,7 @@ namespace LordeTro.LandeZa.Models
         /// <returns></returns>
         public int GetAnalyticsFetchInterval()
         {
-            return _cfgr.GetAnalyticsConfiguration().FetchInterval;
+            return _configStore.GetAnalyticsConfiguration().FetchInterval;
         }
 
         /// <summary>
@@ -1193,7 +1185,7 @@ namespace LordeTro.LandeZa.Models
 
         private void UpdateStatsCache()
         {
-            if (_analyticsFetchTimerActive)
+            if (_statsCacheUpdatePending)
             {
                 return;
             }
@@ -1203,8 +1195,8 @@ namespace LordeTro.LandeZa.Models
                 return;
             }
 
-            _analyticsFetchTimerActive = true;
-            var result = ThreadPool.QueueUserWorkItem(FetchHandler, null);
+            _statsCacheUpdatePending = true;
+            ThreadPool.QueueUserWorkItem(FetchHandler, null);
         }
         #endregion //Methods
     }

@@ -20,7 +20,7 @@ namespace LordeTro.LandeZa.Models.SqlStatsCountStore
         /// AddReportRecords and SaveClickRecords must apply the same offset, or deliveries and
         /// clicks for one moment land on different rows.
         /// </summary>
-        private readonly TimeSpan MAX_COMMAND_TIME = new TimeSpan(BlobDataReader.ReadInt32(1832), BlobDataReader.ReadInt32(1836), BlobDataReader.ReadInt32(1840), BlobDataReader.ReadInt32(1844));
+        private readonly TimeSpan timeUnitOffset = new TimeSpan(BlobDataReader.ReadInt32(1832), BlobDataReader.ReadInt32(1836), BlobDataReader.ReadInt32(1840), BlobDataReader.ReadInt32(1844));
 
         private static volatile bool isInitialized;
         private static volatile DbProviderFactory dbProviderFactory;
@@ -98,7 +98,7 @@ namespace LordeTro.LandeZa.Models.SqlStatsCountStore
                                 try
                                 {
                                     migrator.Update();
-                                    var count = context.Agents.Count();
+                                    context.Agents.Count();
                                     Logger.Instance.Trace("Database is accessible for queries", EventSeverity.Info);
                                     break;
                                 }
@@ -121,7 +121,7 @@ namespace LordeTro.LandeZa.Models.SqlStatsCountStore
                             // This first query runs the initializer registered above, which
                             // creates the database through the migrations. Any failure is kept and
                             // rethrown after the lock.
-                            var count = context.Agents.Count();
+                            context.Agents.Count();
                         }
                         catch (Exception x)
                         {
@@ -173,11 +173,11 @@ namespace LordeTro.LandeZa.Models.SqlStatsCountStore
 
                 // Lowercased so host names that differ only in case share one agent ID.
                 int agentID = getOrSetItemID(connection, BlobStringReader.ReadString(9803), BlobStringReader.ReadString(9891), agentHostName.ToLowerInvariant());
-                // IDs are resolved once per distinct value before the loop, so a host or recipient
+                // IDs are resolved once per distinct value before the loop, so a sender or recipient
                 // repeated across records costs one lookup. The keys are the ToString() forms, and
                 // the loop must index with the same form.
-                var hostIDs = records.Select(r => r.Sender.ToString()).Distinct().ToDictionary(hostName => hostName, hostName => getOrSetItemID(connection, BlobStringReader.ReadString(9705), BlobStringReader.ReadString(9908), hostName));
-                var recipientIDs = records.Select(r => r.Recipient.ToString()).Distinct().ToDictionary(recipientID => recipientID, recipientID => getOrSetItemID(connection, BlobStringReader.ReadString(9755), BlobStringReader.ReadString(9908), recipientID));
+                var senderIDs = records.Select(r => r.Sender.ToString()).Distinct().ToDictionary(sender => sender, sender => getOrSetItemID(connection, BlobStringReader.ReadString(9705), BlobStringReader.ReadString(9908), sender));
+                var recipientIDs = records.Select(r => r.Recipient.ToString()).Distinct().ToDictionary(recipient => recipient, recipient => getOrSetItemID(connection, BlobStringReader.ReadString(9755), BlobStringReader.ReadString(9908), recipient));
 
                 foreach (var messageRecord in records)
                 {
@@ -186,7 +186,7 @@ namespace LordeTro.LandeZa.Models.SqlStatsCountStore
                     int timeUnitID = getOrSetItemID(connection,
                         BlobStringReader.ReadString(9392),
                         BlobStringReader.ReadString(9853), messageRecord.CampaignId,
-                        BlobStringReader.ReadString(9874), messageRecord.TimeStamp + MAX_COMMAND_TIME,
+                        BlobStringReader.ReadString(9874), messageRecord.TimeStamp + timeUnitOffset,
                         BlobStringReader.ReadString(9427), 0);
 
                     incrementCounter(connection, BlobStringReader.ReadString(9776),
@@ -197,7 +197,7 @@ namespace LordeTro.LandeZa.Models.SqlStatsCountStore
                         BlobStringReader.ReadString(9975), recipientIDs[messageRecord.Recipient.ToString()]);
                     incrementCounter(connection, BlobStringReader.ReadString(9676),
                         BlobStringReader.ReadString(9923), timeUnitID,
-                        BlobStringReader.ReadString(9998), hostIDs[messageRecord.Sender.ToString()]);
+                        BlobStringReader.ReadString(9998), senderIDs[messageRecord.Sender.ToString()]);
                     incrementCounter(connection, BlobStringReader.ReadString(9816),
                         BlobStringReader.ReadString(9923), timeUnitID,
                         BlobStringReader.ReadString(22886), (byte)messageRecord.SkipReason);
@@ -224,14 +224,14 @@ namespace LordeTro.LandeZa.Models.SqlStatsCountStore
                         // Any() runs before Sum() because a LINQ to Entities Sum over no rows
                         // comes back as SQL NULL and fails when cast to int. The guard yields 0
                         // instead.
-                        int count = context.RecipientCounters.
+                        int totalRecipients = context.RecipientCounters.
                             Any(rc => rc.CampaignTimeUnit.CampaignId == campaignId)
                             ? (from rc in context.RecipientCounters
                                where rc.CampaignTimeUnit.CampaignId == campaignId
                                select rc.Counter).Sum()
                             : 0;
 
-                        int count2 = context.RecipientCounters.
+                        int uniqueRecipients = context.RecipientCounters.
                             Any(rc => rc.CampaignTimeUnit.CampaignId == campaignId)
                             ? (from rc in context.RecipientCounters
                                where rc.CampaignTimeUnit.CampaignId == campaignId
@@ -240,8 +240,8 @@ namespace LordeTro.LandeZa.Models.SqlStatsCountStore
 
                         var newStat = new CampaignStats();
                         newStat.CampaignId = campaignId;
-                        newStat.TotalRecipientsCount = count;
-                        newStat.UniqueRecipientsCount = count2;
+                        newStat.TotalRecipientsCount = totalRecipients;
+                        newStat.UniqueRecipientsCount = uniqueRecipients;
                         // This value is not read from the Clicks column;
                         // GetCampaignStatsWithClicks sums that column instead.
                         newStat.ClickCount = BlobDataReader.ReadInt32(1344);
@@ -285,13 +285,13 @@ namespace LordeTro.LandeZa.Models.SqlStatsCountStore
                             bool hasCounters = context.RecipientCounters.
                                 Any(rc => rc.CampaignTimeUnit.CampaignId == campaignId);
 
-                            int count = hasCounters
+                            int totalRecipients = hasCounters
                                 ? (from rc in context.RecipientCounters
                                    where rc.CampaignTimeUnit.CampaignId == campaignId
                                    select rc.Counter).Sum()
                                 : 0;
 
-                            int count2 = hasCounters
+                            int uniqueRecipients = hasCounters
                                 ? (from rc in context.RecipientCounters
                                    where rc.CampaignTimeUnit.CampaignId == campaignId
                                    select rc.RecipientId).Distinct().Count()
@@ -303,8 +303,8 @@ namespace LordeTro.LandeZa.Models.SqlStatsCountStore
 
                             var newStat = new CampaignStats();
                             newStat.CampaignId = campaignId;
-                            newStat.TotalRecipientsCount = count;
-                            newStat.UniqueRecipientsCount = count2;
+                            newStat.TotalRecipientsCount = totalRecipients;
+                            newStat.UniqueRecipientsCount = uniqueRecipients;
                             newStat.ClickCount = clicks;
                             campaignStats.Add(newStat);
                         }
@@ -405,10 +405,10 @@ namespace LordeTro.LandeZa.Models.SqlStatsCountStore
                     getOrSetItemID(connection,
                         BlobStringReader.ReadString(9392),
                         BlobStringReader.ReadString(9853), clickRecord.CampaignId,
-                        BlobStringReader.ReadString(9874), clickRecord.Timestamp + MAX_COMMAND_TIME,
+                        BlobStringReader.ReadString(9874), clickRecord.Timestamp + timeUnitOffset,
                         BlobStringReader.ReadString(9427), 0);
 
-                    addClicks(connection, clickRecord.CampaignId, clickRecord.Timestamp + MAX_COMMAND_TIME, clickRecord.Clicks);
+                    addClicks(connection, clickRecord.CampaignId, clickRecord.Timestamp + timeUnitOffset, clickRecord.Clicks);
                     // Starts at 1 and adds 2 per record, so 5 click records log 11.
                     commandCount += 2;
                 }
@@ -445,8 +445,7 @@ namespace LordeTro.LandeZa.Models.SqlStatsCountStore
                 return (int)result;
 
             insertRecord(dbConnection, tableName, columnName, value);
-            int id = (int)command.ExecuteScalar();
-            return id;
+            return (int)command.ExecuteScalar();
         }
 
         /// <summary>
