@@ -17,7 +17,7 @@ namespace Tests.Service
     public sealed class ServiceHost : IDisposable
     {
         public static readonly string DataDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "UB-Tech", "BannerTransportService");
-        private static readonly string HostDir = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "003_LordeTro", "bin", "Debug"));
+        private static readonly string HostDir = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "LordeTro.BannerTransportServiceHost", "bin", "Debug"));
         private Process process;
 
         public ServiceHost()

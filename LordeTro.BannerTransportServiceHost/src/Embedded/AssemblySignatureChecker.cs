@@ -70,7 +70,7 @@ namespace Embedded {
                         if (StringLength.Call(expectedToken) > PrimitiveReader.ReadInt32(268)) {
                             byte[] expected = Base64Decoder.Invoke(expectedToken);
                             if (expected != null) {
-                                byte[] actual = PublicKeyTokenOf.Call(AssemblyNameOf.Call(ResourceAccessor.Invoke()));
+                                byte[] actual = PublicKeyTokenOf.Call(AssemblyNameOf.Call(ThisAssembly.Invoke()));
                                 // Only as many bytes as the expected token holds are compared. If
                                 // the actual token is shorter, the index goes out of range, and
                                 // that error is caught below and reported through the failure
@@ -81,7 +81,7 @@ namespace Embedded {
                             }
                         }
                     }
-                    string text = AssemblyLocation.Call(ResourceAccessor.Invoke());
+                    string text = AssemblyLocation.Call(ThisAssembly.Invoke());
                     // An assembly with no file path has nothing on disk to verify, so the file
                     // check is skipped and the result is set to a fixed value.
                     if (text == null || StringLength.Call(text) == 0) {
@@ -103,7 +103,7 @@ namespace Embedded {
                 if (!verified) {
                     // The full assembly name is included so that the service log shows which
                     // binary failed the check.
-                    string message = Concat3.Invoke("Strong name validation for the assembly '", AssemblyFullName.Call(AssemblyNameOf.Call(ResourceAccessor.Invoke())), "'  failed. Assembly not strong-named or is tampered. ");
+                    string message = Concat3.Invoke("Strong name validation for the assembly '", AssemblyFullName.Call(AssemblyNameOf.Call(ThisAssembly.Invoke())), "'  failed. Assembly not strong-named or is tampered. ");
                     if (error != null) {
                         message = Concat2.Invoke(message, ExceptionText.Call(error));
                     }
@@ -112,19 +112,19 @@ namespace Embedded {
             }
 
             private static bool VerifyWithClrApi(string filePath) {
-                IRuntimeHost runtimeHost = null;
-                IRuntimeHostProvider runtimeInfo = null;
-                IStrongNameVerifier strongName = null;
+                ICLRMetaHost metaHost = null;
+                ICLRRuntimeInfo runtimeInfo = null;
+                ICLRStrongName strongName = null;
                 try {
                     nint value = System.IntPtr.Zero;
                     int num = CreateClrInstance(ref MetaHostClassId, ref MetaHostInterfaceId, ref value);
                     if (num == 0) {
                         if (PointerNotEqual.Invoke(value, System.IntPtr.Zero)) {
-                            runtimeHost = (ObjectForUnknown.Invoke(value) as IRuntimeHost);
+                            metaHost = (ObjectForUnknown.Invoke(value) as ICLRMetaHost);
                             // The managed wrapper made from the pointer is what the finally block
                             // releases. The raw pointer's own reference is dropped here so that
                             // each reference is released exactly once.
-                            int obj = ReleasePointer.Invoke(value);
+                            ReleasePointer.Invoke(value);
                             string text = VersionText.Call(EnvironmentVersion.Invoke());
                             // The runtime is asked for by its version name: "v" followed by the
                             // leading part of Environment.Version's text, cut at the first
@@ -133,26 +133,26 @@ namespace Embedded {
                             // Cleared before the next out call so that a failed call cannot leave
                             // the already-released pointer looking valid to the null check.
                             value = System.IntPtr.Zero;
-                            num = runtimeHost.GetRuntimeInterface(text, ref RuntimeInfoInterfaceId, out value);
+                            num = metaHost.GetRuntime(text, ref RuntimeInfoInterfaceId, out value);
                             if (num == 0) {
                                 if (PointerNotEqual.Invoke(value, System.IntPtr.Zero)) {
-                                    runtimeInfo = (ObjectForUnknown.Invoke(value) as IRuntimeHostProvider);
-                                    int obj2 = ReleasePointer.Invoke(value);
+                                    runtimeInfo = (ObjectForUnknown.Invoke(value) as ICLRRuntimeInfo);
+                                    ReleasePointer.Invoke(value);
                                     // Cleared for the same reason before the ref call fills it
                                     // again.
                                     value = System.IntPtr.Zero;
-                                    num = runtimeInfo.GetRuntimeHost(ref StrongNameClassId, ref StrongNameInterfaceId, ref value);
+                                    num = runtimeInfo.GetInterface(ref StrongNameClassId, ref StrongNameInterfaceId, ref value);
                                     if (num == 0) {
                                         if (PointerNotEqual.Invoke(value, System.IntPtr.Zero)) {
-                                            strongName = (ObjectForUnknown.Invoke(value) as IStrongNameVerifier);
-                                            int obj3 = ReleasePointer.Invoke(value);
-                                            byte b = (byte)PrimitiveReader.ReadInt32(292);
-                                            num = strongName.VerifySignature(filePath, (byte)PrimitiveReader.ReadInt32(296), ref b);
+                                            strongName = (ObjectForUnknown.Invoke(value) as ICLRStrongName);
+                                            ReleasePointer.Invoke(value);
+                                            byte wasVerified = (byte)PrimitiveReader.ReadInt32(292);
+                                            num = strongName.StrongNameSignatureVerificationEx(filePath, (byte)PrimitiveReader.ReadInt32(296), ref wasVerified);
                                             // Succeeds only when the call returned S_OK and the
                                             // runtime reports that it actually verified the file;
                                             // a success code alone is not enough. That combined
                                             // result is then compared with a fixed flag.
-                                            return (num == 0 && (b == (byte)PrimitiveReader.ReadInt32(300))) == (PrimitiveReader.ReadInt32(304) != 0);
+                                            return (num == 0 && (wasVerified == (byte)PrimitiveReader.ReadInt32(300))) == (PrimitiveReader.ReadInt32(304) != 0);
                                         }
                                     }
                                 }
@@ -163,16 +163,16 @@ namespace Embedded {
                     // Wrappers are released in reverse order of acquisition, and each is released
                     // only if it was created, so an early failure releases only what exists.
                     if (strongName != null) {
-                        int num2 = ReleaseComObject.Invoke(strongName);
+                        ReleaseComObject.Invoke(strongName);
                         strongName = null;
                     }
                     if (runtimeInfo != null) {
-                        int num3 = ReleaseComObject.Invoke(runtimeInfo);
+                        ReleaseComObject.Invoke(runtimeInfo);
                         runtimeInfo = null;
                     }
-                    if (runtimeHost != null) {
-                        int num4 = ReleaseComObject.Invoke(runtimeHost);
-                        runtimeHost = null;
+                    if (metaHost != null) {
+                        ReleaseComObject.Invoke(metaHost);
+                        metaHost = null;
                     }
                 }
                 // Reached when any HRESULT in the chain is not S_OK or any returned pointer is
@@ -184,15 +184,15 @@ namespace Embedded {
             /// <summary>
             /// The interface type is InterfaceIsIUnknown, so each method binds by its position in
             /// the vtable. The declaration order and the unused placeholder methods must stay as
-            /// they are, or GetRuntimeInterface would land on the wrong slot.
+            /// they are, or GetRuntime would land on the wrong slot.
             /// </summary>
             [System.Runtime.InteropServices.ComImport]
             [System.Runtime.InteropServices.Guid("D332DB9E-B9B3-4125-8207-A14884F53216")]
             [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
-            private interface IRuntimeHost {
+            private interface ICLRMetaHost {
 
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-                int GetRuntimeInterface(string version, ref System.Guid interfaceId, out nint runtime);
+                int GetRuntime(string version, ref System.Guid interfaceId, out nint runtime);
 
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
                 int GetVersionString(string filePath, System.Text.StringBuilder buffer, ref uint bufferLength);
@@ -214,13 +214,13 @@ namespace Embedded {
             }
 
             /// <summary>
-            /// Only VerifySignature is called, but every method before it holds a vtable slot.
+            /// Only StrongNameSignatureVerificationEx is called, but every method before it holds a vtable slot.
             /// Removing or reordering any of them shifts the call onto a different native method.
             /// </summary>
             [System.Runtime.InteropServices.ComImport]
             [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
             [System.Runtime.InteropServices.Guid("9FD93CCF-3280-4391-B3A9-96E1CDE77C8D")]
-            private interface IStrongNameVerifier {
+            private interface ICLRStrongName {
 
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
                 int GetKeyHandle();
@@ -283,7 +283,7 @@ namespace Embedded {
                 int GetSkipVerificationFlag();
 
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-                int VerifySignature(string filePath, byte forceVerification, ref byte wasVerified);
+                int StrongNameSignatureVerificationEx(string filePath, byte forceVerification, ref byte wasVerified);
 
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
                 int GetStrongNameFlags();
@@ -299,13 +299,13 @@ namespace Embedded {
             }
 
             /// <summary>
-            /// GetRuntimeHost is reached by its vtable position, so the methods declared before it
+            /// GetInterface is reached by its vtable position, so the methods declared before it
             /// must keep their number and order.
             /// </summary>
             [System.Runtime.InteropServices.ComImport]
             [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
             [System.Runtime.InteropServices.Guid("BD39D1D2-BA2F-486a-89B0-B4B0CB466891")]
-            private interface IRuntimeHostProvider {
+            private interface ICLRRuntimeInfo {
 
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
                 int GetRuntimeVersion();
@@ -326,7 +326,7 @@ namespace Embedded {
                 int GetRuntimeHandle();
 
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-                int GetRuntimeHost(ref System.Guid classId, ref System.Guid interfaceId, ref nint instance);
+                int GetInterface(ref System.Guid classId, ref System.Guid interfaceId, ref nint instance);
 
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
                 int GetRuntimeLocation();

@@ -8,7 +8,7 @@ namespace Embedded {
     internal sealed partial class AssemblySignatureChecker {
         private static void VerifyWithLegacyApi(string publicKeyToken) {
             bool wasVerified = false;
-            if (!StrongNameSignatureVerificationEx(AssemblyLocation.Call(ResourceAccessor.Invoke()), true, ref wasVerified) || !wasVerified) {
+            if (!StrongNameSignatureVerificationEx(AssemblyLocation.Call(ThisAssembly.Invoke()), true, ref wasVerified) || !wasVerified) {
                 throw ExceptionFactory.Invoke("Verification via API failed.");
             }
         }
@@ -22,7 +22,7 @@ namespace Embedded {
     internal static class VersionText { internal static string Call(Version version) { return version.ToString(); } }
 
     // This assembly, its name, location and public key token.
-    internal static class ResourceAccessor { internal static Assembly Invoke() { return typeof(AssemblySignatureChecker).Assembly; } }
+    internal static class ThisAssembly { internal static Assembly Invoke() { return typeof(AssemblySignatureChecker).Assembly; } }
     internal static class AssemblyNameOf { internal static AssemblyName Call(Assembly assembly) { return assembly.GetName(); } }
     internal static class AssemblyLocation { internal static string Call(Assembly assembly) { return assembly.Location; } }
     internal static class AssemblyFullName { internal static string Call(AssemblyName name) { return name.ToString(); } }

@@ -3,7 +3,7 @@ using System.ServiceProcess;
 namespace LordeTro.BannerTransportServiceHost.Service
 {
     /// <summary>
-    /// 程序特权类型。
+    /// 程序入口类。
     /// </summary>
     public static class Program
     {
@@ -12,13 +12,9 @@ namespace LordeTro.BannerTransportServiceHost.Service
 		/// </summary>
         public static void Main()
         {
-		    ServiceBase serviceToRun;
-		
-		    serviceToRun = new LordeTroTransporter();
-		
 		    // Blocks until the service stops and works only when the service control manager
 		    // starts the process.
-		    ServiceBase.Run(serviceToRun);
+		    ServiceBase.Run(new LordeTroTransporter());
         }
     }
 }
