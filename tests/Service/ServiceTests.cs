@@ -143,7 +143,7 @@ namespace Tests.Service
         [Fact]
         public void TheAgentExampleJoinsTheServiceAndWithoutALicenceLeavesTheMessageAsItWas()
         {
-            string dir = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "001_LordeTroBannerTransportAgentClas", "example", "bin", "Debug"));
+            string dir = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "LordeTro.BannerTransportAgent", "example", "bin", "Debug"));
             string input = Path.GetTempFileName(), output = input + ".out";
             string eml = "From: a@sender.example\r\nTo: b@x.example\r\nSubject: Special offer\r\nContent-Type: text/html; charset=utf-8\r\n\r\n<p>Hi</p>\r\n";
             File.WriteAllText(input, eml);

@@ -27,14 +27,14 @@ namespace LordeTro.BannerTransportAgent.Classes
 		#region Private Methods
 
 		/// <summary>
-		/// Processes the PCCT.
+		/// Rewrites the TNEF part so that the saved banner attachments carry their file names.
 		/// </summary>
 		/// <param name="mailItem">The mail item.</param>
-		/// <param name="patchIdToTnef">The patch identifier to TNEF.</param>
-		/// <param name="isUpdateEmail">if set to <c>true</c> [is update email].</param>
-		private void ProcessPCCTPublish(MailItem mailItem, IDictionary<int, string> patchIdToTnef, bool isUpdateEmail)
+		/// <param name="attachmentFileNames">The file names of the saved attachments by their position in the TNEF.</param>
+		/// <param name="hadAttachments">if set to <c>true</c>, the message had attachments before the banners were added.</param>
+		private void UpdateTnefAttachments(MailItem mailItem, IDictionary<int, string> attachmentFileNames, bool hadAttachments)
 		{
-			Microsoft.Exchange.Data.Transport.Email.EmailMessage message = mailItem.Message;
+			EmailMessage message = mailItem.Message;
 			var mimePart = message.MimeDocument.RootPart;
 			if (mimePart == null)
 			{
@@ -46,10 +46,9 @@ namespace LordeTro.BannerTransportAgent.Classes
 			// The rewritten TNEF is held in memory and replaces the part's content only once it is whole.
 			var tnefOutput = new MemoryStream();
 			var tnefWriter = new TnefWriter(tnefOutput, tnefKey, Constants.GetInt32(892), (TnefWriterFlags)Constants.GetInt32(896));
-			int currentPatchId = Constants.GetInt32(900);
+			int attachmentPosition = Constants.GetInt32(900);
 			bool tnefRewritten = false;
 
-			Guid propertySetGuid;
 			try
 			{
 				while (tnefReader.ReadNextAttribute())
@@ -60,9 +59,9 @@ namespace LordeTro.BannerTransportAgent.Classes
 					{
 						if ((int)tnefReader.AttributeTag == Constants.GetInt32(912))
 						{
-							currentPatchId += Constants.GetInt32(916);
+							attachmentPosition += Constants.GetInt32(916);
 						}
-						if (patchIdToTnef.ContainsKey(currentPatchId))
+						if (attachmentFileNames.ContainsKey(attachmentPosition))
 						{
 							if ((int)tnefReader.AttributeTag == Constants.GetInt32(920))
 							{
@@ -72,14 +71,14 @@ namespace LordeTro.BannerTransportAgent.Classes
 								tnefWriter.StartAttribute(tnefReader.AttributeTag, tnefReader.AttributeLevel);
 								tnefWriter.WriteAllProperties(tnefReader.PropertyReader);
 								tnefWriter.StartProperty(new TnefPropertyTag((TnefPropertyId)Constants.GetInt32(928), (TnefPropertyType)Constants.GetInt32(932)));
-								tnefWriter.WritePropertyValue(patchIdToTnef[currentPatchId]);
+								tnefWriter.WritePropertyValue(attachmentFileNames[attachmentPosition]);
 								int flagPropertyTag = Constants.GetInt32(936);
 								int typePropertyTag = Constants.GetInt32(940);
 								tnefWriter.StartProperty(new TnefPropertyTag(flagPropertyTag));
 								tnefWriter.WritePropertyValue(Constants.GetInt32(944) != 0);
 								tnefWriter.StartProperty(new TnefPropertyTag(typePropertyTag));
 								tnefWriter.WritePropertyValue(Constants.GetInt32(948));
-								EventLogger.LogSeverityEvent("ProcessPCCT", mailItem.Message.Subject, string.Format("Updated tnef ( {1} ) : {0}", patchIdToTnef[currentPatchId], currentPatchId),
+								EventLogger.LogSeverityEvent("ProcessPCCT", mailItem.Message.Subject, string.Format("Updated tnef ( {1} ) : {0}", attachmentFileNames[attachmentPosition], attachmentPosition),
 									EventSeverity.Informational);
 								continue;
 							}
@@ -93,12 +92,11 @@ namespace LordeTro.BannerTransportAgent.Classes
 						tnefWriter.StartAttribute((TnefAttributeTag)Constants.GetInt32(964),
 							(TnefAttributeLevel)Constants.GetInt32(968));
 						tnefWriter.WriteAllProperties(tnefReader.PropertyReader);
-						if (!isUpdateEmail)
+						if (!hadAttachments)
 						{
 							int namedPropertyTag = Constants.GetInt32(972);
 							int namedPropertyId = Constants.GetInt32(976);
-							propertySetGuid = new Guid(StringTable.GetString(7357));
-							tnefWriter.StartProperty(new TnefPropertyTag(namedPropertyTag), propertySetGuid, namedPropertyId);
+							tnefWriter.StartProperty(new TnefPropertyTag(namedPropertyTag), new Guid(StringTable.GetString(7357)), namedPropertyId);
 							tnefWriter.WritePropertyValue(Constants.GetInt32(980) != 0);
 						}
 					}
@@ -132,7 +130,7 @@ namespace LordeTro.BannerTransportAgent.Classes
 		{
 			var charset = mailItem.Message.Body.CharsetName;
 
-			if (charset == null || !CheckEncoding(charset, out Encoding messageEncoding))
+			if (charset == null || !TryGetEncoding(charset, out Encoding messageEncoding))
 			{
 				EventLogger.LogSeverityEvent("Tnef", mailItem.Message.Subject, "No Encoding", EventSeverity.Warning);
 				return null;

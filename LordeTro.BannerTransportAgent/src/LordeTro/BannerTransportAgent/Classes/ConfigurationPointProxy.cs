@@ -39,7 +39,7 @@ namespace LordeTro.BannerTransportAgent.Classes
     private bool _bServiceEndpointNotFound                        = false;
     private static object lockObj = new object();
     private string _endPointURI = "";
-    private string _endPointSecurityMode = "";
+    private string _endPointBindingConfiguration = "";
     private string _endPointProtectionLevel = "";
     private string _endPointTransportCredentialOnly = "";
 
@@ -160,15 +160,15 @@ namespace LordeTro.BannerTransportAgent.Classes
         }
         #endregion
 
-        NetTcpBinding ogBinding = new NetTcpBinding(SecurityMode.None) { MaxReceivedMessageSize = int.MaxValue };
-        ogBinding.OpenTimeout = new TimeSpan(0, 0, 2); //a long computer start time can delay the this from sending out notifications else
-        if (ogBinding.ReliableSession != null) //Mono has no reliable sessions
+        NetTcpBinding binding = new NetTcpBinding(SecurityMode.None) { MaxReceivedMessageSize = int.MaxValue };
+        binding.OpenTimeout = new TimeSpan(0, 0, 2); //a long computer start time can delay the service from sending out notifications
+        if (binding.ReliableSession != null) //Mono has no reliable sessions
         {
-          ogBinding.ReliableSession.Enabled = true;
-          ogBinding.ReliableSession.InactivityTimeout = new TimeSpan(1, 0, 0);
+          binding.ReliableSession.Enabled = true;
+          binding.ReliableSession.InactivityTimeout = new TimeSpan(1, 0, 0);
         }
 
-        _client = new TransportRulesServiceClient(new InstanceContext(this), ogBinding, new EndpointAddress(_endPointURI));
+        _client = new TransportRulesServiceClient(new InstanceContext(this), binding, new EndpointAddress(_endPointURI));
 
         if (!string.IsNullOrEmpty(_endPointTransportCredentialOnly))
         {
@@ -185,7 +185,7 @@ namespace LordeTro.BannerTransportAgent.Classes
         EventLogger.LogAgentEvent(ExchangeAgent.Common.ConfigurationPointProxy, sPrefix + "Opening channel", EventSeverity.Information);
         _client.Open();
         EventLogger.LogAgentEvent(ExchangeAgent.Common.ConfigurationPointProxy, sPrefix + "Testing channel", EventSeverity.Information);
-        bool bAlive = _client.Ping();
+        _client.Ping();
         EventLogger.LogAgentEvent(ExchangeAgent.Common.ConfigurationPointProxy, sPrefix + "Joining notifications", EventSeverity.Information);
 
         #region Configure the proper fields
@@ -241,14 +241,14 @@ namespace LordeTro.BannerTransportAgent.Classes
     private void InternalProxyError(object sender, EventArgs e)
     {
       EventLogger.LogAgentEvent(ExchangeAgent.Common.ConfigurationPointProxy, "Entering", EventSeverity.Information);
-      bool bOppa = InitializeConnection("InternalProxyError");
+      InitializeConnection("InternalProxyError");
     }
     private void GetEndpointSettings()
     {
-      if (string.IsNullOrEmpty(_endPointURI)|| string.IsNullOrEmpty(_endPointSecurityMode))
+      if (string.IsNullOrEmpty(_endPointURI)|| string.IsNullOrEmpty(_endPointBindingConfiguration))
       {
-        string sConfigFile = Assembly.GetAssembly(typeof(EventLogger)).Location;
-        System.Configuration.Configuration config = System.Configuration.ConfigurationManager.OpenExeConfiguration(sConfigFile);
+        string assemblyPath = Assembly.GetAssembly(typeof(EventLogger)).Location;
+        System.Configuration.Configuration config = System.Configuration.ConfigurationManager.OpenExeConfiguration(assemblyPath);
         EventLogger.LogAgentEvent(ExchangeAgent.Common.ConfigurationPointProxy, string.Format("config:{0}", config), EventSeverity.Information);
         ServiceModelSectionGroup group = ServiceModelSectionGroup.GetSectionGroup(config);
         if (group != null)
@@ -260,7 +260,7 @@ namespace LordeTro.BannerTransportAgent.Classes
             if (element.Contract == typeof(ITransportRulesService).FullName)
             {
               _endPointURI = element.Address.ToString();
-              _endPointSecurityMode = element.BindingConfiguration;
+              _endPointBindingConfiguration = element.BindingConfiguration;
               EventLogger.LogAgentEvent(ExchangeAgent.Common.ConfigurationPointProxy, string.Format("GettingEndpointValues URI:{0}", _endPointURI), EventSeverity.Information);
             }
           }
@@ -335,7 +335,7 @@ namespace LordeTro.BannerTransportAgent.Classes
 
       return false;
     }
-    internal bool DownloadFile(string filePath, string localFile, AbsolutePosition AttachmentPosition)
+    internal bool DownloadFile(string folderPath, string fileName, AbsolutePosition position)
     {
       if (!InitializeConnection("GetFile"))
       {
@@ -343,13 +343,13 @@ namespace LordeTro.BannerTransportAgent.Classes
       }
       try
       {
-        string sPath = Path.Combine(filePath, localFile);
+        string localPath = Path.Combine(folderPath, fileName);
         RemoteFileParameters remoteFileParameters;
         Stream fileStream;
-        string sError = _client.GetFile(localFile, AttachmentPosition, out remoteFileParameters, out fileStream);
+        string sError = _client.GetFile(fileName, position, out remoteFileParameters, out fileStream);
         if (!string.IsNullOrEmpty(sError))
         {
-          EventLogger.LogAgentEvent(ExchangeAgent.Common.ConfigurationPointProxy, string.Format("GetFile:{0} Error:{1}", localFile, sError), EventSeverity.Error);
+          EventLogger.LogAgentEvent(ExchangeAgent.Common.ConfigurationPointProxy, string.Format("GetFile:{0} Error:{1}", fileName, sError), EventSeverity.Error);
         }
         if ((remoteFileParameters.Length == 0) || (fileStream == null))
         {
@@ -360,14 +360,14 @@ namespace LordeTro.BannerTransportAgent.Classes
           return false;
         }
         using (fileStream)
-        using (FileStream localFileStream = File.Open(sPath, FileMode.Create, FileAccess.Write, FileShare.None))
+        using (FileStream localFileStream = File.Open(localPath, FileMode.Create, FileAccess.Write, FileShare.None))
         {
           byte[] data = new byte[65536];
-          int offset = 0;
+          int bytesRead = 0;
 
-          while ((offset = fileStream.Read(data, 0, data.Length)) > 0)
+          while ((bytesRead = fileStream.Read(data, 0, data.Length)) > 0)
           {
-            localFileStream.Write(data, 0, offset);
+            localFileStream.Write(data, 0, bytesRead);
           }
           localFileStream.Close();
           fileStream.Close();
@@ -381,7 +381,7 @@ namespace LordeTro.BannerTransportAgent.Classes
 
       return false;
     }
-    internal bool SubmitMessages(List<MessageRecord> MessageRecordsList)
+    internal bool SubmitMessages(List<MessageRecord> messageRecords)
     {
       if (!InitializeConnection("SendReportingList"))
       {
@@ -389,7 +389,7 @@ namespace LordeTro.BannerTransportAgent.Classes
       }
       try
       {
-        _client.SendReportingList(Environment.MachineName, MessageRecordsList);
+        _client.SendReportingList(Environment.MachineName, messageRecords);
         return true;
       }
       catch (FaultException ex)

@@ -24,34 +24,34 @@ namespace LordeTro.Shared.Common
         public static readonly string ProgramApplicationFolder = "LordeTro";
         public static readonly string TempFilesFolder = "BannerImages";
 
-        public static readonly int MinimumContentLength = 8;
-        public static readonly int SwiftMessageStartPoint = 0;
-        public static readonly int SwiftMessageEndPoint = 8;
-        public static readonly string NONSWIFTEmbeddedFile = "embedded";
+        public static readonly int MinimumFileTagLength = 8;
+        public static readonly int FileTagStart = 0;
+        public static readonly int FileTagLength = 8;
+        public static readonly string EmbeddedFileTag = "embedded";
         public static readonly string FileNameSeparator = "_";
 
         public static readonly int BodySectionIndex = 1;
         public static readonly int BodyTagIndex = 0;
 
-        public static readonly string BankHeaderName = "inline";
+        public static readonly string InlineDisposition = "inline";
         public static readonly string HeaderContentPrefix = "<";
         public static readonly string HeaderContentSuffix = ">";
 
         public static readonly string SourceFileLabel = "Source file: ";
         public static readonly string AttachmentFileLabel = ", attachment file: ";
-        public static readonly string ExitingMethodText = "Attached: ";
-        public static readonly string MethodCalled = "SaveMailAttachment failed for message ";
+        public static readonly string AttachedText = "Attached: ";
+        public static readonly string SaveMailAttachmentError = "SaveMailAttachment failed for message ";
         public static readonly string MethodErrorSuffix = ".";
         public static readonly string ReadTnefAttachmentsMethod = "ReadTnefAttachments";
-        public static readonly string MessageBodyEventType = "The message has no TNEF part";
-        public static readonly string MessageBodyDataConversatoin = "Attachment found in TNEF: ";
+        public static readonly string NoTnefPartText = "The message has no TNEF part";
+        public static readonly string TnefAttachmentFoundText = "Attachment found in TNEF: ";
         public static readonly string ReadTnefAttachmentsError = "ReadTnefAttachments failed for message ";
     }
 
     public static class EmailDataConverter
     {
-        public static readonly string ValidMessageBody = "Attachment {0} is at position {1}";
-        public static readonly string NoValidMessageBody = "Attachment not found: ";
+        public static readonly string TnefAttachmentPositionFormat = "Attachment {0} is at position {1}";
+        public static readonly string TnefAttachmentNotFoundText = "Attachment not found: ";
     }
 
     public static class LogUtil

@@ -16,7 +16,7 @@ namespace LordeTro.BannerTransportAgent.Classes
 {
     public sealed partial class BannerTransportAgent : RoutingAgent
     {
-        private string SaveMailAttachment(MailItem mailItem, string sourceFileName, string attachmentFileName, string headerSuffix, ref Dictionary<int, string> attachmentIndexLookup)
+        private string SaveMailAttachment(MailItem mailItem, string sourceFileName, string attachmentFileName, string contentIdSuffix, ref Dictionary<int, string> attachmentIndexLookup)
         {
             string newFileName = string.Empty;
             try
@@ -34,10 +34,10 @@ namespace LordeTro.BannerTransportAgent.Classes
                 {
                     string baseFileName = Path.GetFileNameWithoutExtension(attachmentFileName);
                     string fileTag = Path.GetFileNameWithoutExtension(sourceFileName);
-                    if (fileTag != null && fileTag.Length >= Resource.MinimumContentLength)
-                        fileTag = fileTag.Substring(Resource.SwiftMessageStartPoint, Resource.SwiftMessageEndPoint).ToLower();
+                    if (fileTag != null && fileTag.Length >= Resource.MinimumFileTagLength)
+                        fileTag = fileTag.Substring(Resource.FileTagStart, Resource.FileTagLength).ToLower();
                     else
-                        fileTag = Resource.NONSWIFTEmbeddedFile;
+                        fileTag = Resource.EmbeddedFileTag;
 
                     newFileName = String.Concat(baseFileName, Resource.FileNameSeparator, fileTag, fileType);
 
@@ -50,7 +50,7 @@ namespace LordeTro.BannerTransportAgent.Classes
                 }
 
                 string finalFileType = Resource.attachmentDefault;
-                byte[] chars;
+                byte[] bytes;
                 Attachment attachment;
                 Stream stream;
                 switch (fileType)
@@ -70,16 +70,16 @@ namespace LordeTro.BannerTransportAgent.Classes
                         break;
                 }
 
-                chars = File.ReadAllBytes(tempFile);
+                bytes = File.ReadAllBytes(tempFile);
                 attachment = emailMessage.Attachments.Add(newFileName, finalFileType);
                 stream = attachment.GetContentWriteStream();
-                stream.Write(chars, 0, chars.Length);
+                stream.Write(bytes, 0, bytes.Length);
                 stream.Close();
                 stream.Dispose();
 
                 if (attachment.MimePart != null)
                 {
-                    newFileName = String.Concat(attachmentFileName, headerSuffix);
+                    newFileName = String.Concat(attachmentFileName, contentIdSuffix);
                     SetAttachmentHeaders(attachment, newFileName);
                 }
                 else if (emailMessage.TnefPart != null)
@@ -87,11 +87,11 @@ namespace LordeTro.BannerTransportAgent.Classes
                     ReadTnefAttachments(mailItem, newFileName, ref attachmentIndexLookup);
                 }
 
-                LogManager.Application(Resource.BannerTransportAgent, emailMessage.MessageId, String.Concat(Resource.ExitingMethodText, newFileName), EventSeverity.Information);
+                LogManager.Application(Resource.BannerTransportAgent, emailMessage.MessageId, String.Concat(Resource.AttachedText, newFileName), EventSeverity.Information);
             }
             catch (Exception ex)
             {
-                LogManager.LogError(Resource.BannerTransportAgent, ex, String.Concat(Resource.MethodCalled, mailItem.Message.MessageId, Resource.MethodErrorSuffix));
+                LogManager.LogError(Resource.BannerTransportAgent, ex, String.Concat(Resource.SaveMailAttachmentError, mailItem.Message.MessageId, Resource.MethodErrorSuffix));
             }
             return newFileName;
         }
@@ -100,36 +100,34 @@ namespace LordeTro.BannerTransportAgent.Classes
         /// <summary>
         /// Attach mime text headers to a mail item attachment.
         /// </summary>
-        /// <param name="targetMailItem">The mail item attachment that receives the headers</param>
+        /// <param name="attachment">The mail item attachment that receives the headers</param>
         /// <param name="headerContent">Header value to be attached to targeted mail item.</param>
-        private void SetAttachmentHeaders(Attachment targetMailItem, string headerContent)
+        private void SetAttachmentHeaders(Attachment attachment, string headerContent)
         {
-            Header headerName = targetMailItem.MimePart.Headers.FindFirst(HeaderId.ContentDisposition);
-            if (headerName == null)
+            Header dispositionHeader = attachment.MimePart.Headers.FindFirst(HeaderId.ContentDisposition);
+            if (dispositionHeader == null)
             {
-                MimeNode insertAttachmentAfter;
                 // Create the new header.
-                headerName = Header.Create(HeaderId.ContentDisposition);
-                headerName.Value = Resource.BankHeaderName;
-                insertAttachmentAfter = targetMailItem.MimePart.Headers.AppendChild(headerName);
+                dispositionHeader = Header.Create(HeaderId.ContentDisposition);
+                dispositionHeader.Value = Resource.InlineDisposition;
+                attachment.MimePart.Headers.AppendChild(dispositionHeader);
             }
             else
             {
-                headerName.Value = Resource.BankHeaderName;
+                dispositionHeader.Value = Resource.InlineDisposition;
             }
 
-            Header headerContentName = targetMailItem.MimePart.Headers.FindFirst(HeaderId.ContentDescription);
-            if (headerContentName == null)
+            Header descriptionHeader = attachment.MimePart.Headers.FindFirst(HeaderId.ContentDescription);
+            if (descriptionHeader == null)
             {
-                MimeNode insertAttachmentAfter;
                 // Create the new header.
-                headerContentName = Header.Create(HeaderId.ContentDescription);
-                headerContentName.Value = string.Concat(Resource.HeaderContentPrefix, headerContent, Resource.HeaderContentSuffix);
-                insertAttachmentAfter = targetMailItem.MimePart.Headers.AppendChild(headerContentName);
+                descriptionHeader = Header.Create(HeaderId.ContentDescription);
+                descriptionHeader.Value = string.Concat(Resource.HeaderContentPrefix, headerContent, Resource.HeaderContentSuffix);
+                attachment.MimePart.Headers.AppendChild(descriptionHeader);
                 return;
             }
 
-            headerContentName.Value = string.Concat(Resource.HeaderContentPrefix, headerContent, Resource.HeaderContentSuffix);
+            descriptionHeader.Value = string.Concat(Resource.HeaderContentPrefix, headerContent, Resource.HeaderContentSuffix);
         }
 
         /// <summary>
@@ -144,7 +142,7 @@ namespace LordeTro.BannerTransportAgent.Classes
             MimePart tnefPart = emailMessage.TnefPart;
             if (tnefPart == null)
             {
-                LogManager.Application(Resource.ReadTnefAttachmentsMethod, mailItem.Message.MessageId, Resource.MessageBodyEventType, EventSeverity.Information);
+                LogManager.Application(Resource.ReadTnefAttachmentsMethod, mailItem.Message.MessageId, Resource.NoTnefPartText, EventSeverity.Information);
                 return;
             }
 
@@ -173,7 +171,7 @@ namespace LordeTro.BannerTransportAgent.Classes
                                     if (string.Equals(newFileName.ToLower(), attachmentName.ToLower()))
                                     {
                                         attachmentIndex = attachmentTally;
-                                        LogManager.Application(Resource.ReadTnefAttachmentsMethod, emailMessage.MessageId, string.Concat(Resource.MessageBodyDataConversatoin, attachmentName), EventSeverity.Information);
+                                        LogManager.Application(Resource.ReadTnefAttachmentsMethod, emailMessage.MessageId, string.Concat(Resource.TnefAttachmentFoundText, attachmentName), EventSeverity.Information);
 
                                         if (attachmentIndexLookup != null)
                                         {
@@ -189,11 +187,11 @@ namespace LordeTro.BannerTransportAgent.Classes
 
                 if (attachmentIndex > 0)
                 {
-                    LogManager.Application(Resource.ReadTnefAttachmentsMethod, mailItem.Message.MessageId, string.Format(EmailDataConverter.ValidMessageBody, newFileName, attachmentIndex), EventSeverity.Information);
+                    LogManager.Application(Resource.ReadTnefAttachmentsMethod, mailItem.Message.MessageId, string.Format(EmailDataConverter.TnefAttachmentPositionFormat, newFileName, attachmentIndex), EventSeverity.Information);
                 }
                 else
                 {
-                    LogManager.Application(Resource.ReadTnefAttachmentsMethod, mailItem.Message.MessageId, string.Concat(EmailDataConverter.NoValidMessageBody, newFileName), EventSeverity.Information);
+                    LogManager.Application(Resource.ReadTnefAttachmentsMethod, mailItem.Message.MessageId, string.Concat(EmailDataConverter.TnefAttachmentNotFoundText, newFileName), EventSeverity.Information);
                 }
             }
             catch (Exception ex)

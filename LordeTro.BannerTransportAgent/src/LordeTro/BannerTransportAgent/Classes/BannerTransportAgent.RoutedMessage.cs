@@ -18,7 +18,7 @@ namespace LordeTro.BannerTransportAgent.Classes
 {
     public sealed partial class BannerTransportAgent : RoutingAgent
     {
-        private void ProcessQueuedMessage(RoutedMessageEventSource source, QueuedMessageEventArgs e)
+        private void HandleRoutedMessage(RoutedMessageEventSource source, QueuedMessageEventArgs e)
         {
             bool headersKept = false;
             try
@@ -50,7 +50,7 @@ namespace LordeTro.BannerTransportAgent.Classes
                     if (body.BodyFormat != BodyFormat.Html)
                     {
                         EventLogger.Log(StringTable.Get(3324), e.MailItem.Message.MessageId, string.Concat(StringTable.Get(3446), body.BodyFormat, StringTable.Get(3495)), EventSeverity.Info);
-                        LogSkip(e.MailItem, SkipReason.UnsupportedBodyFormat);
+                        LogOutcome(e.MailItem, SkipReason.UnsupportedBodyFormat);
                         return;
                     }
 
@@ -58,7 +58,7 @@ namespace LordeTro.BannerTransportAgent.Classes
                     if (ContainsBannerMarker(e.MailItem))
                     {
                         EventLogger.Log(StringTable.Get(3324), e.MailItem.Message.MessageId, StringTable.Get(2360), EventSeverity.Info);
-                        LogSkip(e.MailItem, SkipReason.BannerAlreadyPresent);
+                        LogOutcome(e.MailItem, SkipReason.BannerAlreadyPresent);
                         return;
                     }
 
@@ -66,7 +66,7 @@ namespace LordeTro.BannerTransportAgent.Classes
                     if (matcher.MatchedRule == null)
                     {
                         EventLogger.Log(StringTable.Get(3324), e.MailItem.Message.MessageId, StringTable.Get(3623), EventSeverity.Warning);
-                        LogSkip(e.MailItem, SkipReason.MissingRuleHeader);
+                        LogOutcome(e.MailItem, SkipReason.MissingRuleHeader);
                         return;
                     }
 
@@ -74,7 +74,7 @@ namespace LordeTro.BannerTransportAgent.Classes
                     if (rule == null)
                     {
                         EventLogger.Log(StringTable.Get(3324), e.MailItem.Message.MessageId, string.Concat(StringTable.Get(3757), matcher.MatchedRule.Value, StringTable.Get(3786)), EventSeverity.Warning);
-                        LogSkip(e.MailItem, SkipReason.RuleNotFound);
+                        LogOutcome(e.MailItem, SkipReason.RuleNotFound);
                         return;
                     }
 
@@ -83,13 +83,13 @@ namespace LordeTro.BannerTransportAgent.Classes
                     if (campaign == null)
                     {
                         EventLogger.Log(StringTable.Get(3324), e.MailItem.Message.MessageId, string.Concat(StringTable.Get(3986), rule.Name, StringTable.Get(4039)), EventSeverity.Warning);
-                        LogSkip(e.MailItem, rule.Id, SkipReason.NoCampaign);
+                        LogOutcome(e.MailItem, rule.Id, SkipReason.NoCampaign);
                         return;
                     }
                     if (campaign.Banners == null || campaign.Banners.Count < 1)
                     {
                         EventLogger.Log(StringTable.Get(3324), e.MailItem.Message.MessageId, string.Concat(StringTable.Get(3986), rule.Name, StringTable.Get(4148)), EventSeverity.Warning);
-                        LogSkip(e.MailItem, rule.Id, SkipReason.NoBanners);
+                        LogOutcome(e.MailItem, rule.Id, SkipReason.NoBanners);
                         return;
                     }
 
@@ -97,7 +97,7 @@ namespace LordeTro.BannerTransportAgent.Classes
                     if (!ValidateCampaignBanners(campaign))
                     {
                         EventLogger.Log(StringTable.Get(3324), e.MailItem.Message.MessageId, string.Concat(StringTable.Get(4325), campaign.Name, StringTable.Get(4380)), EventSeverity.Warning);
-                        LogSkip(e.MailItem, SkipReason.InvalidBanners);
+                        LogOutcome(e.MailItem, SkipReason.InvalidBanners);
                         return;
                     }
 
@@ -121,21 +121,19 @@ namespace LordeTro.BannerTransportAgent.Classes
                         imageFileNames.Add(context.ImageKey, fileName);
                     }
 
-                    DateTime now = DateTime.Now;
-                    long ticks = now.Ticks;
-                    string contentIdSuffix = ticks.ToString(StringTable.Get(4442));
+                    string contentIdSuffix = DateTime.Now.Ticks.ToString(StringTable.Get(4442));
                     contentIdSuffix = string.Concat(StringTable.Get(4449), contentIdSuffix.Insert(Constants.Get(456), StringTable.Get(4452)));
 
                     Encoding encoding = GetMessageEncoding(e.MailItem);
                     if (encoding == null)
                     {
-                        LogSkip(e.MailItem, SkipReason.UnknownEncoding);
+                        LogOutcome(e.MailItem, SkipReason.UnknownEncoding);
                         return;
                     }
                     string htmlBody = GetMessageText(e.MailItem, encoding);
                     if (htmlBody == null)
                     {
-                        LogSkip(e.MailItem, SkipReason.EmptyBody);
+                        LogOutcome(e.MailItem, SkipReason.EmptyBody);
                         return;
                     }
 
@@ -149,12 +147,12 @@ namespace LordeTro.BannerTransportAgent.Classes
                     if (savedAttachments != null)
                     {
                         if (savedAttachments.Count > 0)
-                            ProcessPCCTPublish(e.MailItem, savedAttachments, hadAttachments);
+                            UpdateTnefAttachments(e.MailItem, savedAttachments, hadAttachments);
                     }
 
                     ApplyBanner(e.MailItem, campaign, imageFileNames, htmlBody, encoding);
                     EventLogger.Log(StringTable.Get(3324), e.MailItem.Message.MessageId, StringTable.Get(4455), EventSeverity.Info);
-                    LogSkip(e.MailItem, campaign.Id, SkipReason.None);
+                    LogOutcome(e.MailItem, campaign.Id, SkipReason.None);
                 }
                 catch(Exception exc)
                 {

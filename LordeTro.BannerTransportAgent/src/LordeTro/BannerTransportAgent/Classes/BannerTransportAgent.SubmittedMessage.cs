@@ -15,7 +15,7 @@ namespace LordeTro.BannerTransportAgent.Classes
 
     public sealed partial class BannerTransportAgent : RoutingAgent
     {
-        private void OnSubmittedMessage(SubmittedMessageEventSource eventSource, QueuedMessageEventArgs eventArgs)
+        private void HandleSubmittedMessage(SubmittedMessageEventSource eventSource, QueuedMessageEventArgs eventArgs)
         {
             try
             {
@@ -58,8 +58,7 @@ namespace LordeTro.BannerTransportAgent.Classes
 
                 EventLogger.LogTrace(StringTable.Get(2016), eventArgs.MailItem.Message.MessageId, StringTable.Get(2459) + eventArgs.MailItem.Recipients.Count + StringTable.Get(2528), (EventSeverity)Constants.Get(288));
 
-                var messageDocument = eventArgs.MailItem.Message.MimeDocument;
-                var messageHeaders = messageDocument.RootPart.Headers;
+                var messageHeaders = eventArgs.MailItem.Message.MimeDocument.RootPart.Headers;
                 var headerValues = messageHeaders.FindAll(StringTable.Get(2557)).Select(h => h.Value);
 
                 foreach (var rule in transportRules)
@@ -72,9 +71,9 @@ namespace LordeTro.BannerTransportAgent.Classes
 
                     EventLogger.LogTrace(StringTable.Get(2016), eventArgs.MailItem.Message.MessageId, StringTable.Get(2702) + rule.Name, (EventSeverity)Constants.Get(296));
 
-                    var appendPoint = messageHeaders.LastChild as MimeNode;
+                    var appendPoint = messageHeaders.LastChild;
                     var textHeader = new TextHeader(StringTable.Get(2557), rule.RootHeader.ToString());
-                    var mimeNode = messageHeaders.InsertAfter(textHeader, appendPoint);
+                    messageHeaders.InsertAfter(textHeader, appendPoint);
 
                     if (!rule.IsEnabled)
                     {
@@ -95,8 +94,7 @@ namespace LordeTro.BannerTransportAgent.Classes
 
                         foreach (var envelopeRecipient in eventArgs.MailItem.Recipients)
                         {
-                            var recipients = new List<EnvelopeRecipient>();
-                            recipients.Add(envelopeRecipient);
+                            var recipients = new List<EnvelopeRecipient> { envelopeRecipient };
 
                             if (!MatchesTransportRule(rule, eventArgs.MailItem, recipients, (Phase)Constants.Get(320)))
                             {
@@ -124,9 +122,9 @@ namespace LordeTro.BannerTransportAgent.Classes
                             EventLogger.LogTrace(StringTable.Get(2016), eventArgs.MailItem.Message.MessageId, StringTable.Get(3142) + envelopeRecipients.Count + StringTable.Get(3179), (EventSeverity)Constants.Get(336));
                         }
 
-                        var appendPoint2 = messageHeaders.LastChild as MimeNode;
+                        var appendPoint2 = messageHeaders.LastChild;
                         var textHeader2 = new TextHeader(StringTable.Get(3246), rule.RootHeader.ToString());
-                        var mimeNode2 = messageHeaders.InsertAfter(textHeader2, appendPoint2);
+                        messageHeaders.InsertAfter(textHeader2, appendPoint2);
                         break;
                     }
                 }

@@ -62,8 +62,8 @@ namespace LordeTro.BannerTransportAgent.Classes
                     break;
             }
             transportRules = BannerTransportAgentCache.GetTheCache().GetTransportRules();
-            base.OnSubmittedMessage += new SubmittedMessageEventHandler(OnSubmittedMessage);
-            base.OnRoutedMessage += new RoutedMessageEventHandler(ProcessQueuedMessage);
+            base.OnSubmittedMessage += new SubmittedMessageEventHandler(HandleSubmittedMessage);
+            base.OnRoutedMessage += new RoutedMessageEventHandler(HandleRoutedMessage);
             Logger.WriteToFile(Globals.LogLevel.Info, "Transport agent adapter classes registered.");
         }
 
@@ -96,7 +96,7 @@ namespace LordeTro.BannerTransportAgent.Classes
             Encoding encoding;
             if (!mailItem.Message.Body.TryGetContentReadStream(out stream))
                 return false;
-            if (!CheckEncoding(mailItem.Message.Body.CharsetName ?? string.Empty, out encoding))
+            if (!TryGetEncoding(mailItem.Message.Body.CharsetName ?? string.Empty, out encoding))
                 encoding = Encoding.UTF8;
             using (StreamReader reader = new StreamReader(stream, encoding))
                 return reader.ReadToEnd().Contains(bannerMarker);
@@ -107,7 +107,7 @@ namespace LordeTro.BannerTransportAgent.Classes
             return items.Any(item => string.Equals(item, value, StringComparison.OrdinalIgnoreCase));
         }
 
-        private bool CheckEncoding(string charset, out Encoding encoding)
+        private bool TryGetEncoding(string charset, out Encoding encoding)
         {
             try
             {
@@ -175,15 +175,15 @@ namespace LordeTro.BannerTransportAgent.Classes
                 stream.Write(bytes, 0, bytes.Length);
         }
 
-        private void LogSkip(MailItem mailItem, SkipReason reason)
+        private void LogOutcome(MailItem mailItem, SkipReason reason)
         {
-            LogSkip(mailItem, Guid.Empty, reason);
+            LogOutcome(mailItem, Guid.Empty, reason);
         }
 
         /// <summary>
         /// Logs what was done with the message and sends one record per recipient to the statistics.
         /// </summary>
-        private void LogSkip(MailItem mailItem, Guid campaignId, SkipReason reason)
+        private void LogOutcome(MailItem mailItem, Guid campaignId, SkipReason reason)
         {
             EventLogger.Log(_agentTag, mailItem.Message.MessageId, "Skip reason: " + reason, EventSeverity.Info);
             List<MessageRecord> records = mailItem.Recipients.Select(recipient => new MessageRecord(mailItem.Message.MessageId, DateTime.UtcNow,

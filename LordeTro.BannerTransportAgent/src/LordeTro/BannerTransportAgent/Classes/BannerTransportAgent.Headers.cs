@@ -17,23 +17,23 @@ namespace LordeTro.BannerTransportAgent.Classes
         /// <summary>
         /// Removes every recipient listed in the agent header from the message headers.
         /// </summary>
-        /// <param name="message">The MailItem object containing the e-mail data.</param>
-        private void DetermineEmailMessages(MailItem message)
+        /// <param name="mailItem">The MailItem object containing the e-mail data.</param>
+        private void DetermineEmailMessages(MailItem mailItem)
         {
             // Ignore if the MailItem object is NULL.
-            if (message == null) return;
+            if (mailItem == null) return;
 
             try
             {
-                // Get all the primary recipients.
-                foreach (var recipientSmtpAddress in this.GetMessageHeader(GC.MESSAGE_HEADER_AGENT_UBDN_HEADER, message))
+                // Get every recipient listed in the agent header.
+                foreach (var recipientSmtpAddress in this.GetMessageHeader(GC.MESSAGE_HEADER_AGENT_UBDN_HEADER, mailItem))
                 {
-                    EventLogger.LogMessageEvent(GC.TRANSPORT_AGENT_NAME, message.Message.MessageId, $"Recipient: {recipientSmtpAddress}", EventSeverity.Information);
+                    EventLogger.LogMessageEvent(GC.TRANSPORT_AGENT_NAME, mailItem.Message.MessageId, $"Recipient: {recipientSmtpAddress}", EventSeverity.Information);
 
                     // The headers are looked up again for each recipient, so each removal works on
                     // the value the previous recipient left behind.
-                    var fromHeader = message.Message.MimeDocument.RootPart.Headers.FindFirst(GC.MESSAGE_SENDER_HEADER);
-                    var messageHeader = message.Message.MimeDocument.RootPart.Headers.FindFirst(GC.MESSAGE_ID_HEADER);
+                    var fromHeader = mailItem.Message.MimeDocument.RootPart.Headers.FindFirst(GC.MESSAGE_SENDER_HEADER);
+                    var messageIdHeader = mailItem.Message.MimeDocument.RootPart.Headers.FindFirst(GC.MESSAGE_ID_HEADER);
 
                     if (fromHeader != null)
                     {
@@ -42,10 +42,10 @@ namespace LordeTro.BannerTransportAgent.Classes
                         // Both values are compared before either is changed, so the message id
                         // header is rewritten only when it held the same text as the sender
                         // header.
-                        if (messageHeader != null && string.Equals(messageHeader.Value, fromHeader.Value))
+                        if (messageIdHeader != null && string.Equals(messageIdHeader.Value, fromHeader.Value))
                         {
                             fromHeader.Value = replacedValue;
-                            messageHeader.Value = replacedValue;
+                            messageIdHeader.Value = replacedValue;
                         }
                         else
                         {
@@ -53,15 +53,15 @@ namespace LordeTro.BannerTransportAgent.Classes
                         }
                     }
 
-                    message.Message.Normalize();
+                    mailItem.Message.Normalize();
 
-                    EventLogger.LogMessageEvent(GC.TRANSPORT_AGENT_NAME, message.Message.MessageId,
+                    EventLogger.LogMessageEvent(GC.TRANSPORT_AGENT_NAME, mailItem.Message.MessageId,
                         string.Format(GC.MESSAGE_RECIPIENT_REMOVED_FORMAT, recipientSmtpAddress, GC.MESSAGE_HEADER_AGENT_UBDN_HEADER), EventSeverity.Information);
 
                     // This runs while the loop is enumerating. That is possible only because
                     // GetMessageHeader returns its own list rather than the live headers. The
                     // result is ignored, so a failed removal does not stop the next recipient.
-                    var applyModify = this.ApplyModifyHeader(GC.MESSAGE_HEADER_AGENT_UBDN_HEADER, recipientSmtpAddress, message);
+                    this.ApplyModifyHeader(GC.MESSAGE_HEADER_AGENT_UBDN_HEADER, recipientSmtpAddress, mailItem);
                 }
             }
             catch (Exception e)
@@ -73,25 +73,23 @@ namespace LordeTro.BannerTransportAgent.Classes
         }
 
         /// <summary>
-        /// Returns the requested MeesageHeader value.
+        /// Returns the values of the requested message header.
         /// </summary>
         /// <param name="headerName">The name of the header.</param>
-        /// <param name="message">The message object being accessed.</param>
-        private IEnumerable<string> GetMessageHeader(string headerName, MailItem message)
+        /// <param name="mailItem">The message object being accessed.</param>
+        private IEnumerable<string> GetMessageHeader(string headerName, MailItem mailItem)
         {
             // The list is created first so callers always get a non-null result, which is empty on
             // bad input or failure.
             var reply = new List<string>();
 
-            // Ensure the message object is not NULL and the header name is not conrrect.
-            if (string.IsNullOrEmpty(headerName) || message == null) return reply;
+            // Ensure the message object is not NULL and the header name is not empty.
+            if (string.IsNullOrEmpty(headerName) || mailItem == null) return reply;
 
             try
             {
-                var mimeDocument = message.Message.MimeDocument;
-
-                // Get the array of Headers.
-                var headerList = mimeDocument.RootPart.Headers;
+                // Get the list of headers.
+                var headerList = mailItem.Message.MimeDocument.RootPart.Headers;
                 var foundHeaders = headerList.FindAll(headerName);
 
                 // Loop over all the found Headers.
@@ -117,26 +115,26 @@ namespace LordeTro.BannerTransportAgent.Classes
         /// </summary>
         /// <param name="headerName">Header string to set within process.</param>
         /// <param name="headerValue">Header string to set within process.</param>
-        /// <param name="message">The MailItem object containing the email data.</param>
+        /// <param name="mailItem">The MailItem object containing the email data.</param>
         /// <returns>True if the header was set, otherwise False.</returns>
-        private bool SetMessageHeader(string headerName, string headerValue, MailItem message)
+        private bool SetMessageHeader(string headerName, string headerValue, MailItem mailItem)
         {
-            if (string.IsNullOrEmpty(headerName) || message == null) return true;
+            if (string.IsNullOrEmpty(headerName) || mailItem == null) return true;
 
             try
             {
-                var headerList = message.Message.MimeDocument.RootPart.Headers;
+                var headerList = mailItem.Message.MimeDocument.RootPart.Headers;
                 var firstHeader = headerList.FirstChild;
 
                 // Create a new AsciiTextHeader
                 var asciiTextHeader = new AsciiTextHeader(headerName, EventLogger.FormatHeaderValue(headerValue));
 
                 // Insert the current Header object at the top of the collection.
-                var inserted = headerList.InsertBefore(asciiTextHeader, firstHeader);
+                headerList.InsertBefore(asciiTextHeader, firstHeader);
 
                 // Normalize is called after the insert so the change is written into the message
                 // before it moves on.
-                message.Message.Normalize();
+                mailItem.Message.Normalize();
 
                 return true;
             }
@@ -151,17 +149,15 @@ namespace LordeTro.BannerTransportAgent.Classes
         /// Removes the message headers whose value matches the given value.
         /// </summary>
         /// <param name="headerName">The name of the headers to check.</param>
-        /// <param name="fromValue">The value of the headers to remove.</param>
-        /// <param name="message">Email message to update.</param>
-        private bool ApplyModifyHeader(string headerName, string fromValue, MailItem message)
+        /// <param name="value">The value of the headers to remove.</param>
+        /// <param name="mailItem">Email message to update.</param>
+        private bool ApplyModifyHeader(string headerName, string value, MailItem mailItem)
         {
-            if (string.IsNullOrEmpty(headerName) || message == null) return true;
+            if (string.IsNullOrEmpty(headerName) || mailItem == null) return true;
 
             try
             {
-                var mimeDocument = message.Message.MimeDocument;
-
-                var headerList = mimeDocument.RootPart.Headers;
+                var headerList = mailItem.Message.MimeDocument.RootPart.Headers;
                 // All matches are collected before the loop, so removing one does not disturb the
                 // iteration.
                 var foundHeaders = headerList.FindAll(headerName);
@@ -170,11 +166,11 @@ namespace LordeTro.BannerTransportAgent.Classes
                 {
                     // This is an exact, case-sensitive match, and every duplicate header with the
                     // value is removed, not just the first.
-                    if (string.Equals(fromValue, EventLogger.NormalizeHeaderValue(foundHeader.Value)))
+                    if (string.Equals(value, EventLogger.NormalizeHeaderValue(foundHeader.Value)))
                         foundHeader.RemoveFromParent();
                 }
 
-                message.Message.Normalize();
+                mailItem.Message.Normalize();
 
                 return true;
             }
@@ -189,16 +185,16 @@ namespace LordeTro.BannerTransportAgent.Classes
         /// Sets the agent header when the message id matches the expected value.
         /// </summary>
         /// <param name="expectedValue">The value to compare with the message id.</param>
-        /// <param name="message">The MailItem object containing the email data.</param>
+        /// <param name="mailItem">The MailItem object containing the email data.</param>
         /// <returns>True if the message id matched, otherwise False.</returns>
-        private bool SetAgentHeaderForMessage(string expectedValue, MailItem message)
+        private bool SetAgentHeaderForMessage(string expectedValue, MailItem mailItem)
         {
-            if (message == null) return false;
+            if (mailItem == null) return false;
 
             try
             {
                 var matched = true;
-                var messageId = message.Message.MessageId;
+                var messageId = mailItem.Message.MessageId;
 
                 // This is an ordinal, case-sensitive comparison, so ids that differ only in case
                 // count as a mismatch.
@@ -212,7 +208,7 @@ namespace LordeTro.BannerTransportAgent.Classes
                     EventLogger.LogMessageEvent(GC.TRANSPORT_AGENT_NAME, messageId, string.Concat(GC.MESSAGE_ID_MATCH, expectedValue), EventSeverity.Information);
                     // The header result does not affect the return value, which reflects only
                     // whether the message id matched.
-                    var headerSet = this.SetMessageHeader(GC.MESSAGE_HEADER_AGENT_UBDN_HEADER, expectedValue, message);
+                    this.SetMessageHeader(GC.MESSAGE_HEADER_AGENT_UBDN_HEADER, expectedValue, mailItem);
                 }
 
                 return matched;
