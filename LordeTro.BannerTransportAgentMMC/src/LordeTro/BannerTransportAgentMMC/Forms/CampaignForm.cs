@@ -135,7 +135,7 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
             ruleCampaign.Banners = pictureboxes
                 .Where(p => p.Tag is TransportRuleBanner)
                 .Select(p => p.Tag as TransportRuleBanner)
-                .ToList<TransportRuleBanner>();
+                .ToList();
             ruleCampaign.EnableGoogleAnalytics = chkIsExpire.Checked;
             return ruleCampaign;
         }
@@ -144,46 +144,46 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
         {
             try
             {
-                TransportRuleBanner ought2body = null;
+                TransportRuleBanner editedBanner = null;
                 var sourceControl = cmsBannerOperations.SourceControl;
 
                 if (sourceControl.Tag is TransportRuleBanner)
                 {
                     var ruleBanner = sourceControl.Tag as TransportRuleBanner;
-                    ought2body = RuleEditorForm.ShowRuleEditor(this, ruleBanner.AbsolutePosition, false, ruleBanner);
+                    editedBanner = RuleEditorForm.ShowRuleEditor(this, ruleBanner.AbsolutePosition, false, ruleBanner);
                 }
                 else
                 {
                     switch (sourceControl.Name)
                     {
                         case "picTopLeft":
-                            ought2body = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.TopLeft, false, null);
+                            editedBanner = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.TopLeft, false, null);
                             break;
                         case "picTopMiddle":
-                            ought2body = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.TopCenter, false, null);
+                            editedBanner = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.TopCenter, false, null);
                             break;
                         case "picTopRight":
-                            ought2body = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.TopRight, false, null);
+                            editedBanner = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.TopRight, false, null);
                             break;
                         case "picRightTop":
-                            ought2body = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.SideRight, false, null);
+                            editedBanner = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.SideRight, false, null);
                             break;
                         case "picRightBottom":
-                            ought2body = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.BottomCenter, false, null);
+                            editedBanner = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.BottomCenter, false, null);
                             break;
                         case "picBottomRight":
-                            ought2body = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.BottomRight, false, null);
+                            editedBanner = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.BottomRight, false, null);
                             break;
                         case "picLeftBottom":
-                            ought2body = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.BottomLeft, false, null);
+                            editedBanner = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.BottomLeft, false, null);
                             break;
                         case "picLeftTop":
-                            ought2body = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.SideLeft, false, null);
+                            editedBanner = RuleEditorForm.ShowRuleEditor(this, AbsolutePosition.SideLeft, false, null);
                             break;
                     }
                 }
 
-                if (ought2body == null)
+                if (editedBanner == null)
                 {
                     return;
                 }
@@ -194,13 +194,13 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
                     return;
                 }
 
-                picbox.Tag = ought2body;
+                picbox.Tag = editedBanner;
 
-                if (ought2body.BannerType == BannerType.Image)
+                if (editedBanner.BannerType == BannerType.Image)
                 {
                     picbox.BackgroundImage = Properties.Resources.ImageBanner;
                 }
-                else if (ought2body.BannerType == BannerType.Text)
+                else if (editedBanner.BannerType == BannerType.Text)
                 {
                     picbox.BackgroundImage = Properties.Resources.TextBanner;
                 }
@@ -278,7 +278,7 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
             }
         }
 
-        private void CancelEmptyBanner(object sender, EventArgs e)
+        private void cmsItmRemoveBanner_Click(object sender, EventArgs e)
         {
             var bannerBox = cmsBannerOperations.SourceControl as PictureBox;
             if (bannerBox != null)
@@ -365,8 +365,7 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
                     Application.DoEvents();
                 }
 
-                var browserWindow = webPreview.Document.Window;
-                browserWindow.Open(previewPath, "setupCampaignData", string.Concat(new object[]{
+                webPreview.Document.Window.Open(previewPath, "setupCampaignData", string.Concat(new object[]{
                                                                         "width=",
                                                                         campaignWidth,
                                                                         ",height=",
@@ -543,7 +542,7 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
             cmsItmRemoveBanner.Name = "cmsItmRemoveBanner";
             cmsItmRemoveBanner.Size = new Size(179, 22);
             cmsItmRemoveBanner.Text = SR.CMS_REMOVEBANNER;
-            cmsItmRemoveBanner.Click += new EventHandler(CancelEmptyBanner);
+            cmsItmRemoveBanner.Click += new EventHandler(cmsItmRemoveBanner_Click);
             // 
             // cmsItmShowFullContent
             // 

@@ -59,13 +59,13 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
             this._parentView = (RulesSelectionFormView)parentSelectionFormView;
 
             // Add images for representing enabled/disabled rules
-            System.Windows.Forms.ImageList listBoxImages = new System.Windows.Forms.ImageList();
+            System.Windows.Forms.ImageList ruleImages = new System.Windows.Forms.ImageList();
             // The order sets the indexes: 0 is the enabled image and 1 the disabled one.
-            listBoxImages.Images.Add(Properties.Resources.EnabledImage);
-            listBoxImages.Images.Add(Properties.Resources.DisabledImage);
+            ruleImages.Images.Add(Properties.Resources.EnabledImage);
+            ruleImages.Images.Add(Properties.Resources.DisabledImage);
 
             // assign to this list view
-            this.RuleListView.SmallImageList = listBoxImages;
+            this.RuleListView.SmallImageList = ruleImages;
 
             // initialize selection actions to empty
             this._parentView.SelectionData.ActionsPaneItems.Clear();
@@ -97,16 +97,16 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
         /// </summary>
         private string GetTransportRuleNamesFromListView()
         {
-            StringBuilder retStr = new StringBuilder();
+            StringBuilder names = new StringBuilder();
 
             foreach (System.Windows.Forms.ListViewItem item in this.RuleListView.SelectedItems)
             {
                 // Each name is followed by a line break, so two rules give "A\r\nB\r\n", and no
                 // selection gives an empty string.
-                retStr.Append(item.Text + "\r\n");
+                names.Append(item.Text + "\r\n");
             }
 
-            return retStr.ToString();
+            return names.ToString();
         }
 
         #region ListView Control Events
@@ -121,10 +121,10 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
             if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
                 bool selectionMenu;
-                System.Windows.Forms.ListViewItem clickState = this.RuleListView.GetItemAt(e.X, e.Y);
+                System.Windows.Forms.ListViewItem clickedItem = this.RuleListView.GetItemAt(e.X, e.Y);
 
                 // If we didn't click on a selected item, show the context menu of the view instead
-                if ((clickState == null) || (clickState.Selected == false))
+                if ((clickedItem == null) || (clickedItem.Selected == false))
                 {
                     selectionMenu = false;
                 }
@@ -166,9 +166,9 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                     // Every item's Tag must hold a TransportRule. A wrong type or a null Tag
                     // throws, and the catch below leaves the pane with only the actions added so
                     // far.
-                    TransportRule _localTR = (TransportRule)this.RuleListView.SelectedItems[0].Tag;
+                    TransportRule selectedRule = (TransportRule)this.RuleListView.SelectedItems[0].Tag;
 
-                    if (!_localTR.Enabled)
+                    if (!selectedRule.Enabled)
                     {
                         this._parentView.SelectionData.ActionsPaneItems.Add(new Action(Properties.Resources.Tasks_Rule_Enable,
                             Properties.Resources.Tasks_Rule_Enable_Description, -1, Properties.Resources.Tasks_Rule_Enable));
@@ -180,17 +180,17 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                     }
 
                     // a rule can only move up or down when it is not already the first or the last one
-                    if (_localTR.Priority > ((TransportRule)this.RuleListView.Items[0].Tag).Priority)
+                    if (selectedRule.Priority > ((TransportRule)this.RuleListView.Items[0].Tag).Priority)
                     {
                         this._parentView.SelectionData.ActionsPaneItems.Add(new Action(Properties.Resources.Tasks_Rule_MoveUp,
                             Properties.Resources.Tasks_Rule_MoveUp_Description, -1, Properties.Resources.Tasks_Rule_MoveUp));
                     }
 
                     // This check and the one above it assume the list is sorted by ascending
-                    // BusinessPriority. With priorities 1, 2, 3, rule 1 gets only Move down, rule
+                    // Priority. With priorities 1, 2, 3, rule 1 gets only Move down, rule
                     // 3 only Move up, and rule 2 both. A rule that ties with the first or last
                     // item does not get that move.
-                    if (_localTR.Priority < ((TransportRule)this.RuleListView.Items[this.RuleListView.Items.Count - 1].Tag).Priority)
+                    if (selectedRule.Priority < ((TransportRule)this.RuleListView.Items[this.RuleListView.Items.Count - 1].Tag).Priority)
                     {
                         this._parentView.SelectionData.ActionsPaneItems.Add(new Action(Properties.Resources.Tasks_Rule_MoveDown,
                             Properties.Resources.Tasks_Rule_MoveDown_Description, -1, Properties.Resources.Tasks_Rule_MoveDown));
@@ -201,7 +201,7 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                     this._parentView.SelectionData.ActionsPaneItems.Add(new Action(Properties.Resources.Tasks_Rule_Delete,
                         Properties.Resources.Tasks_Rule_Delete_Description, -1, Properties.Resources.Tasks_Rule_Delete));
 
-                    UpdatePreview(_localTR);
+                    UpdatePreview(selectedRule);
                 }
                 else
                 {
@@ -240,7 +240,7 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
         /// <summary>
         /// Wired to the list's Click event, so every click on an item refreshes the selection pane.
         /// </summary>
-        private void Commands_Click(object sender, EventArgs e)
+        private void RuleListView_Click(object sender, EventArgs e)
         {
             RuleListViewSelectedIndexChanged(sender, e);
         }
@@ -301,10 +301,10 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
-                System.Windows.Forms.ListViewItem clickState = this.RuleListView.GetItemAt(e.X, e.Y);
+                System.Windows.Forms.ListViewItem clickedItem = this.RuleListView.GetItemAt(e.X, e.Y);
                 // Only a double-click off the selection opens the view's menu. A double-click on a
                 // selected item does nothing here.
-                if (clickState == null || !clickState.Selected)
+                if (clickedItem == null || !clickedItem.Selected)
                 {
                     _parentView.ShowContextMenu(this.PointToScreen(e.Location), false);
                 }
@@ -328,13 +328,13 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
             }
 
             // load the page template
-            string html_template = Properties.Resources.RulePreview_Template;
+            string htmlTemplate = Properties.Resources.RulePreview_Template;
 
             // Any failure, such as a campaign without a style sheet, is only traced. The pane then
             // keeps showing the previous page.
             try
             {
-                string rule_html = "";
+                string ruleHtml = "";
 
                 // for each campaign the CSS, then the actual active content
                 foreach (TransportRuleCampaign campaign in rule.Campaigns)
@@ -342,8 +342,8 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                     // The template is a format string with {0} for the style sheet and {1} for the
                     // content, so any literal braces in it must be doubled. Braces inside the
                     // style sheet or the campaign HTML are arguments and need no escaping.
-                    rule_html += String.Format(
-                        html_template,
+                    ruleHtml += String.Format(
+                        htmlTemplate,
                         campaign.StyleSheet
                             .Replace(Properties.Resources.RulePreview_StyleRemove1, "")
                             .Replace(Properties.Resources.RulePreview_StyleRemove2, "")
@@ -357,10 +357,10 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                 }
 
                 // If a non campaign rule is empty, make a visual placeholder for it
-                if (rule_html == "")
+                if (ruleHtml == "")
                 {
-                    rule_html += String.Format(
-                        html_template,
+                    ruleHtml += String.Format(
+                        htmlTemplate,
                         Properties.Resources.RulePreview_NonCampaignRuleSelected,
                         Properties.Resources.RulePreview_UpdatePreviewHTML
                     );
@@ -369,7 +369,7 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                 // The same file name under the temp folder is overwritten on every preview, so all
                 // consoles of this user share one file. GetTempPath ends with a separator, so
                 // plain concatenation forms a valid path.
-                var temp = Path.GetTempPath() + Properties.Resources.RulePreview_TempFileName;
+                var previewFile = Path.GetTempPath() + Properties.Resources.RulePreview_TempFileName;
 
                 // relative content of the page is resolved against the folder of this assembly
                 string baseLocation = Assembly.GetExecutingAssembly().Location;
@@ -380,10 +380,10 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                     + Path.GetDirectoryName(baseLocation).TrimEnd(new char[] { Path.DirectorySeparatorChar })
                     + Properties.Resources.RulePreview_BaseSuffix;
 
-                using (var sw = File.CreateText(temp))
-                    sw.Write(Properties.Resources.RulePreview_Document, baseLocation, rule_html);
+                using (var sw = File.CreateText(previewFile))
+                    sw.Write(Properties.Resources.RulePreview_Document, baseLocation, ruleHtml);
 
-                WebPreviewPane.Url = new Uri( temp );
+                WebPreviewPane.Url = new Uri( previewFile );
             }
             catch (Exception ex)
             {
@@ -424,7 +424,7 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
             this.RuleListView.UseCompatibleStateImageBehavior = false;
             this.RuleListView.View = System.Windows.Forms.View.Details;
             this.RuleListView.SelectedIndexChanged += new System.EventHandler(this.RuleListViewSelectedIndexChanged);
-            this.RuleListView.Click += new System.EventHandler(this.Commands_Click);
+            this.RuleListView.Click += new System.EventHandler(this.RuleListView_Click);
             this.RuleListView.KeyUp += new System.Windows.Forms.KeyEventHandler(this.RuleListView_KeyUp);
             this.RuleListView.MouseClick += new System.Windows.Forms.MouseEventHandler(this.RuleListView_MouseClick);
             this.RuleListView.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.RuleListView_MouseDoubleClick);

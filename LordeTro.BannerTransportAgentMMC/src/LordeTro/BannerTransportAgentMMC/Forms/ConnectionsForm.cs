@@ -25,7 +25,7 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
 
 				HelpRequested += (sender, e) =>
                 {
-                    Help.ShowHelp(this, "BannerTransportAgentServer", HelpNavigator.KeywordIndex, Program.HelpFile);
+                    Help.ShowHelp(this, "BannerTransportAgentServer", HelpNavigator.KeywordIndex, FormHelp.HelpFile);
                     e.Handled = true;
                 };
 
@@ -65,8 +65,7 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
 						item.Text = Convert.ToString(info.ClientType);
 						item.SubItems.Add(Convert.ToString(info.Version));
 						item.SubItems.Add(info.HostName);
-						string loginName = info.UserName == null ? "" : Convert.ToString(info.UserName);
-						item.SubItems.Add(loginName);
+						item.SubItems.Add(info.UserName ?? "");
 						lvInfo.Items.Add(item);
 					}
 				}
@@ -80,7 +79,7 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
 		{
 			// F1是帮助
-			if (keyData == (Keys.F1))
+			if (keyData == Keys.F1)
 				this.ShowHelp();
 
 			return base.ProcessCmdKey(ref msg, keyData);

@@ -24,12 +24,8 @@ namespace LordeTro.BannerTransportAgentMMC
 		    try
 		    {
                 const string searchPath = "BannerTransportAgentDll";
-                Microsoft.ManagementConsole.Advanced.ConsoleSupport.AddLookupFolders(Logger.Instance, searchPath);
-
-
-                Microsoft.ManagementConsole.Advanced.ConsoleSupport.AddAssemblyResolvers(Logger.Instance);
-
-
+                ConsoleSupport.AddLookupFolders(Logger.Instance, searchPath);
+                ConsoleSupport.AddAssemblyResolvers(Logger.Instance);
                 ConsoleSupport.AddLookupFolders(Logger.Instance, Constants.RootPath, true);
                 ConsoleSupport.AddUnmanagedLookupFolders(Logger.Instance, Constants.RootPath, true);
                 ConsoleSupport.AddLookupFolders(Logger.Instance, Environment.CurrentDirectory, false);
@@ -95,12 +91,12 @@ namespace LordeTro.BannerTransportAgentMMC
         /// <summary>
         /// Replaces the root node of this snap-in with the transport node.
         /// </summary>
-        /// <param name="restoreSavedState">Value handed to the transport node.</param>
-        private void OnInitialize(bool restoreSavedState)
+        /// <param name="isConnected">Whether the configuration point service is reachable; handed to the transport node.</param>
+        private void OnInitialize(bool isConnected)
         {
 			try
 			{
-			    RootNode = new TransportScopeNode(restoreSavedState);
+			    RootNode = new TransportScopeNode(isConnected);
 
 			    RootNode.DisplayName = Constants.FrameworkAgentMmcDisplayName;
 

@@ -88,14 +88,14 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                             MessageBoxIcon.Error);
                         return;
                     }
-                    List<Guid> campaignsChecked = 
+                    List<Guid> selectedRuleIds = 
                         new List<Guid>();
                     foreach (var currItem in 
                         _rulesSelectionControl.RuleListView.SelectedItems)
                     {
                         TransportRule currRule = 
                             (TransportRule)((ListViewItem)currItem).Tag;
-                        campaignsChecked.Add(currRule.Id);
+                        selectedRuleIds.Add(currRule.Id);
                     }
                     _rulesSelectionControl.RuleListView.Items.Clear();
                     this.SelectionData.Clear();
@@ -136,34 +136,34 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                         rulesInfoViewItem.SubItems.Add(
                             currRule.Exceptions.Count.ToString(
                             System.Globalization.CultureInfo.InvariantCulture));
-                        string strStartDateTimeFormat = "";
+                        string startDate = "";
                         if (currRule.StartDate != 
                             DateTime.MinValue)
                         {
-                            strStartDateTimeFormat = 
+                            startDate = 
                                 currRule.StartDate.ToString();
                         }
                         else
                         {
-                            strStartDateTimeFormat = 
+                            startDate = 
                                 Resources.TransportRules_InfoNotApplicable;
                         }
                         rulesInfoViewItem.SubItems.Add(
-                            strStartDateTimeFormat);
-                        string strEndDateTimeFormat = "";
+                            startDate);
+                        string endDate = "";
                         if (currRule.EndDate != 
                             DateTime.MinValue)
                         {
-                            strEndDateTimeFormat = 
+                            endDate = 
                                 currRule.EndDate.ToString();
                         }
                         else
                         {
-                            strEndDateTimeFormat = 
+                            endDate = 
                                 Resources.TransportRules_InfoNotApplicable;
                         }
                         rulesInfoViewItem.SubItems.Add(
-                            strEndDateTimeFormat);
+                            endDate);
                         rulesInfoViewItem.SubItems.Add(
                             currRule.Enabled ?
                                 Resources.TransportRuleType_IsRuleGrayListed_GrayList
@@ -178,10 +178,9 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                             currRule.Enabled ?
                             (int)ImagesIndex.RuleEnabled :
                             (int)ImagesIndex.RuleNotEnabled;
-                        var currItem = _rulesSelectionControl.
+                        _rulesSelectionControl.
                             RuleListView.Items.Add(rulesInfoViewItem);
-                        if ((campaignsChecked is List<Guid>) && 
-                            campaignsChecked.Any(
+                        if (selectedRuleIds.Any(
                                 (cd) => (cd == currRule.Id)))
                         {
                             rulesInfoViewItem.Selected = true;
@@ -247,15 +246,15 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                     {
                         GetInitialRulesList();
                     }
-                    else if (actionKey == ActionKeys.TaskRunningShowCondition)
+                    else if (actionKey == ActionKeys.ConnectionsActionKey)
                     {
                         ShowConnections();
                     }
-                    else if (actionKey == ActionKeys.TaskRunningShowSecurity)
+                    else if (actionKey == ActionKeys.PermissionsActionKey)
                     {
                         ShowSecuritySettings();
                     }
-                    else if (actionKey == ActionKeys.TaskRunningShowGeneral)
+                    else if (actionKey == ActionKeys.GlobalSettingsActionKey)
                     {
                         ShowGlobalSettings();
                     }
@@ -270,9 +269,9 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                             ShowLicenseManager();
                         }
                     }
-                    else if (actionKey == ActionKeys.TaskRunningAPI)
+                    else if (actionKey == ActionKeys.CheckForUpdatesActionKey)
                     {
-                        TaskRunningCheckAPIAvailability();
+                        CheckForUpdates();
                     }
                     if (!TransportWCFServiceMgr.IsConnOpen())
                     {
@@ -356,14 +355,14 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
             }
         }        
         private void EnableDisableSelectedRules(
-            bool p_enable)
+            bool enable)
         {
             if (_rulesSelectionControl.RuleListView.SelectedItems.Count == 1)
             {
                 TransportRule selectedRule = (TransportRule)
                     _rulesSelectionControl.RuleListView.SelectedItems[0].Tag;
                 string result = TransportWCFServiceMgr.Instance.
-                    EnableTransportRules(selectedRule.Id, p_enable);
+                    EnableTransportRules(selectedRule.Id, enable);
                 if (!string.Empty.Equals(result))
                 {
                     ShowMessageBox(result,
@@ -372,19 +371,17 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
             }
             else
             {
-                int rulesIndex = 1;
-                List<Guid> campaignsChecked =
+                List<Guid> selectedRuleIds =
                     new List<Guid>();
                 foreach (var currItem in
                     _rulesSelectionControl.RuleListView.SelectedItems)
                 {
                     TransportRule currRule =
                         (TransportRule)((ListViewItem)currItem).Tag;
-                    campaignsChecked.Add(currRule.Id);
-                    rulesIndex++;
+                    selectedRuleIds.Add(currRule.Id);
                 }
                 string result = TransportWCFServiceMgr.Instance.
-                    EnableTransportRules(campaignsChecked, p_enable);
+                    EnableTransportRules(selectedRuleIds, enable);
                 if (!string.Empty.Equals(result))
                 {
                     ShowMessageBox(result,
@@ -393,14 +390,14 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
             }
             GetInitialRulesList();
         }
-        private void ActionMoveSelectedRules(bool p_up)
+        private void ActionMoveSelectedRules(bool moveUp)
         {
             List<Guid> rulesSelected = new List<Guid>();
             foreach (ListViewItem currItem in _rulesSelectionControl.RuleListView.SelectedItems)
             {
                 rulesSelected.Add(((TransportRule)currItem.Tag).Id);
             }
-            string result = TransportWCFServiceMgr.Instance.ChangeTransportRulesPriority(rulesSelected, p_up);
+            string result = TransportWCFServiceMgr.Instance.ChangeTransportRulesPriority(rulesSelected, moveUp);
             if (!string.Empty.Equals(result))
             {
                 ShowMessageBox(result, MessageBoxIcon.Error);
@@ -408,7 +405,7 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
             GetInitialRulesList();
         }
         private void EnableDisableCurrentSelectedRule(
-            bool isEnable)
+            bool enable)
         {
             if (_rulesSelectionControl.RuleListView.SelectedItems.Count == 1)
             {
@@ -418,7 +415,7 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                 TransportWCFServiceMgr.Instance.
                 EnableTransportRule(
                 selectedRule.Id,
-                isEnable);
+                enable);
                 if (!string.Empty.Equals(result))
                 {
                     ShowMessageBox(result, MessageBoxIcon.Error);
@@ -426,23 +423,21 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
             }
             else
             {
-                int rulesIndex = 1;
-                List<Guid> campaignsChecked =
+                List<Guid> selectedRuleIds =
                     new List<Guid>();
                 foreach (var currItem in
                     _rulesSelectionControl.RuleListView.SelectedItems)
                 {
                     TransportRule currRule =
                         (TransportRule)((ListViewItem)currItem).Tag;
-                    campaignsChecked.Add(currRule.Id);
-                    rulesIndex++;
+                    selectedRuleIds.Add(currRule.Id);
                 }
-                var result2 =
+                var result =
                     TransportWCFServiceMgr.Instance.
-                    EnableTransportRule(campaignsChecked, isEnable);
-                if (!string.Empty.Equals(result2))
+                    EnableTransportRule(selectedRuleIds, enable);
+                if (!string.Empty.Equals(result))
                 {
-                    ShowMessageBox(result2,
+                    ShowMessageBox(result,
                         MessageBoxIcon.Error);
                 }
             }
@@ -481,17 +476,17 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                 }
                 if (ruleToEdit.Name != string.Empty)
                 {
-                    CampaignGridForm editAction = new CampaignGridForm(true, ruleToEdit,
+                    CampaignGridForm ruleForm = new CampaignGridForm(true, ruleToEdit,
                         this._rulesSelectionControl.RuleListView.Items);
-                    if (this.SnapIn.Console.ShowDialog(editAction) == DialogResult.OK)
+                    if (this.SnapIn.Console.ShowDialog(ruleForm) == DialogResult.OK)
                     {
                         ruleToEdit =
-                            editAction.CurrentRule;
-                        string getMessage =
+                            ruleForm.CurrentRule;
+                        string error =
                             TransportWCFServiceMgr.Instance.
                             UpdateTransportRule(ruleToEdit,
                                 true);
-                        if (string.Empty.Equals(getMessage))
+                        if (string.Empty.Equals(error))
                         {
                             GetInitialRulesList();
                         }
@@ -499,7 +494,7 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                         {
                             ShowMessageBox(string.Format("{0} {1}",
                                 Resources.UpdateRuleWindow_MessageBox,
-                                getMessage),
+                                error),
                                 MessageBoxIcon.Error);
                         }
                     }
@@ -518,7 +513,7 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                     TransportEventLogger.EventSource,
                     ex,
                     Resources.TransportEvent_AgentInternalServerror_Message);
-                DialogResult dr = MessageBox.Show(strError,
+                MessageBox.Show(strError,
                     Resources.ProductName,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error,
@@ -556,15 +551,15 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                         currCampaign.Id = Guid.NewGuid();
                     }
                 }
-                CampaignGridForm editAction = new CampaignGridForm(true, ruleToCopy, this._rulesSelectionControl.RuleListView.Items);
-                if (this.SnapIn.Console.ShowDialog(editAction) == DialogResult.OK)
+                CampaignGridForm ruleForm = new CampaignGridForm(true, ruleToCopy, this._rulesSelectionControl.RuleListView.Items);
+                if (this.SnapIn.Console.ShowDialog(ruleForm) == DialogResult.OK)
                 {
-                    ruleToCopy = editAction.CurrentRule;
-                    string getMessage =
+                    ruleToCopy = ruleForm.CurrentRule;
+                    string error =
                         TransportWCFServiceMgr.Instance.
                         UpdateTransportRule(ruleToCopy,
                             true);
-                    if (string.Empty.Equals(getMessage))
+                    if (string.Empty.Equals(error))
                     {
                         GetInitialRulesList();
                     }
@@ -572,7 +567,7 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                     {
                         ShowMessageBox(string.Format("{0} {1}",
                             Resources.UpdateRuleWindow_MessageBox,
-                            getMessage),
+                            error),
                             MessageBoxIcon.Error);
                     }
                 }
@@ -586,7 +581,7 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                     TransportEventLogger.EventSource,
                     ex,
                     Resources.TransportEvent_AgentInternalServerror_Message);
-                DialogResult dr = MessageBox.Show(strError,
+                MessageBox.Show(strError,
                     Resources.ProductName,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error,
@@ -602,15 +597,15 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                     ShowProvisioningFunctionality();
                     return;
                 }
-                CampaignGridForm editAction = new CampaignGridForm(true, null, _rulesSelectionControl.RuleListView.Items);
-                if (this.SnapIn.Console.ShowDialog(editAction) == DialogResult.OK)
+                CampaignGridForm ruleForm = new CampaignGridForm(true, null, _rulesSelectionControl.RuleListView.Items);
+                if (this.SnapIn.Console.ShowDialog(ruleForm) == DialogResult.OK)
                 {
-                    TransportRule ruleToCreate = editAction.CurrentRule;
-                    string getMessage =
+                    TransportRule ruleToCreate = ruleForm.CurrentRule;
+                    string error =
                         TransportWCFServiceMgr.Instance
                         .UpdateTransportRule(ruleToCreate,
                         true);
-                    if (string.Empty.Equals(getMessage))
+                    if (string.Empty.Equals(error))
                     {
                         GetInitialRulesList();
                     }
@@ -618,7 +613,7 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                     {
                         ShowMessageBox(string.Format("{0} {1}",
                             Resources.NewRule_InvalidConditions,
-                            getMessage),
+                            error),
                             MessageBoxIcon.Error);
                     }
                 }
@@ -640,19 +635,19 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                 GetConnectionsInfo();
             if (connectionsInfo != null)
             {
-                var nonLocalABSClientsPresent = connectionsInfo.FirstOrDefault(
-                    ConnectionIsLoaded);
-                if (nonLocalABSClientsPresent != null)
+                var misconfiguredClient = connectionsInfo.FirstOrDefault(
+                    HasConfigurationError);
+                if (misconfiguredClient != null)
                 {
-                    ShowMessageBox(nonLocalABSClientsPresent.StatusMessage,
+                    ShowMessageBox(misconfiguredClient.StatusMessage,
                         MessageBoxIcon.Error);
                     connectionsInfo = null;
                 }
             }
             if (connectionsInfo != null)
             {
-                ConnectionsForm cf = new ConnectionsForm(connectionsInfo);
-                var res = this.SnapIn.Console.ShowDialog(cf);
+                ConnectionsForm connectionsForm = new ConnectionsForm(connectionsInfo);
+                this.SnapIn.Console.ShowDialog(connectionsForm);
             }
         }
         private void ShowLicenseManager()
@@ -715,7 +710,7 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                 GetSecurityConfiguration();
             if (result is string)
             {
-                ShowMessageBox(Convert.ToString(result),
+                ShowMessageBox((string)result,
                     MessageBoxIcon.Error);
                 return;
             }
@@ -728,12 +723,10 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                 if (this.SnapIn.Console.ShowDialog(permForm) == 
                     DialogResult.OK)
                 {
-                    SecurityConfiguration ConfigInfoPointDataUpdated =
-                        permForm.SecurityConfig;
                     var resultUpdateSecurityInfo =
                         TransportWCFServiceMgr.Instance.
                         UpdateSecurityConfiguration(
-                            ConfigInfoPointDataUpdated);
+                            permForm.SecurityConfig);
                     if (string.Empty.Equals(resultUpdateSecurityInfo))
                     {
                         return;
@@ -753,7 +746,7 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                 GetConfigurationInfo();
             if (result is string)
             {
-                ShowMessageBox(Convert.ToString(result),
+                ShowMessageBox((string)result,
                     MessageBoxIcon.Error);
                 return;
             }
@@ -766,12 +759,10 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                 if (this.SnapIn.Console.ShowDialog(globalSettingsForm) ==
                     DialogResult.OK)
                 {
-                    ConfigurationPointData ConfigInfoPointDataUpdated =
-                        globalSettingsForm.ConfigData;
                     var resultUpdateConfigInfo =
                         TransportWCFServiceMgr.Instance.
                         UpdateConfigurationInfo(
-                            ConfigInfoPointDataUpdated);
+                            globalSettingsForm.ConfigData);
                     if (string.Empty.Equals(resultUpdateConfigInfo))
                     {
                         return;
@@ -784,12 +775,12 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                 }
             }
         }
-        private void TaskRunningCheckAPIAvailability()
+        private void CheckForUpdates()
         {
-            MmcUserInteraction parentWindow =
+            MmcUserInteraction userInteraction =
                 new MmcUserInteraction(this.SnapIn.Console,
                 Resources.ProductName, Resources.ProductIcon);
-            UserInteractionManager.Show(parentWindow,
+            UserInteractionManager.Show(userInteraction,
                 _licensedProductInfo, true);
         }
 
@@ -841,20 +832,18 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
                         }
                         else
                         {
-                            int rulesIndex = 1;
-                            List<Guid> campaignsChecked =
+                            List<Guid> selectedRuleIds =
                                 new List<Guid>();
                             foreach (var currItem in
                                 _rulesSelectionControl.RuleListView.SelectedItems)
                             {
                                 TransportRule currRule =
                                     (TransportRule)((ListViewItem)currItem).Tag;
-                                campaignsChecked.Add(currRule.Id);
-                                rulesIndex++;
+                                selectedRuleIds.Add(currRule.Id);
                             }
                             string result =
                                 TransportWCFServiceMgr.Instance.
-                                DeleteTransportRules(campaignsChecked);
+                                DeleteTransportRules(selectedRuleIds);
                             if (!string.Empty.Equals(result))
                             {
                                 ShowMessageBox(result,
@@ -892,12 +881,12 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
             messageBoxParameters.Buttons = MessageBoxButtons.OK;
             messageBoxParameters.Icon = messageBoxIconType;
             messageBoxParameters.DefaultButton = MessageBoxDefaultButton.Button1;
-            DialogResult dr = this.SnapIn.Console.ShowDialog(messageBoxParameters);
+            this.SnapIn.Console.ShowDialog(messageBoxParameters);
         }
 
-        void OnNotifyReceived(NotificationType p_notifyType)
+        void OnNotifyReceived(NotificationType notificationType)
         {
-            switch (p_notifyType)
+            switch (notificationType)
             {
                 case NotificationType.PermissionsError:
                 case NotificationType.ConnectionAvailable:
@@ -923,29 +912,29 @@ namespace LordeTro.BannerTransportAgentMMC.CustomControls
             foreach (ListViewItem currItem in
                 this._rulesSelectionControl.RuleListView.Items)
             {
-                int emailsOut = 0, messagesBlocked = 0,
-                    emailsToBeBlocked = 0;
+                int totalRecipients = 0, uniqueRecipients = 0,
+                    clicks = 0;
                 TransportRule currRule = (TransportRule)currItem.Tag;
-                var campaignForCurrRule = campaignStats.
+                var ruleStats = campaignStats.
                     FirstOrDefault(
                     (cd) => cd.CampaignId == currRule.Id);
-                if (campaignForCurrRule != null)
+                if (ruleStats != null)
                 {
-                    emailsOut = campaignForCurrRule.TotalRecipientsCount;
-                    messagesBlocked = campaignForCurrRule.UniqueRecipientsCount;
-                    emailsToBeBlocked = campaignForCurrRule.ClickCount;
+                    totalRecipients = ruleStats.TotalRecipientsCount;
+                    uniqueRecipients = ruleStats.UniqueRecipientsCount;
+                    clicks = ruleStats.ClickCount;
                 }
-                currItem.SubItems[8].Text = emailsOut.ToString("0,0");
-                currItem.SubItems[9].Text = messagesBlocked.ToString("0,0");
-                currItem.SubItems[10].Text = emailsToBeBlocked.ToString("0,0");
+                currItem.SubItems[8].Text = totalRecipients.ToString("0,0");
+                currItem.SubItems[9].Text = uniqueRecipients.ToString("0,0");
+                currItem.SubItems[10].Text = clicks.ToString("0,0");
             }
         }
-        private static bool ConnectionIsLoaded
-            (ClientInfo cInfo)
+        private static bool HasConfigurationError
+            (ClientInfo client)
         {
-            if (cInfo.ClientState == ClientState.InvalidConfiguration)
+            if (client.ClientState == ClientState.InvalidConfiguration)
             {
-                return (String.Empty == cInfo.IpAddress);
+                return (String.Empty == client.IpAddress);
             }
             return false;
         }

@@ -10,11 +10,11 @@ namespace LordeTro.BannerTransportAgentMMC.DataModels
         // actions of the view
         internal static readonly string NewActionKey = Resources.Tasks_Rules_Action1;
         internal static readonly string RefreshActionKey = Resources.Tasks_Rules_Action2;
-        internal static readonly string TaskRunningShowCondition = Resources.Tasks_Rules_Action3;
-        internal static readonly string TaskRunningShowSecurity = Resources.Tasks_Rules_Action4;
-        internal static readonly string TaskRunningShowGeneral = Resources.Tasks_Rules_Action5;
+        internal static readonly string ConnectionsActionKey = Resources.Tasks_Rules_Action3;
+        internal static readonly string PermissionsActionKey = Resources.Tasks_Rules_Action4;
+        internal static readonly string GlobalSettingsActionKey = Resources.Tasks_Rules_Action5;
         internal static readonly string TaskRunningLicense = Resources.Tasks_Rules_Action6;
-        internal static readonly string TaskRunningAPI = Resources.Tasks_Rules_Action7;
+        internal static readonly string CheckForUpdatesActionKey = Resources.Tasks_Rules_Action7;
 
         // actions of the selected rules
         internal static readonly string PropertiesActionKey = Resources.Tasks_Rule_Edit;

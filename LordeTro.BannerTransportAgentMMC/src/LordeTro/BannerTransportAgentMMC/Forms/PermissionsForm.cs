@@ -131,7 +131,7 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
             }
             else if (group.Permissions.Contains(permission))
             {
-                bool removed = group.Permissions.Remove(permission);
+                group.Permissions.Remove(permission);
             }
         }
 
@@ -152,7 +152,7 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
             group.Permissions.Add(Permission.Read);
             group.Permissions.Add(Permission.Modify);
 
-            int index = _securityGroupBindingSource.Add(group);
+            _securityGroupBindingSource.Add(group);
         }
 
         /// <summary>
@@ -215,7 +215,7 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
                         if (!group.Members.Any(m => m.Name == loginName))
                         {
                             SecurityMember newMember = new SecurityMember((searchResult.Type == ObjectClasses.User ? MemberType.User : MemberType.Group), loginName, displayName);
-                            int index = _securityMemberBindingSource.Add(newMember);
+                            _securityMemberBindingSource.Add(newMember);
                         }
                     }
                 }
@@ -223,7 +223,7 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
             catch (Exception ex)
             {
                 Logger.Instance.Log(ex, "Failed to validate SQL connection.", EventSeverity.Warning);
-                DialogResult result = MessageBox.Show(ex.Message, "Operation Failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "Operation Failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -238,7 +238,7 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
                 topic = string.Concat(topic, "#permissions");
             }
 
-            Help.ShowHelp(this, "BannerTransportAgent.chm", HelpNavigator.Topic, topic);
+            Help.ShowHelp(this, MMCHelp.MMCHelpFile, HelpNavigator.Topic, topic);
             hevent.Handled = true;
         }
 
@@ -365,8 +365,8 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
         private CheckedListBox lstAvailablePermissions;
         private BindingSource _securityGroupBindingSource;
         private BindingSource _securityMemberBindingSource;
-        private DataGridViewImageColumn iconMemberColumn;
-        private DataGridViewTextBoxColumn displayNameColumn;
+        private DataGridViewImageColumn securityGroupIconColumn;
+        private DataGridViewTextBoxColumn securityGroupNameColumn;
         private ImageList imageList;
         private DataGridViewTextBoxColumn nameColumn;
         private DataGridViewTextBoxColumn loginNameColumn;
@@ -404,8 +404,8 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
             this.securityTabControl = new System.Windows.Forms.TabControl();
             this.securityGroupTabPage = new System.Windows.Forms.TabPage();
             this.dgvSecurityGroups = new System.Windows.Forms.DataGridView();
-            this.iconMemberColumn = new System.Windows.Forms.DataGridViewImageColumn();
-            this.displayNameColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.securityGroupIconColumn = new System.Windows.Forms.DataGridViewImageColumn();
+            this.securityGroupNameColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this._securityGroupBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.securityGroupTabPanel = new System.Windows.Forms.Panel();
             this.securityGroupRemoveButton = new System.Windows.Forms.Button();
@@ -661,8 +661,8 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
             this.dgvSecurityGroups.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.dgvSecurityGroups.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.dgvSecurityGroups.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.iconMemberColumn,
-            this.displayNameColumn});
+            this.securityGroupIconColumn,
+            this.securityGroupNameColumn});
             this.dgvSecurityGroups.DataSource = this._securityGroupBindingSource;
             this.dgvSecurityGroups.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvSecurityGroups.Location = new System.Drawing.Point(3, 3);
@@ -677,25 +677,25 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
             this.dgvSecurityGroups.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.OnSecurityGroupAdded);
             this.dgvSecurityGroups.SelectionChanged += new System.EventHandler(this.OnSecurityGroupsSelectionChanged);
             // 
-            // iconMemberColumn
+            // securityGroupIconColumn
             // 
-            this.iconMemberColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-            this.iconMemberColumn.FillWeight = 10F;
-            this.iconMemberColumn.HeaderText = "";
-            this.iconMemberColumn.Image = Resources.SecurityGroup;
-            this.iconMemberColumn.Name = "iconMemberColumn";
-            this.iconMemberColumn.ReadOnly = true;
-            this.iconMemberColumn.Resizable = System.Windows.Forms.DataGridViewTriState.False;
-            this.iconMemberColumn.Width = 24;
+            this.securityGroupIconColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
+            this.securityGroupIconColumn.FillWeight = 10F;
+            this.securityGroupIconColumn.HeaderText = "";
+            this.securityGroupIconColumn.Image = Resources.SecurityGroup;
+            this.securityGroupIconColumn.Name = "securityGroupIconColumn";
+            this.securityGroupIconColumn.ReadOnly = true;
+            this.securityGroupIconColumn.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.securityGroupIconColumn.Width = 24;
             // 
-            // displayNameColumn
+            // securityGroupNameColumn
             // 
-            this.displayNameColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.displayNameColumn.DataPropertyName = "Name";
-            this.displayNameColumn.FillWeight = 90F;
-            this.displayNameColumn.HeaderText = "Name";
-            this.displayNameColumn.MinimumWidth = 100;
-            this.displayNameColumn.Name = "displayNameColumn";
+            this.securityGroupNameColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.securityGroupNameColumn.DataPropertyName = "Name";
+            this.securityGroupNameColumn.FillWeight = 90F;
+            this.securityGroupNameColumn.HeaderText = "Name";
+            this.securityGroupNameColumn.MinimumWidth = 100;
+            this.securityGroupNameColumn.Name = "securityGroupNameColumn";
             // 
             // _securityGroupBindingSource
             // 

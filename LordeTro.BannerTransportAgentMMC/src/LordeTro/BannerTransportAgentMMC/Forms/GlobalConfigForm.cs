@@ -32,7 +32,7 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
 
             // 数据绑定
             this.listLocalPointsBindingSource.DataSource = configData.ListLocalPointData;
-            this.commonRegGridView.DataMember = "LocalPoints";
+            this.localPointsGridView.DataMember = "LocalPoints";
 
             // 通讯端口
             this.commonRegPortNUD.DataBindings.Clear();
@@ -71,17 +71,17 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
             this.panel2 = new System.Windows.Forms.Panel();
             this.funcTabControl = new System.Windows.Forms.TabControl();
             this.configTabPage = new System.Windows.Forms.TabPage();
-            this.commonRegGridView = new System.Windows.Forms.DataGridView();
+            this.localPointsGridView = new System.Windows.Forms.DataGridView();
             this.licenseFileDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.licenseLimitationDataGridViewNumericUpDownColumn = new LordeTro.Forms.UserControls.DataGridViewNumericUpDown.DataGridViewNumericUpDownColumn();
             this.timesDataGridViewNumericUpDownColumn = new LordeTro.Forms.UserControls.DataGridViewNumericUpDown.DataGridViewNumericUpDownColumn();
             this.intervalDataGridViewNumericUpDownColumn = new LordeTro.Forms.UserControls.DataGridViewNumericUpDown.DataGridViewNumericUpDownColumn();
             this.cacheDataGridViewNumericUpDownColumn = new LordeTro.Forms.UserControls.DataGridViewNumericUpDown.DataGridViewNumericUpDownColumn();
             this.listLocalPointsBindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.scrapRegPanel = new System.Windows.Forms.Panel();
+            this.commonRegPortPanel = new System.Windows.Forms.Panel();
             this.commonRegPortNUD = new System.Windows.Forms.NumericUpDown();
-            this.scrapRegLabel = new System.Windows.Forms.Label();
-            this.commonRegTabPage = new System.Windows.Forms.TabPage();
+            this.commonRegPortLabel = new System.Windows.Forms.Label();
+            this.heartbeatTabPage = new System.Windows.Forms.TabPage();
             this.heartbeatGroupBox = new System.Windows.Forms.GroupBox();
             this.scrapPointHeartbeatIntervalNUD = new System.Windows.Forms.NumericUpDown();
             this.uploadPointHeartbeatIntervalNUD = new System.Windows.Forms.NumericUpDown();
@@ -96,11 +96,11 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
             this.panel2.SuspendLayout();
             this.funcTabControl.SuspendLayout();
             this.configTabPage.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.commonRegGridView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.localPointsGridView)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.listLocalPointsBindingSource)).BeginInit();
-            this.scrapRegPanel.SuspendLayout();
+            this.commonRegPortPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.commonRegPortNUD)).BeginInit();
-            this.commonRegTabPage.SuspendLayout();
+            this.heartbeatTabPage.SuspendLayout();
             this.heartbeatGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.scrapPointHeartbeatIntervalNUD)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.uploadPointHeartbeatIntervalNUD)).BeginInit();
@@ -152,7 +152,7 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
             // funcTabControl
             // 
             this.funcTabControl.Controls.Add(this.configTabPage);
-            this.funcTabControl.Controls.Add(this.commonRegTabPage);
+            this.funcTabControl.Controls.Add(this.heartbeatTabPage);
             this.funcTabControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.funcTabControl.Location = new System.Drawing.Point(6, 6);
             this.funcTabControl.Name = "funcTabControl";
@@ -162,8 +162,8 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
             // 
             // configTabPage
             // 
-            this.configTabPage.Controls.Add(this.commonRegGridView);
-            this.configTabPage.Controls.Add(this.scrapRegPanel);
+            this.configTabPage.Controls.Add(this.localPointsGridView);
+            this.configTabPage.Controls.Add(this.commonRegPortPanel);
             this.configTabPage.Location = new System.Drawing.Point(4, 22);
             this.configTabPage.Name = "configTabPage";
             this.configTabPage.Padding = new System.Windows.Forms.Padding(3);
@@ -172,32 +172,32 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
             this.configTabPage.Text = "Function";
             this.configTabPage.UseVisualStyleBackColor = true;
             // 
-            // commonRegGridView
+            // localPointsGridView
             // 
-            this.commonRegGridView.AllowUserToAddRows = false;
-            this.commonRegGridView.AllowUserToDeleteRows = false;
-            this.commonRegGridView.AllowUserToOrderColumns = true;
-            this.commonRegGridView.AllowUserToResizeColumns = false;
-            this.commonRegGridView.AllowUserToResizeRows = false;
-            this.commonRegGridView.AutoGenerateColumns = false;
-            this.commonRegGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.commonRegGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.localPointsGridView.AllowUserToAddRows = false;
+            this.localPointsGridView.AllowUserToDeleteRows = false;
+            this.localPointsGridView.AllowUserToOrderColumns = true;
+            this.localPointsGridView.AllowUserToResizeColumns = false;
+            this.localPointsGridView.AllowUserToResizeRows = false;
+            this.localPointsGridView.AutoGenerateColumns = false;
+            this.localPointsGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.localPointsGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.licenseFileDataGridViewTextBoxColumn,
             this.licenseLimitationDataGridViewNumericUpDownColumn,
             this.timesDataGridViewNumericUpDownColumn,
             this.intervalDataGridViewNumericUpDownColumn,
             this.cacheDataGridViewNumericUpDownColumn});
-            this.commonRegGridView.DataSource = this.listLocalPointsBindingSource;
-            this.commonRegGridView.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.commonRegGridView.Location = new System.Drawing.Point(3, 39);
-            this.commonRegGridView.MultiSelect = false;
-            this.commonRegGridView.Name = "commonRegGridView";
-            this.commonRegGridView.RowHeadersVisible = false;
-            this.commonRegGridView.RowTemplate.Height = 23;
-            this.commonRegGridView.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.commonRegGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.commonRegGridView.Size = new System.Drawing.Size(458, 252);
-            this.commonRegGridView.TabIndex = 1;
+            this.localPointsGridView.DataSource = this.listLocalPointsBindingSource;
+            this.localPointsGridView.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.localPointsGridView.Location = new System.Drawing.Point(3, 39);
+            this.localPointsGridView.MultiSelect = false;
+            this.localPointsGridView.Name = "localPointsGridView";
+            this.localPointsGridView.RowHeadersVisible = false;
+            this.localPointsGridView.RowTemplate.Height = 23;
+            this.localPointsGridView.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.localPointsGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.localPointsGridView.Size = new System.Drawing.Size(458, 252);
+            this.localPointsGridView.TabIndex = 1;
             // 
             // licenseFileDataGridViewTextBoxColumn
             // 
@@ -305,15 +305,15 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
             this.cacheDataGridViewNumericUpDownColumn.ThousandsSeparator = true;
             this.cacheDataGridViewNumericUpDownColumn.Width = 60;
             // 
-            // scrapRegPanel
+            // commonRegPortPanel
             // 
-            this.scrapRegPanel.Controls.Add(this.commonRegPortNUD);
-            this.scrapRegPanel.Controls.Add(this.scrapRegLabel);
-            this.scrapRegPanel.Dock = System.Windows.Forms.DockStyle.Top;
-            this.scrapRegPanel.Location = new System.Drawing.Point(3, 3);
-            this.scrapRegPanel.Name = "scrapRegPanel";
-            this.scrapRegPanel.Size = new System.Drawing.Size(458, 36);
-            this.scrapRegPanel.TabIndex = 0;
+            this.commonRegPortPanel.Controls.Add(this.commonRegPortNUD);
+            this.commonRegPortPanel.Controls.Add(this.commonRegPortLabel);
+            this.commonRegPortPanel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.commonRegPortPanel.Location = new System.Drawing.Point(3, 3);
+            this.commonRegPortPanel.Name = "commonRegPortPanel";
+            this.commonRegPortPanel.Size = new System.Drawing.Size(458, 36);
+            this.commonRegPortPanel.TabIndex = 0;
             // 
             // commonRegPortNUD
             // 
@@ -331,26 +331,26 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
             this.commonRegPortNUD.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.commonRegPortNUD.ThousandsSeparator = true;
             // 
-            // scrapRegLabel
+            // commonRegPortLabel
             // 
-            this.scrapRegLabel.Dock = System.Windows.Forms.DockStyle.Left;
-            this.scrapRegLabel.Location = new System.Drawing.Point(0, 0);
-            this.scrapRegLabel.Name = "scrapRegLabel";
-            this.scrapRegLabel.Size = new System.Drawing.Size(300, 36);
-            this.scrapRegLabel.TabIndex = 0;
-            this.scrapRegLabel.Text = "Registration port:";
-            this.scrapRegLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.commonRegPortLabel.Dock = System.Windows.Forms.DockStyle.Left;
+            this.commonRegPortLabel.Location = new System.Drawing.Point(0, 0);
+            this.commonRegPortLabel.Name = "commonRegPortLabel";
+            this.commonRegPortLabel.Size = new System.Drawing.Size(300, 36);
+            this.commonRegPortLabel.TabIndex = 0;
+            this.commonRegPortLabel.Text = "Registration port:";
+            this.commonRegPortLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // commonRegTabPage
+            // heartbeatTabPage
             // 
-            this.commonRegTabPage.Controls.Add(this.heartbeatGroupBox);
-            this.commonRegTabPage.Location = new System.Drawing.Point(4, 22);
-            this.commonRegTabPage.Name = "commonRegTabPage";
-            this.commonRegTabPage.Padding = new System.Windows.Forms.Padding(6, 6, 6, 6);
-            this.commonRegTabPage.Size = new System.Drawing.Size(464, 294);
-            this.commonRegTabPage.TabIndex = 1;
-            this.commonRegTabPage.Text = "Heartbeat";
-            this.commonRegTabPage.UseVisualStyleBackColor = true;
+            this.heartbeatTabPage.Controls.Add(this.heartbeatGroupBox);
+            this.heartbeatTabPage.Location = new System.Drawing.Point(4, 22);
+            this.heartbeatTabPage.Name = "heartbeatTabPage";
+            this.heartbeatTabPage.Padding = new System.Windows.Forms.Padding(6, 6, 6, 6);
+            this.heartbeatTabPage.Size = new System.Drawing.Size(464, 294);
+            this.heartbeatTabPage.TabIndex = 1;
+            this.heartbeatTabPage.Text = "Heartbeat";
+            this.heartbeatTabPage.UseVisualStyleBackColor = true;
             // 
             // heartbeatGroupBox
             // 
@@ -510,11 +510,11 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
             this.panel2.ResumeLayout(false);
             this.funcTabControl.ResumeLayout(false);
             this.configTabPage.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.commonRegGridView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.localPointsGridView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.listLocalPointsBindingSource)).EndInit();
-            this.scrapRegPanel.ResumeLayout(false);
+            this.commonRegPortPanel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.commonRegPortNUD)).EndInit();
-            this.commonRegTabPage.ResumeLayout(false);
+            this.heartbeatTabPage.ResumeLayout(false);
             this.heartbeatGroupBox.ResumeLayout(false);
             this.heartbeatGroupBox.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.scrapPointHeartbeatIntervalNUD)).EndInit();
@@ -525,22 +525,22 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
 
         void GlobalConfigForm_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            string helpFile = MMCHelp.GlobalConfigURL;
+            string helpTopic = MMCHelp.GlobalConfigURL;
             switch (this.funcTabControl.SelectedIndex)
             {
                 case 0:
-                    helpFile = helpFile + MMCHelp.GlobalFuncURL;
+                    helpTopic = helpTopic + MMCHelp.GlobalFuncURL;
                     break;
 
                 case 1:
-                    helpFile = helpFile + MMCHelp.GlobalHeartbeatURL;
+                    helpTopic = helpTopic + MMCHelp.GlobalHeartbeatURL;
                     break;
         }
 
             Help.ShowHelp(this,
                           MMCHelp.MMCHelpFile,
                           HelpNavigator.Topic,
-                          helpFile);
+                          helpTopic);
 
             hlpevent.Handled = true;
         }
@@ -552,11 +552,11 @@ namespace LordeTro.BannerTransportAgentMMC.Forms
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.TabControl funcTabControl;
         private System.Windows.Forms.TabPage configTabPage;
-        private System.Windows.Forms.TabPage commonRegTabPage;
-        private System.Windows.Forms.Label scrapRegLabel;
-        private System.Windows.Forms.Panel scrapRegPanel;
+        private System.Windows.Forms.TabPage heartbeatTabPage;
+        private System.Windows.Forms.Label commonRegPortLabel;
+        private System.Windows.Forms.Panel commonRegPortPanel;
         private System.Windows.Forms.NumericUpDown commonRegPortNUD;
-        private System.Windows.Forms.DataGridView commonRegGridView;
+        private System.Windows.Forms.DataGridView localPointsGridView;
         private System.Windows.Forms.BindingSource listLocalPointsBindingSource;
         private System.Windows.Forms.DataGridViewTextBoxColumn hostnameDataGridViewTextBoxColumn;
         private LordeTro.Forms.UserControls.DataGridViewNumericUpDown.DataGridViewNumericUpDownColumn dataGridViewNumericUpDownColumn1;
