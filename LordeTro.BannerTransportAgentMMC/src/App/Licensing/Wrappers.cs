@@ -9,11 +9,11 @@ using LordeTro.Forms.UserControls.DataGridViewNumericUpDown;
 
 namespace App.Licensing
 {
-    internal static class SelfHolder123
+    internal static class ComponentResourceManagerFactory
     {
         internal static ComponentResourceManager Call(Type t) { return new ComponentResourceManager(t); }
     }
-    internal static class Sentinel015
+    internal static class TypeFromHandle
     {
         internal static Type Call(RuntimeTypeHandle h) { return Type.GetTypeFromHandle(h); }
     }
@@ -21,23 +21,23 @@ namespace App.Licensing
     {
         internal static object Invoke(ComponentResourceManager r, string name) { return r.GetObject(name); }
     }
-    internal static class InstanceHolder0492
+    internal static class CellStyleFactory
     {
         internal static DataGridViewCellStyle Call() { return new DataGridViewCellStyle(); }
     }
-    internal static class InstanceHolder0982
+    internal static class ListViewItemFactory
     {
         internal static ListViewItem Call(string text) { return new ListViewItem(text); }
     }
-    internal static class InstanceHolder018
+    internal static class ButtonFactory
     {
         internal static Button Call() { return new Button(); }
     }
-    internal static class SelfHolder025
+    internal static class GroupBoxFactory
     {
         internal static GroupBox Call() { return new GroupBox(); }
     }
-    internal static class InstanceHolder0642
+    internal static class TabControlFactory
     {
         internal static TabControl Call() { return new TabControl(); }
     }
@@ -45,7 +45,7 @@ namespace App.Licensing
     {
         internal static TabPage Call() { return new TabPage(); }
     }
-    internal static class Sentinel082
+    internal static class LabelFactory
     {
         internal static Label Call() { return new Label(); }
     }
@@ -53,11 +53,11 @@ namespace App.Licensing
     {
         internal static NumericUpDown Call() { return new NumericUpDown(); }
     }
-    internal static class InstanceHolder130
+    internal static class CheckBoxFactory
     {
         internal static CheckBox Call() { return new CheckBox(); }
     }
-    internal static class SingletonHolder0382
+    internal static class DateTimePickerFactory
     {
         internal static DateTimePicker Call() { return new DateTimePicker(); }
     }
@@ -69,7 +69,7 @@ namespace App.Licensing
     {
         internal static TextBox Call() { return new TextBox(); }
     }
-    internal static class InstanceHolder0422
+    internal static class DataGridViewFactory
     {
         internal static DataGridView Call() { return new DataGridView(); }
     }
@@ -77,15 +77,15 @@ namespace App.Licensing
     {
         internal static DataGridViewTextBoxColumn Call() { return new DataGridViewTextBoxColumn(); }
     }
-    internal static class SingletonHolder1172
+    internal static class NumericUpDownColumnFactory
     {
         internal static DataGridViewNumericUpDownColumn Call() { return new DataGridViewNumericUpDownColumn(); }
     }
-    internal static class SingletonHolder1312
+    internal static class CheckBoxColumnFactory
     {
         internal static DataGridViewCheckBoxColumn Call() { return new DataGridViewCheckBoxColumn(); }
     }
-    internal static class Sentinel070
+    internal static class ListViewFactory
     {
         internal static ListView Call() { return new ListView(); }
     }
@@ -93,28 +93,28 @@ namespace App.Licensing
     {
         internal static ColumnHeader Call() { return new ColumnHeader(); }
     }
-    internal static class InstanceHolder045
+    internal static class PanelFactory
     {
         internal static Panel Call() { return new Panel(); }
     }
-    internal static class InstanceHolder0482
+    internal static class FontFactory
     {
         internal static Font Call(string family, float size, FontStyle style, GraphicsUnit unit, byte charSet) { return new Font(family, size, style, unit, charSet); }
     }
-    internal static class Sentinel136
+    internal static class ControlSuspendLayout
     {
         internal static void Invoke(Control c) { c.SuspendLayout(); }
         internal static void Call(Control c) { c.SuspendLayout(); }
     }
-    internal static class InstanceHolder066
+    internal static class SupportInitializeBeginInit
     {
         internal static void Invoke(ISupportInitialize c) { c.BeginInit(); }
     }
-    internal static class SingletonHolder131
+    internal static class SupportInitializeEndInit
     {
         internal static void Invoke(ISupportInitialize c) { c.EndInit(); }
     }
-    internal static class SingletonHolder119
+    internal static class ControlResumeLayout
     {
         internal static void Invoke(Control c, bool performLayout) { c.ResumeLayout(performLayout); }
         internal static void Call(Control c, bool performLayout) { c.ResumeLayout(performLayout); }
@@ -133,32 +133,32 @@ namespace App.Licensing
     {
         internal static void Invoke(Control.ControlCollection controls, Control c) { controls.Add(c); }
     }
-    internal static class SelfHolder106
+    internal static class ControlLocationSetter
     {
         internal static void Invoke(Control c, Point p) { c.Location = p; }
     }
-    internal static class InstanceHolder0662
+    internal static class TabPageLocationSetter
     {
         internal static void Invoke(TabPage c, Point p) { c.Location = p; }
     }
-    internal static class InstanceHolder0572
+    internal static class ControlNameSetter
     {
         internal static void Invoke(Control c, string name) { c.Name = name; }
         internal static void Call(Control c, string name) { c.Name = name; }
     }
-    internal static class SelfHolder022
+    internal static class ControlSizeSetter
     {
         internal static void Invoke(Control c, Size s) { c.Size = s; }
     }
-    internal static class SingletonHolder013
+    internal static class ControlTabIndexSetter
     {
         internal static void Invoke(Control c, int i) { c.TabIndex = i; }
     }
-    internal static class SingletonHolder019
+    internal static class TabPageTabIndexSetter
     {
         internal static void Invoke(TabPage c, int i) { c.TabIndex = i; }
     }
-    internal static class SingletonHolder0032
+    internal static class PictureBoxTabIndexSetter
     {
         internal static void Invoke(PictureBox c, int i) { c.TabIndex = i; }
     }
@@ -174,32 +174,31 @@ namespace App.Licensing
     {
         internal static void Invoke(Control c, bool enabled) { c.Enabled = enabled; }
     }
-    internal static class SingletonHolder089
+    internal static class ControlAutoSizeSetter
     {
         internal static void Invoke(Control c, bool autoSize) { c.AutoSize = autoSize; }
-        internal static void c2a9ea56deb9155d9f5c343ae9858fb75(Control c, bool autoSize) { c.AutoSize = autoSize; }
     }
-    internal static class SingletonHolder1093
+    internal static class ControlPaddingSetter
     {
         internal static void Invoke(Control c, Padding p) { c.Padding = p; }
     }
-    internal static class SingletonHolder1142
+    internal static class ControlRightToLeftSetter
     {
         internal static void Invoke(Control c, RightToLeft r) { c.RightToLeft = r; }
     }
-    internal static class InstanceHolder026
+    internal static class ControlClickSubscriber
     {
         internal static void Invoke(Control c, EventHandler h) { c.Click += h; }
     }
-    internal static class SingletonHolder0222
+    internal static class ControlTextChangedSubscriber
     {
         internal static void Invoke(Control c, EventHandler h) { c.TextChanged += h; }
     }
-    internal static class Sentinel120
+    internal static class ControlFontSetter
     {
         internal static void Invoke(Control c, Font f) { c.Font = f; }
     }
-    internal static class InstanceHolder023
+    internal static class ButtonVisualStyleBackColorSetter
     {
         internal static void Invoke(ButtonBase c, bool b) { c.UseVisualStyleBackColor = b; }
     }
@@ -207,59 +206,59 @@ namespace App.Licensing
     {
         internal static void Invoke(TabPage c, bool b) { c.UseVisualStyleBackColor = b; }
     }
-    internal static class SingletonHolder1272
+    internal static class ButtonDialogResultSetter
     {
         internal static void Invoke(Button c, DialogResult r) { c.DialogResult = r; }
     }
-    internal static class SingletonHolder0782
+    internal static class ButtonFlatStyleSetter
     {
         internal static void Invoke(ButtonBase c, FlatStyle s) { c.FlatStyle = s; }
     }
-    internal static class InstanceHolder079
+    internal static class ButtonImageSetter
     {
         internal static void Invoke(ButtonBase c, Image i) { c.Image = i; }
     }
-    internal static class SelfHolder120
+    internal static class ButtonImageAlignSetter
     {
         internal static void Invoke(ButtonBase c, ContentAlignment a) { c.ImageAlign = a; }
     }
-    internal static class InstanceHolder1022
+    internal static class ButtonTextAlignSetter
     {
         internal static void Invoke(ButtonBase c, ContentAlignment a) { c.TextAlign = a; }
     }
-    internal static class GroupFlagHolder
+    internal static class GroupBoxTabStopSetter
     {
         internal static void Invoke(GroupBox c, bool b) { c.TabStop = b; }
     }
-    internal static class InstanceHolder046
+    internal static class TabControlMultilineSetter
     {
         internal static void Invoke(TabControl c, bool b) { c.Multiline = b; }
     }
-    internal static class InstanceHolder0772
+    internal static class TabControlSelectedIndexSetter
     {
         internal static void Invoke(TabControl c, int i) { c.SelectedIndex = i; }
     }
-    internal static class InstanceHolder1132
+    internal static class TabControlSelectedSubscriber
     {
         internal static void Invoke(TabControl c, TabControlEventHandler h) { c.Selected += h; }
     }
-    internal static class SelfHolder102
+    internal static class NumericUpDownMaximumSetter
     {
         internal static void Invoke(NumericUpDown c, decimal d) { c.Maximum = d; }
     }
-    internal static class SingletonHolder0712
+    internal static class NumericUpDownValueSetter
     {
         internal static void Invoke(NumericUpDown c, decimal d) { c.Value = d; }
     }
-    internal static class Marker12
+    internal static class LabelBorderStyleSetter
     {
         internal static void Invoke(Label c, BorderStyle s) { c.BorderStyle = s; }
     }
-    internal static class SingletonHolder0503
+    internal static class DateTimePickerCheckedSetter
     {
         internal static void Invoke(DateTimePicker c, bool b) { c.Checked = b; }
     }
-    internal static class InstanceHolder0392
+    internal static class DateTimePickerCustomFormatSetter
     {
         internal static void Invoke(DateTimePicker c, string f) { c.CustomFormat = f; }
     }
@@ -267,43 +266,43 @@ namespace App.Licensing
     {
         internal static void Invoke(DateTimePicker c, DateTimePickerFormat f) { c.Format = f; }
     }
-    internal static class SelfHolder103
+    internal static class DateTimePickerShowCheckBoxSetter
     {
         internal static void Invoke(DateTimePicker c, bool b) { c.ShowCheckBox = b; }
     }
-    internal static class Sentinel129
+    internal static class PictureBoxImageSetter
     {
         internal static void Invoke(PictureBox c, Image i) { c.Image = i; }
     }
-    internal static class InstanceHolder007
+    internal static class PictureBoxSizeModeSetter
     {
         internal static void Invoke(PictureBox c, PictureBoxSizeMode m) { c.SizeMode = m; }
     }
-    internal static class Sentinel111
+    internal static class PictureBoxTabStopSetter
     {
         internal static void Invoke(PictureBox c, bool b) { c.TabStop = b; }
     }
-    internal static class Marker42
+    internal static class ControlTagSetter
     {
         internal static void Invoke(Control c, string tag) { c.Tag = tag; }
     }
-    internal static class InstanceHolder0242
+    internal static class TextBoxMaxLengthSetter
     {
         internal static void Invoke(TextBox c, int i) { c.MaxLength = i; }
     }
-    internal static class InstanceHolder110
+    internal static class GridAllowUserToAddRowsSetter
     {
         internal static void Invoke(DataGridView c, bool b) { c.AllowUserToAddRows = b; }
     }
-    internal static class SingletonHolder1233
+    internal static class GridAllowUserToDeleteRowsSetter
     {
         internal static void Invoke(DataGridView c, bool b) { c.AllowUserToDeleteRows = b; }
     }
-    internal static class InstanceHolder084
+    internal static class GridAllowUserToResizeRowsSetter
     {
         internal static void Invoke(DataGridView c, bool b) { c.AllowUserToResizeRows = b; }
     }
-    internal static class InstanceHolder072
+    internal static class GridColumnHeadersStyleSetter
     {
         internal static void Invoke(DataGridView c, DataGridViewCellStyle s) { c.ColumnHeadersDefaultCellStyle = s; }
     }
@@ -311,43 +310,43 @@ namespace App.Licensing
     {
         internal static void Invoke(DataGridView c, DataGridViewColumnHeadersHeightSizeMode m) { c.ColumnHeadersHeightSizeMode = m; }
     }
-    internal static class InstanceHolder017
+    internal static class GridColumnsReader
     {
         internal static DataGridViewColumnCollection Invoke(DataGridView c) { return c.Columns; }
     }
-    internal static class InstanceHolder1062
+    internal static class GridColumnsAddRange
     {
         internal static void Invoke(DataGridViewColumnCollection c, DataGridViewColumn[] columns) { c.AddRange(columns); }
     }
-    internal static class SelfHolder116
+    internal static class GridDefaultCellStyleSetter
     {
         internal static void Invoke(DataGridView c, DataGridViewCellStyle s) { c.DefaultCellStyle = s; }
     }
-    internal static class SingletonHolder0143
+    internal static class GridColorSetter
     {
         internal static void Invoke(DataGridView c, Color color) { c.GridColor = color; }
     }
-    internal static class InstanceHolder0752
+    internal static class GridMultiSelectSetter
     {
         internal static void Invoke(DataGridView c, bool b) { c.MultiSelect = b; }
     }
-    internal static class SingletonHolder0963
+    internal static class GridCellClickSubscriber
     {
         internal static void Invoke(DataGridView c, DataGridViewCellEventHandler h) { c.CellClick += h; }
     }
-    internal static class InstanceHolder0052
+    internal static class GridCellToolTipTextNeededSubscriber
     {
         internal static void Invoke(DataGridView c, DataGridViewCellToolTipTextNeededEventHandler h) { c.CellToolTipTextNeeded += h; }
     }
-    internal static class SingletonHolder1143
+    internal static class GridCellMouseUpSubscriber
     {
         internal static void Invoke(DataGridView c, DataGridViewCellMouseEventHandler h) { c.CellMouseUp += h; }
     }
-    internal static class Sentinel140
+    internal static class GridRowsAddedSubscriber
     {
         internal static void Invoke(DataGridView c, DataGridViewRowsAddedEventHandler h) { c.RowsAdded += h; }
     }
-    internal static class SingletonHolder1152
+    internal static class GridRowsRemovedSubscriber
     {
         internal static void Invoke(DataGridView c, DataGridViewRowsRemovedEventHandler h) { c.RowsRemoved += h; }
     }
@@ -355,7 +354,7 @@ namespace App.Licensing
     {
         internal static void Invoke(DataGridViewCellStyle s, DataGridViewContentAlignment a) { s.Alignment = a; }
     }
-    internal static class SingletonHolder134
+    internal static class CellStyleBackColorSetter
     {
         internal static void Invoke(DataGridViewCellStyle s, Color color) { s.BackColor = color; }
     }
@@ -363,86 +362,83 @@ namespace App.Licensing
     {
         internal static void Invoke(DataGridViewCellStyle s, Font f) { s.Font = f; }
     }
-    internal static class Sentinel042
+    internal static class CellStyleForeColorSetter
     {
         internal static void Invoke(DataGridViewCellStyle s, Color color) { s.ForeColor = color; }
     }
-    internal static class SingletonHolder113
+    internal static class CellStyleSelectionBackColorSetter
     {
         internal static void Invoke(DataGridViewCellStyle s, Color color) { s.SelectionBackColor = color; }
     }
-    internal static class SingletonHolder0492
+    internal static class CellStyleSelectionForeColorSetter
     {
         internal static void Invoke(DataGridViewCellStyle s, Color color) { s.SelectionForeColor = color; }
     }
-    internal static class SingletonHolder0743
+    internal static class CellStyleWrapModeSetter
     {
         internal static void Invoke(DataGridViewCellStyle s, DataGridViewTriState t) { s.WrapMode = t; }
     }
-    internal static class SelfHolder073
+    internal static class ControlColorSource
     {
         internal static Color Call() { return SystemColors.Control; }
     }
-    internal static class SingletonHolder0903
+    internal static class WindowTextColorSource
     {
         internal static Color Call() { return SystemColors.WindowText; }
-        internal static Color ce122ca698537aa403ab679b85688a9c6() { return SystemColors.WindowText; }
     }
-    internal static class SelectedTextColor
+    internal static class HighlightColorSource
     {
         internal static Color Call() { return SystemColors.Highlight; }
-        internal static Color ce122ca698537aa403ab679b85688a9c6() { return SystemColors.Highlight; }
     }
-    internal static class SingletonHolder0693
+    internal static class HighlightTextColorSource
     {
         internal static Color Call() { return SystemColors.HighlightText; }
-        internal static Color ce122ca698537aa403ab679b85688a9c6() { return SystemColors.HighlightText; }
     }
     internal static class WindowColorHolder
     {
         internal static Color Call() { return SystemColors.Window; }
     }
-    internal static class SingletonHolder0783
+    internal static class ControlTextColorSource
     {
         internal static Color Call() { return SystemColors.ControlText; }
     }
-    internal static class InstanceHolder035
+    internal static class GridColumnAutoSizeModeSetter
     {
         internal static void Invoke(DataGridViewColumn c, DataGridViewAutoSizeColumnMode m) { c.AutoSizeMode = m; }
     }
-    internal static class Marker04
+    internal static class GridColumnDataPropertyNameSetter
     {
         internal static void Invoke(DataGridViewColumn c, string s) { c.DataPropertyName = s; }
     }
-    internal static class SingletonHolder1353
+    internal static class GridColumnDefaultCellStyleSetter
     {
         internal static void Invoke(DataGridViewColumn c, DataGridViewCellStyle s) { c.DefaultCellStyle = s; }
     }
-    internal static class SingletonHolder078
+    internal static class GridColumnHeaderTextSetter
     {
         internal static void Invoke(DataGridViewColumn c, string s) { c.HeaderText = s; }
     }
-    internal static class SingletonHolder0793
+    internal static class GridColumnMinimumWidthSetter
     {
         internal static void Invoke(DataGridViewColumn c, int i) { c.MinimumWidth = i; }
     }
-    internal static class SingletonHolder077
+    internal static class GridColumnNameSetter
     {
         internal static void Invoke(DataGridViewColumn c, string s) { c.Name = s; }
     }
-    internal static class SingletonHolder0972
+    internal static class GridColumnWidthSetter
     {
         internal static void Invoke(DataGridViewColumn c, int i) { c.Width = i; }
     }
-    internal static class Marker29
+    internal static class GridColumnReadOnlySetter
     {
         internal static void Invoke(DataGridViewColumn c, bool b) { c.ReadOnly = b; }
     }
-    internal static class InstanceHolder0932
+    internal static class GridColumnResizableSetter
     {
         internal static void Invoke(DataGridViewColumn c, DataGridViewTriState t) { c.Resizable = t; }
     }
-    internal static class SelfHolder086
+    internal static class GridColumnSortModeSetter
     {
         internal static void Invoke(DataGridViewColumn c, DataGridViewColumnSortMode m) { c.SortMode = m; }
     }
@@ -450,51 +446,51 @@ namespace App.Licensing
     {
         internal static void Invoke(DataGridViewColumn c, bool b) { c.Visible = b; }
     }
-    internal static class SelfHolder037
+    internal static class ListViewCheckBoxesSetter
     {
         internal static void Invoke(ListView c, bool b) { c.CheckBoxes = b; }
     }
-    internal static class InstanceHolder1402
+    internal static class ListViewColumnsReader
     {
         internal static ListView.ColumnHeaderCollection Invoke(ListView c) { return c.Columns; }
     }
-    internal static class SelfHolder014
+    internal static class ListViewColumnsAddRange
     {
         internal static void Invoke(ListView.ColumnHeaderCollection c, ColumnHeader[] headers) { c.AddRange(headers); }
     }
-    internal static class SingletonHolder0732
+    internal static class ListViewFullRowSelectSetter
     {
         internal static void Invoke(ListView c, bool b) { c.FullRowSelect = b; }
     }
-    internal static class InstanceHolder096
+    internal static class ListViewHeaderStyleSetter
     {
         internal static void Invoke(ListView c, ColumnHeaderStyle s) { c.HeaderStyle = s; }
     }
-    internal static class InstanceHolder140
+    internal static class ListViewItemStateImageIndexSetter
     {
         internal static void Invoke(ListViewItem i, int index) { i.StateImageIndex = index; }
     }
-    internal static class SingletonHolder0872
+    internal static class ListViewItemsReader
     {
         internal static ListView.ListViewItemCollection Invoke(ListView c) { return c.Items; }
     }
-    internal static class InstanceHolder0832
+    internal static class ListViewItemsAddRange
     {
         internal static void Invoke(ListView.ListViewItemCollection c, ListViewItem[] items) { c.AddRange(items); }
     }
-    internal static class Sentinel098
+    internal static class ListViewLabelWrapSetter
     {
         internal static void Invoke(ListView c, bool b) { c.LabelWrap = b; }
     }
-    internal static class SingletonHolder1292
+    internal static class ListViewCompatibleStateImageSetter
     {
         internal static void Invoke(ListView c, bool b) { c.UseCompatibleStateImageBehavior = b; }
     }
-    internal static class SingletonHolder0932
+    internal static class ListViewViewSetter
     {
         internal static void Invoke(ListView c, View v) { c.View = v; }
     }
-    internal static class InstanceHolder0542
+    internal static class ListViewItemCheckSubscriber
     {
         internal static void Invoke(ListView c, ItemCheckEventHandler h) { c.ItemCheck += h; }
     }
@@ -502,107 +498,107 @@ namespace App.Licensing
     {
         internal static void Invoke(ColumnHeader c, string s) { c.Text = s; }
     }
-    internal static class Sentinel083
+    internal static class ColumnHeaderWidthSetter
     {
         internal static void Invoke(ColumnHeader c, int i) { c.Width = i; }
     }
-    internal static class SelfHolder038
+    internal static class AutoScrollSetter
     {
         internal static void Invoke(ScrollableControl c, bool b) { c.AutoScroll = b; }
     }
-    internal static class SingletonHolder022
+    internal static class ControlBackColorSetter
     {
         internal static void Invoke(Control c, Color color) { c.BackColor = color; }
     }
-    internal static class Sentinel052
+    internal static class PanelBorderStyleSetter
     {
         internal static void Invoke(Panel c, BorderStyle s) { c.BorderStyle = s; }
     }
-    internal static class SingletonHolder0922
+    internal static class FormAcceptButtonSetter
     {
         internal static void Call(Form f, IButtonControl b) { f.AcceptButton = b; }
     }
-    internal static class Sentinel109
+    internal static class AutoScaleDimensionsSetter
     {
         internal static void Call(ContainerControl f, SizeF s) { f.AutoScaleDimensions = s; }
     }
-    internal static class SingletonHolder0192
+    internal static class AutoScaleModeSetter
     {
         internal static void Call(ContainerControl f, AutoScaleMode m) { f.AutoScaleMode = m; }
     }
-    internal static class SingletonHolder1262
+    internal static class FormCancelButtonSetter
     {
         internal static void Call(Form f, IButtonControl b) { f.CancelButton = b; }
     }
-    internal static class InstanceHolder0692
+    internal static class FormClientSizeSetter
     {
         internal static void Call(Form f, Size s) { f.ClientSize = s; }
     }
-    internal static class InstanceHolder1012
+    internal static class FormBorderStyleSetter
     {
         internal static void Call(Form f, FormBorderStyle s) { f.FormBorderStyle = s; }
     }
-    internal static class SingletonHolder0212
+    internal static class FormHelpButtonSetter
     {
         internal static void Call(Form f, bool b) { f.HelpButton = b; }
     }
-    internal static class Sentinel131
+    internal static class FormMaximizeBoxSetter
     {
         internal static void Call(Form f, bool b) { f.MaximizeBox = b; }
     }
-    internal static class InstanceHolder070
+    internal static class FormMinimizeBoxSetter
     {
         internal static void Call(Form f, bool b) { f.MinimizeBox = b; }
     }
-    internal static class FormFlagHolder
+    internal static class FormShowInTaskbarSetter
     {
         internal static void Call(Form f, bool b) { f.ShowInTaskbar = b; }
     }
-    internal static class InstanceHolder1072
+    internal static class FormSizeGripStyleSetter
     {
         internal static void Call(Form f, SizeGripStyle s) { f.SizeGripStyle = s; }
     }
-    internal static class SingletonHolder1122
+    internal static class FormStartPositionSetter
     {
         internal static void Call(Form f, FormStartPosition p) { f.StartPosition = p; }
     }
-    internal static class Sentinel057
+    internal static class FormClosingSubscriber
     {
         internal static void Call(Form f, FormClosingEventHandler h) { f.FormClosing += h; }
     }
-    internal static class InstanceHolder107
+    internal static class FormLoadSubscriber
     {
         internal static void Call(Form f, EventHandler h) { f.Load += h; }
     }
-    internal static class GridSelectionReader
+    internal static class GridDataSourceReader
     {
         internal static object Invoke(DataGridView c) { return c.DataSource; }
     }
-    internal static class SingletonHolder0312
+    internal static class GridDataSourceSetter
     {
         internal static void Invoke(DataGridView c, object source) { c.DataSource = source; }
     }
-    internal static class SingletonHolder0633
+    internal static class LoggerSource
     {
         internal static LordeTro.Shared.Infrastructure.Logger Call() { return LordeTro.Shared.Infrastructure.Logger.Instance; }
     }
-    internal static class Marker36
+    internal static class LoggerWriteException
     {
         internal static void Invoke(LordeTro.Shared.Infrastructure.Logger logger, Exception ex, string preText) { logger.WriteException(ex, preText); }
     }
-    internal static class SingletonHolder1033
+    internal static class ListViewItemsClear
     {
         internal static void Invoke(ListView.ListViewItemCollection items) { items.Clear(); }
     }
-    internal static class InstanceHolder0072
+    internal static class RowListGetEnumerator
     {
         internal static List<CampaignGridRow>.Enumerator Invoke(List<CampaignGridRow> list) { return list.GetEnumerator(); }
     }
-    internal static class SingletonHolder0522
+    internal static class RowEnumeratorMoveNext
     {
         internal static bool Call(ref List<CampaignGridRow>.Enumerator e) { return e.MoveNext(); }
     }
-    internal static class Sentinel118
+    internal static class RowEnumeratorCurrent
     {
         internal static CampaignGridRow Call(ref List<CampaignGridRow>.Enumerator e) { return e.Current; }
     }
@@ -610,56 +606,55 @@ namespace App.Licensing
     {
         internal static LinkLabel Call() { return new LinkLabel(); }
     }
-    internal static class InstanceHolder0252
+    internal static class LinkLabelLinkAreaSetter
     {
         internal static void Invoke(LinkLabel c, LinkArea a) { c.LinkArea = a; }
     }
-    internal static class InstanceHolder1312
+    internal static class StringLength
     {
         internal static int Invoke(string s) { return s.Length; }
-        internal static int c2a9ea56deb9155d9f5c343ae9858fb75(string s) { return s.Length; }
     }
-    internal static class Marker09
+    internal static class ListViewItemTagSetter
     {
         internal static void Invoke(ListViewItem item, object tag) { item.Tag = tag; }
     }
-    internal static class SingletonHolder0652
+    internal static class ListViewItemCheckedSetter
     {
         internal static void Invoke(ListViewItem item, bool b) { item.Checked = b; }
     }
-    internal static class SelfHolder143
+    internal static class ListViewItemsAdd
     {
         internal static ListViewItem Invoke(ListView.ListViewItemCollection items, ListViewItem item) { return items.Add(item); }
     }
-    internal static class SelfHolder076
+    internal static class ListViewSelectedItemsReader
     {
         internal static ListView.SelectedListViewItemCollection Invoke(ListView c) { return c.SelectedItems; }
     }
-    internal static class SingletonHolder0643
+    internal static class SelectedItemsClear
     {
         internal static void Invoke(ListView.SelectedListViewItemCollection items) { items.Clear(); }
     }
-    internal static class SingletonHolder1063
+    internal static class ListViewItemAt
     {
         internal static ListViewItem Invoke(ListView.ListViewItemCollection items, int index) { return items[index]; }
     }
-    internal static class SelfHolder002
+    internal static class ItemCheckIndexReader
     {
         internal static int Invoke(ItemCheckEventArgs e) { return e.Index; }
     }
-    internal static class Sentinel001
+    internal static class ListViewItemSelectedSetter
     {
         internal static void Invoke(ListViewItem item, bool b) { item.Selected = b; }
     }
-    internal static class Marker39
+    internal static class ListViewItemFocusedSetter
     {
         internal static void Invoke(ListViewItem item, bool b) { item.Focused = b; }
     }
-    internal static class SingletonHolder004
+    internal static class ListViewItemTagReader
     {
         internal static object Invoke(ListViewItem item) { return item.Tag; }
     }
-    internal static class SelfHolder068
+    internal static class LinkRangeTagReader
     {
         internal static object Invoke(LinkRange r) { return r.Tag; }
     }
@@ -667,197 +662,189 @@ namespace App.Licensing
     {
         internal static CheckState Invoke(ItemCheckEventArgs e) { return e.NewValue; }
     }
-    internal static class SelfHolder007
+    internal static class RowListAdd
     {
         internal static void Invoke(List<CampaignGridRow> list, CampaignGridRow row) { list.Add(row); }
     }
-    internal static class SingletonHolder097
+    internal static class RowListRemove
     {
         internal static bool Invoke(List<CampaignGridRow> list, CampaignGridRow row) { return list.Remove(row); }
     }
     internal static class LabelAlignment
     {
-        internal static void c2a9ea56deb9155d9f5c343ae9858fb75(Label c, ContentAlignment a) { c.TextAlign = a; }
+        internal static void Invoke(Label c, ContentAlignment a) { c.TextAlign = a; }
     }
-    internal static class SelfHolder104
+    internal static class ListViewOwnerDrawSetter
     {
-        internal static void c2a9ea56deb9155d9f5c343ae9858fb75(ListView c, bool b) { c.OwnerDraw = b; }
+        internal static void Invoke(ListView c, bool b) { c.OwnerDraw = b; }
     }
     internal static class ListViewSubItemDrawing
     {
-        internal static void c2a9ea56deb9155d9f5c343ae9858fb75(ListView c, DrawListViewSubItemEventHandler h) { c.DrawSubItem += h; }
+        internal static void Invoke(ListView c, DrawListViewSubItemEventHandler h) { c.DrawSubItem += h; }
     }
-    internal static class SingletonHolder141
+    internal static class ListViewDrawColumnHeaderSubscriber
     {
-        internal static void c2a9ea56deb9155d9f5c343ae9858fb75(ListView c, DrawListViewColumnHeaderEventHandler h) { c.DrawColumnHeader += h; }
+        internal static void Invoke(ListView c, DrawListViewColumnHeaderEventHandler h) { c.DrawColumnHeader += h; }
     }
-    internal static class InstanceHolder0312
+    internal static class DrawColumnHeaderDefaultSetter
     {
-        internal static void c2a9ea56deb9155d9f5c343ae9858fb75(DrawListViewColumnHeaderEventArgs e, bool b) { e.DrawDefault = b; }
+        internal static void Invoke(DrawListViewColumnHeaderEventArgs e, bool b) { e.DrawDefault = b; }
     }
-    internal static class SingletonHolder0043
+    internal static class DrawSubItemDefaultSetter
     {
-        internal static void c2a9ea56deb9155d9f5c343ae9858fb75(DrawListViewSubItemEventArgs e, bool b) { e.DrawDefault = b; }
+        internal static void Invoke(DrawListViewSubItemEventArgs e, bool b) { e.DrawDefault = b; }
     }
-    internal static class SingletonHolder107
+    internal static class DrawSubItemItemReader
     {
-        internal static ListViewItem c2a9ea56deb9155d9f5c343ae9858fb75(DrawListViewSubItemEventArgs e) { return e.Item; }
+        internal static ListViewItem Invoke(DrawListViewSubItemEventArgs e) { return e.Item; }
     }
-    internal static class Sentinel112
+    internal static class DrawSubItemGraphicsReader
     {
-        internal static Graphics c2a9ea56deb9155d9f5c343ae9858fb75(DrawListViewSubItemEventArgs e) { return e.Graphics; }
+        internal static Graphics Invoke(DrawListViewSubItemEventArgs e) { return e.Graphics; }
     }
-    internal static class Sentinel093
+    internal static class DrawSubItemBoundsReader
     {
-        internal static Rectangle c2a9ea56deb9155d9f5c343ae9858fb75(DrawListViewSubItemEventArgs e) { return e.Bounds; }
+        internal static Rectangle Invoke(DrawListViewSubItemEventArgs e) { return e.Bounds; }
     }
-    internal static class SingletonHolder117
+    internal static class ListViewItemSelectedReader
     {
-        internal static bool c2a9ea56deb9155d9f5c343ae9858fb75(ListViewItem item) { return item.Selected; }
+        internal static bool Invoke(ListViewItem item) { return item.Selected; }
     }
-    internal static class InstanceHolder078
+    internal static class ListViewItemCheckedReader
     {
-        internal static bool c2a9ea56deb9155d9f5c343ae9858fb75(ListViewItem item) { return item.Checked; }
+        internal static bool Invoke(ListViewItem item) { return item.Checked; }
     }
-    internal static class SingletonHolder0563
+    internal static class ListViewItemFocusedReader
     {
-        internal static bool c2a9ea56deb9155d9f5c343ae9858fb75(ListViewItem item) { return item.Focused; }
+        internal static bool Invoke(ListViewItem item) { return item.Focused; }
     }
-    internal static class SingletonHolder0863
+    internal static class ControlFocusedReader
     {
-        internal static bool c2a9ea56deb9155d9f5c343ae9858fb75(Control c) { return c.Focused; }
+        internal static bool Invoke(Control c) { return c.Focused; }
     }
-    internal static class SingletonHolder0813
+    internal static class HighlightBrushSource
     {
-        internal static Brush ce122ca698537aa403ab679b85688a9c6() { return SystemBrushes.Highlight; }
+        internal static Brush Call() { return SystemBrushes.Highlight; }
     }
-    internal static class SingletonHolder0113
+    internal static class WindowBrushSource
     {
-        internal static Brush ce122ca698537aa403ab679b85688a9c6() { return SystemBrushes.Window; }
+        internal static Brush Call() { return SystemBrushes.Window; }
     }
-    internal static class InstanceHolder116
+    internal static class GraphicsFillRectangle
     {
-        internal static void c2a9ea56deb9155d9f5c343ae9858fb75(Graphics g, Brush b, Rectangle r) { g.FillRectangle(b, r); }
+        internal static void Invoke(Graphics g, Brush b, Rectangle r) { g.FillRectangle(b, r); }
     }
-    internal static class SingletonHolder094
+    internal static class ControlTextReader
     {
-        internal static string c2a9ea56deb9155d9f5c343ae9858fb75(Control c) { return c.Text; }
+        internal static string Invoke(Control c) { return c.Text; }
     }
-    internal static class Sentinel068
+    internal static class LinkLabelLinkAreaReader
     {
-        internal static LinkArea c2a9ea56deb9155d9f5c343ae9858fb75(LinkLabel c) { return c.LinkArea; }
+        internal static LinkArea Invoke(LinkLabel c) { return c.LinkArea; }
     }
-    internal static class InstanceHolder030
+    internal static class ControlFontReader
     {
-        internal static Font c2a9ea56deb9155d9f5c343ae9858fb75(Control c) { return c.Font; }
+        internal static Font Invoke(Control c) { return c.Font; }
     }
-    internal static class Sentinel107
+    internal static class RectangleLeft
     {
-        internal static int ce122ca698537aa403ab679b85688a9c6(ref Rectangle r) { return r.X; }
+        internal static int Call(ref Rectangle r) { return r.X; }
     }
     internal static class RectangleTop
     {
-        internal static int ce122ca698537aa403ab679b85688a9c6(ref Rectangle r) { return r.Top; }
+        internal static int Call(ref Rectangle r) { return r.Top; }
     }
-    internal static class Marker23
+    internal static class RectangleWidth
     {
-        internal static int ce122ca698537aa403ab679b85688a9c6(ref Rectangle r) { return r.Top; }
+        internal static int Call(ref Rectangle r) { return r.Width; }
     }
-    internal static class SelfHolder048
+    internal static class RectangleHeight
     {
-        internal static int ce122ca698537aa403ab679b85688a9c6(ref Rectangle r) { return r.Width; }
+        internal static int Call(ref Rectangle r) { return r.Height; }
     }
-    internal static class SelfHolder060
+    internal static class RectangleLeftSetter
     {
-        internal static int ce122ca698537aa403ab679b85688a9c6(ref Rectangle r) { return r.Height; }
+        internal static void Call(ref Rectangle r, int x) { r.X = x; }
     }
-    internal static class SingletonHolder0603
+    internal static class DrawCheckBox
     {
-        internal static void ce122ca698537aa403ab679b85688a9c6(ref Rectangle r, int x) { r.X = x; }
+        internal static void Call(Graphics g, int x, int y, int width, int height, ButtonState state) { ControlPaint.DrawCheckBox(g, x, y, width, height, state); }
     }
-    internal static class SingletonHolder0322
+    internal static class DrawFocusRectangle
     {
-        internal static void ce122ca698537aa403ab679b85688a9c6(Graphics g, int x, int y, int width, int height, ButtonState state) { ControlPaint.DrawCheckBox(g, x, y, width, height, state); }
+        internal static void Call(Graphics g, Rectangle r) { ControlPaint.DrawFocusRectangle(g, r); }
     }
-    internal static class Sentinel030
+    internal static class SolidBrushFactory
     {
-        internal static void ce122ca698537aa403ab679b85688a9c6(Graphics g, Rectangle r) { ControlPaint.DrawFocusRectangle(g, r); }
+        internal static Brush Call(Color color) { return new SolidBrush(color); }
     }
-    internal static class SingletonHolder088
+    internal static class StringFormatFactory
     {
-        internal static Brush ce122ca698537aa403ab679b85688a9c6(Color color) { return new SolidBrush(color); }
+        internal static StringFormat Call(StringFormatFlags flags) { return new StringFormat(flags); }
     }
-    internal static class SingletonHolder036
+    internal static class StringFormatAlignmentSetter
     {
-        internal static StringFormat ce122ca698537aa403ab679b85688a9c6(StringFormatFlags flags) { return new StringFormat(flags); }
+        internal static void Invoke(StringFormat f, StringAlignment a) { f.Alignment = a; }
     }
-    internal static class InstanceHolder1412
+    internal static class StringFormatLineAlignmentSetter
     {
-        internal static void c2a9ea56deb9155d9f5c343ae9858fb75(StringFormat f, StringAlignment a) { f.Alignment = a; }
+        internal static void Invoke(StringFormat f, StringAlignment a) { f.LineAlignment = a; }
     }
-    internal static class SingletonHolder0412
+    internal static class Substring
     {
-        internal static void c2a9ea56deb9155d9f5c343ae9858fb75(StringFormat f, StringAlignment a) { f.LineAlignment = a; }
+        internal static string Invoke(string s, int start, int length) { return s.Substring(start, length); }
     }
-    internal static class SingletonHolder0253
+    internal static class SubstringFrom
     {
-        internal static string c2a9ea56deb9155d9f5c343ae9858fb75(string s, int start, int length) { return s.Substring(start, length); }
+        internal static string Invoke(string s, int start) { return s.Substring(start); }
     }
-    internal static class InstanceHolder0742
+    internal static class LinkAreaStart
     {
-        internal static string c2a9ea56deb9155d9f5c343ae9858fb75(string s, int start) { return s.Substring(start); }
+        internal static int Call(ref LinkArea a) { return a.Start; }
     }
-    internal static class SingletonHolder0052
+    internal static class LinkAreaLength
     {
-        internal static int ce122ca698537aa403ab679b85688a9c6(ref LinkArea a) { return a.Start; }
+        internal static int Call(ref LinkArea a) { return a.Length; }
     }
-    internal static class Sentinel081
+    internal static class GraphicsDrawString
     {
-        internal static int ce122ca698537aa403ab679b85688a9c6(ref LinkArea a) { return a.Length; }
-    }
-    internal static class SelfHolder003
-    {
-        internal static void c2a9ea56deb9155d9f5c343ae9858fb75(Graphics g, string s, Font font, Brush brush, RectangleF layout, StringFormat format) { g.DrawString(s, font, brush, layout, format); }
+        internal static void Invoke(Graphics g, string s, Font font, Brush brush, RectangleF layout, StringFormat format) { g.DrawString(s, font, brush, layout, format); }
     }
     internal static class ToRectangleF
     {
-        internal static RectangleF ce122ca698537aa403ab679b85688a9c6(Rectangle r) { return r; }
+        internal static RectangleF Call(Rectangle r) { return r; }
     }
-    internal static class InstanceHolder039
+    internal static class StyledFontFactory
     {
-        internal static Font ce122ca698537aa403ab679b85688a9c6(Font f, FontStyle style) { return new Font(f, style); }
+        internal static Font Call(Font f, FontStyle style) { return new Font(f, style); }
     }
-    internal static class SingletonHolder0702
+    internal static class Disposer
     {
-        internal static void c2a9ea56deb9155d9f5c343ae9858fb75(IDisposable d) { d.Dispose(); }
+        internal static void Invoke(IDisposable d) { d.Dispose(); }
     }
-    internal static class InstanceHolder1122
+    internal static class DefaultStringFormatFactory
     {
-        internal static void c2a9ea56deb9155d9f5c343ae9858fb75(IDisposable d) { d.Dispose(); }
+        internal static StringFormat Call() { return new StringFormat(); }
     }
-    internal static class Marker11
+    internal static class RectangleFInitializer
     {
-        internal static StringFormat ce122ca698537aa403ab679b85688a9c6() { return new StringFormat(); }
+        internal static void Call(ref RectangleF r, float x, float y, float width, float height) { r = new RectangleF(x, y, width, height); }
     }
-    internal static class SelfHolder115
+    internal static class SetMeasurableCharacterRanges
     {
-        internal static void ce122ca698537aa403ab679b85688a9c6(ref RectangleF r, float x, float y, float width, float height) { r = new RectangleF(x, y, width, height); }
-    }
-    internal static class SingletonHolder0393
-    {
-        internal static void c2a9ea56deb9155d9f5c343ae9858fb75(StringFormat f, CharacterRange[] ranges) { f.SetMeasurableCharacterRanges(ranges); }
+        internal static void Invoke(StringFormat f, CharacterRange[] ranges) { f.SetMeasurableCharacterRanges(ranges); }
     }
     internal static class MeasureCharacterRanges
     {
-        internal static Region[] c2a9ea56deb9155d9f5c343ae9858fb75(Graphics g, string s, Font font, RectangleF layout, StringFormat format) { return g.MeasureCharacterRanges(s, font, layout, format); }
+        internal static Region[] Invoke(Graphics g, string s, Font font, RectangleF layout, StringFormat format) { return g.MeasureCharacterRanges(s, font, layout, format); }
     }
-    internal static class SingletonHolder1042
+    internal static class RegionBounds
     {
-        internal static RectangleF c2a9ea56deb9155d9f5c343ae9858fb75(Region region, Graphics g) { return region.GetBounds(g); }
+        internal static RectangleF Invoke(Region region, Graphics g) { return region.GetBounds(g); }
     }
-    internal static class SelfHolder111
+    internal static class RectangleFWidth
     {
-        internal static float ce122ca698537aa403ab679b85688a9c6(ref RectangleF r) { return r.Width; }
+        internal static float Call(ref RectangleF r) { return r.Width; }
     }
     internal static class SingletonHolder1392
     {
@@ -1150,47 +1137,47 @@ namespace App.Licensing
     {
         internal static void Invoke(Control c, Font f) { c.Font = f; }
     }
-    internal static class SingletonHolder112
+    internal static class OkButtonTextSource
     {
         internal static string Call() { return LordeTro.BannerTransportAgentMMC.Properties.Resources.OKButtonText; }
     }
-    internal static class SingletonHolder0742
+    internal static class CancelButtonTextSource
     {
         internal static string Call() { return LordeTro.BannerTransportAgentMMC.Properties.Resources.CancelButtonText; }
     }
-    internal static class SingletonHolder0982
+    internal static class ParametersTabTextSource
     {
         internal static string Call() { return EncodedStringTable.ReadString(982); }
     }
-    internal static class Sentinel033
+    internal static class EnabledCheckBoxTextSource
     {
         internal static string Call() { return EncodedStringTable.ReadString(33); }
     }
-    internal static class InstanceHolder111
+    internal static class EditCampaignButtonTextSource
     {
         internal static string Call() { return EncodedStringTable.ReadString(111); }
     }
-    internal static class SelfHolder093
+    internal static class ConditionsTabTextSource
     {
         internal static string Call() { return EncodedStringTable.ReadString(93); }
     }
-    internal static class SingletonHolder027
+    internal static class OptionColumnHeaderTextSource
     {
         internal static string Call() { return EncodedStringTable.ReadString(27); }
     }
-    internal static class SelfHolder004
+    internal static class ExceptionsTabTextSource
     {
         internal static string Call() { return EncodedStringTable.ReadString(4); }
     }
-    internal static class InstanceHolder0512
+    internal static class WarningImageSource
     {
         internal static Image Call() { return LordeTro.BannerTransportAgentMMC.Properties.Resources.Warning; }
     }
-    internal static class Sentinel078
+    internal static class EditImageSource
     {
         internal static Image Call() { return LordeTro.BannerTransportAgentMMC.Properties.Resources.Edit; }
     }
-    internal static class SingletonHolder1113
+    internal static class AddImageSource
     {
         internal static Image Call() { return LordeTro.BannerTransportAgentMMC.Properties.Resources.Add; }
     }
