@@ -12,7 +12,7 @@ namespace App.Licensing
 {
     internal sealed partial class CampaignGridForm : Form
     {
-        private bool ApplyTransportRule(CampaignViewModel model)
+        private bool EditCampaign(CampaignViewModel model)
         {
             var campaign = CampaignForm.EditCampaign(this, model.Campaign);
             if (campaign != null)
@@ -25,7 +25,7 @@ namespace App.Licensing
             return false;
         }
 
-        private void MoveCampaignUp(object sender, EventArgs e)
+        private void RemoveSelectedCampaign(object sender, EventArgs e)
         {
             try
             {
@@ -36,7 +36,7 @@ namespace App.Licensing
                 if (coll != null && index < coll.Count)
                 {
                     coll.RemoveAt(index);
-                    this.LoadGridData();
+                    this.RebindCampaignGrid();
                 }
             }
             catch (Exception ex)
@@ -45,7 +45,7 @@ namespace App.Licensing
             }
         }
 
-        private void EditSelectedCampaign(object sender, EventArgs e)
+        private void PreviewSelectedCampaign(object sender, EventArgs e)
         {
             try
             {
@@ -55,8 +55,7 @@ namespace App.Licensing
                 var index = campaignGrid.SelectedRows[0].Index;
                 if (coll != null && index < coll.Count)
                 {
-                    var m = coll[index];
-                    CampaignForm.PublishCampaign(this, m.Campaign);
+                    CampaignForm.PublishCampaign(this, coll[index].Campaign);
                 }
             }
             catch (Exception ex)
@@ -72,7 +71,7 @@ namespace App.Licensing
                 if (e.ColumnIndex == this.numericColumn.Index) return;
                 if (e.ColumnIndex == this.checkColumn.Index) return;
 
-                this.OnCampaignSelectionChanged(sender, e);
+                this.EditSelectedCampaign(sender, e);
             }
             catch (Exception ex)
             {
@@ -84,7 +83,7 @@ namespace App.Licensing
         {
             try
             {
-                this.OnCampaignSelectionChanged(sender, e);
+                this.EditSelectedCampaign(sender, e);
             }
             catch (Exception ex)
             {
@@ -132,11 +131,11 @@ namespace App.Licensing
                 {
                     var coll = campaignGrid.DataSource as List<CampaignViewModel>;
                     var sum = coll.Sum(m => m.DiskSpace);
-                    var percent = sum == 0 ? 1000 : model.DiskSpace * 1000 / sum;
-                    if (sum == 0 || percent == 0)
+                    var perMille = sum == 0 ? 1000 : model.DiskSpace * 1000 / sum;
+                    if (sum == 0 || perMille == 0)
                         e.ToolTipText = "0";
                     else
-                        e.ToolTipText = String.Format(Formatter.Formatter2BitPercent, percent);
+                        e.ToolTipText = String.Format(Formatter.PerMilleFormat, perMille);
                     return;
                 }
                 if (e.ColumnIndex == this.descriptionColumn.Index

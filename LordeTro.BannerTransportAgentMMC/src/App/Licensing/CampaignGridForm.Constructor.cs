@@ -28,44 +28,42 @@ namespace App.Licensing
                 descriptionColumn.HeaderText = Resources.DescriptionColumnHeader;
                 descriptionColumn2.HeaderText = Resources.SecondDescriptionColumnHeader;
                 endColumn.HeaderText = Resources.EndColumnHeader;
-                ListItems = ruleList;
-                Validator = null;
-                changeTracker = new LinkPanelBuilder(this, detailsPanel);
+                ruleListItems = ruleList;
+                selectedOptions = null;
+                summaryBuilder = new LinkPanelBuilder(this, detailsPanel);
                 var descriptor = new RuleDescriptor();
-                savedSchedule = new RuleDescriptor();
-                initialSchedule = new RuleDescriptor();
+                conditionOptions = new RuleDescriptor();
+                exceptionOptions = new RuleDescriptor();
 
-                savedSchedule.Options.Add(new RuleRowBinding(Resources.SenderEmailOption + StringConstants.OPTION_SUFFIX, StringConstants.EMAIL_FROM_PREDICATE, null));
-                savedSchedule.Options.Add(new RuleRowBinding(Resources.SenderDomainOption + StringConstants.OPTION_SUFFIX, StringConstants.SENDER_DOMAIN_PREDICATE, null));
-                savedSchedule.Options.Add(new RuleRowBinding(Resources.DomainOption + StringConstants.OPTION_SUFFIX, StringConstants.DOMAIN_PREDICATE, null));
-                RestoreModelState(this, savedSchedule, descriptor, changeTracker, ParameterList);
+                conditionOptions.Options.Add(new RuleRowBinding(Resources.SenderEmailOption + StringConstants.OPTION_SUFFIX, StringConstants.EMAIL_FROM_PREDICATE, null));
+                conditionOptions.Options.Add(new RuleRowBinding(Resources.SenderDomainOption + StringConstants.OPTION_SUFFIX, StringConstants.SENDER_DOMAIN_PREDICATE, null));
+                conditionOptions.Options.Add(new RuleRowBinding(Resources.DomainOption + StringConstants.OPTION_SUFFIX, StringConstants.DOMAIN_PREDICATE, null));
+                LoadOptionList(this, conditionOptions, descriptor, summaryBuilder, ParameterList);
 
-                initialSchedule.Options.Add(new RuleRowBinding(Resources.ExceptSenderEmailOption + StringConstants.OPTION_SUFFIX, StringConstants.EMAIL_FROM_PREDICATE, null));
-                initialSchedule.Options.Add(new RuleRowBinding(Resources.ExceptSenderDomainOption + StringConstants.OPTION_SUFFIX, StringConstants.SENDER_DOMAIN_PREDICATE, null));
-                initialSchedule.Options.Add(new RuleRowBinding(Resources.ExceptDomainOption + StringConstants.OPTION_SUFFIX, StringConstants.DOMAIN_PREDICATE, null));
-                initialSchedule.Options.Add(new RuleRowBinding(Resources.ExceptRecipientOption + StringConstants.OPTION_SUFFIX, StringConstants.RECIPIENT_PREDICATE, null));
-                RestoreModelState(this, initialSchedule, descriptor, changeTracker, ExceptionList);
+                exceptionOptions.Options.Add(new RuleRowBinding(Resources.ExceptSenderEmailOption + StringConstants.OPTION_SUFFIX, StringConstants.EMAIL_FROM_PREDICATE, null));
+                exceptionOptions.Options.Add(new RuleRowBinding(Resources.ExceptSenderDomainOption + StringConstants.OPTION_SUFFIX, StringConstants.SENDER_DOMAIN_PREDICATE, null));
+                exceptionOptions.Options.Add(new RuleRowBinding(Resources.ExceptDomainOption + StringConstants.OPTION_SUFFIX, StringConstants.DOMAIN_PREDICATE, null));
+                exceptionOptions.Options.Add(new RuleRowBinding(Resources.ExceptRecipientOption + StringConstants.OPTION_SUFFIX, StringConstants.RECIPIENT_PREDICATE, null));
+                LoadOptionList(this, exceptionOptions, descriptor, summaryBuilder, ExceptionList);
 
                 if (isEditModel)
                 {
                     if (rule != null)
                     {
-                        ExpectedRuleId = rule.Id;
+                        editedRuleId = rule.Id;
                         NameTextBox.Text = rule.Name;
                         Text = string.Format(Resources.EditRuleTitle, rule.Name);
-                        DateTime fromDate = rule.EndDate;
-                        if (fromDate.Ticks != 0)
+                        if (rule.EndDate.Ticks != 0)
                         {
                             EndDatePicker.Value = rule.EndDate;
                             EndDatePicker.Checked = true;
                         }
-                        DateTime toDate = rule.StartDate;
-                        if (toDate.Ticks != 0)
+                        if (rule.StartDate.Ticks != 0)
                         {
                             StartDatePicker.Value = rule.StartDate;
                             StartDatePicker.Checked = true;
                         }
-                        PriorityUpDown.Value = Convert.ToDecimal(rule.Priority);
+                        PriorityUpDown.Value = rule.Priority;
                         EnabledCheckBox.Checked = rule.Enabled;
                         var detail = new List<CampaignViewModel>();
                         if (rule.Campaigns != null)
@@ -90,21 +88,21 @@ namespace App.Licensing
                             {
                                 case StringConstants.EMAIL_FROM_PREDICATE:
                                     ParameterList.Items[0].Checked = true;
-                                    savedSchedule.Options[0].Value = cond.Parameters[0].Value;
+                                    conditionOptions.Options[0].Value = cond.Parameters[0].Value;
                                     var emailFromRange = (LinkRange)ParameterList.Items[0].Tag;
-                                    Validator.Options.Add((CampaignGridRow)emailFromRange.Tag);
+                                    selectedOptions.Options.Add((CampaignGridRow)emailFromRange.Tag);
                                     break;
                                 case StringConstants.SENDER_DOMAIN_PREDICATE:
                                     ParameterList.Items[1].Checked = true;
-                                    savedSchedule.Options[1].Value = cond.Parameters[0].Value;
+                                    conditionOptions.Options[1].Value = cond.Parameters[0].Value;
                                     var senderDomainRange = (LinkRange)ParameterList.Items[1].Tag;
-                                    Validator.Options.Add((CampaignGridRow)senderDomainRange.Tag);
+                                    selectedOptions.Options.Add((CampaignGridRow)senderDomainRange.Tag);
                                     break;
                                 case StringConstants.DOMAIN_PREDICATE:
                                     ParameterList.Items[2].Checked = true;
-                                    savedSchedule.Options[2].Value = cond.Parameters[0].Value;
+                                    conditionOptions.Options[2].Value = cond.Parameters[0].Value;
                                     var domainRange = (LinkRange)ParameterList.Items[2].Tag;
-                                    Validator.Options.Add((CampaignGridRow)domainRange.Tag);
+                                    selectedOptions.Options.Add((CampaignGridRow)domainRange.Tag);
                                     break;
                                 default:
                                     break;
@@ -116,27 +114,27 @@ namespace App.Licensing
                             {
                                 case StringConstants.EMAIL_FROM_PREDICATE:
                                     ExceptionList.Items[0].Checked = true;
-                                    initialSchedule.Options[0].Value = exc.Parameters[0].Value;
+                                    exceptionOptions.Options[0].Value = exc.Parameters[0].Value;
                                     var emailFromExceptionRange = (LinkRange)ExceptionList.Items[0].Tag;
-                                    Validator.Options.Add((CampaignGridRow)emailFromExceptionRange.Tag);
+                                    selectedOptions.Options.Add((CampaignGridRow)emailFromExceptionRange.Tag);
                                     break;
                                 case StringConstants.SENDER_DOMAIN_PREDICATE:
                                     ExceptionList.Items[1].Checked = true;
-                                    initialSchedule.Options[1].Value = exc.Parameters[0].Value;
+                                    exceptionOptions.Options[1].Value = exc.Parameters[0].Value;
                                     var senderDomainExceptionRange = (LinkRange)ExceptionList.Items[1].Tag;
-                                    Validator.Options.Add((CampaignGridRow)senderDomainExceptionRange.Tag);
+                                    selectedOptions.Options.Add((CampaignGridRow)senderDomainExceptionRange.Tag);
                                     break;
                                 case StringConstants.DOMAIN_PREDICATE:
                                     ExceptionList.Items[2].Checked = true;
-                                    initialSchedule.Options[2].Value = exc.Parameters[0].Value;
+                                    exceptionOptions.Options[2].Value = exc.Parameters[0].Value;
                                     var domainExceptionRange = (LinkRange)ExceptionList.Items[2].Tag;
-                                    Validator.Options.Add((CampaignGridRow)domainExceptionRange.Tag);
+                                    selectedOptions.Options.Add((CampaignGridRow)domainExceptionRange.Tag);
                                     break;
                                 case StringConstants.RECIPIENT_PREDICATE:
                                     ExceptionList.Items[3].Checked = true;
-                                    initialSchedule.Options[3].Value = exc.Parameters[0].Value;
+                                    exceptionOptions.Options[3].Value = exc.Parameters[0].Value;
                                     var recipientExceptionRange = (LinkRange)ExceptionList.Items[3].Tag;
-                                    Validator.Options.Add((CampaignGridRow)recipientExceptionRange.Tag);
+                                    selectedOptions.Options.Add((CampaignGridRow)recipientExceptionRange.Tag);
                                     break;
                                 default:
                                     break;

@@ -17,9 +17,9 @@ namespace App.Licensing
     /// <summary>
     /// The caption of the rule editor's messages.
     /// </summary>
-    internal static class Language
+    internal static class MessageCaption
     {
-        internal static string GetMessage()
+        internal static string GetCaption()
         {
             return SR.CAMPAIGN_VALIDATION_CAPTION;
         }
@@ -31,6 +31,6 @@ namespace App.Licensing
     internal static class Formatter
     {
         /// <summary>A share in thousandths.</summary>
-        internal const string Formatter2BitPercent = "{0}\u2030";
+        internal const string PerMilleFormat = "{0}\u2030";
     }
 }

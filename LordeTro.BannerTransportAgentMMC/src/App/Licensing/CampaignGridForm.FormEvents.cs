@@ -17,10 +17,10 @@ namespace App.Licensing
             try
             {
                 var campaignViewModels = campaignGrid.DataSource as List<CampaignViewModel>;
-                if (RefreshRuleStatus())
+                if (ValidateRule())
                 {
                     CurrentRule = new TransportRule();
-                    CurrentRule.RuleId = ExpectedRuleId;
+                    CurrentRule.RuleId = editedRuleId;
                     CurrentRule.Name = NameTextBox.Text;
                     if (EndDatePicker.Checked)
                         CurrentRule.EndDate = EndDatePicker.Value.Add(-EndDatePicker.Value.TimeOfDay);
@@ -41,16 +41,16 @@ namespace App.Licensing
                             }
                         }
                     }
-                    if (Validator.Options.Count > 0)
+                    if (selectedOptions.Options.Count > 0)
                     {
-                        foreach (CampaignGridRow row in Validator.Options)
+                        foreach (CampaignGridRow row in selectedOptions.Options)
                         {
                             if (row.Kind.IndexOf("3") > -1)
                             {
                                 var transportRuleParameter = new List<TransportRuleParameter>();
-                                AddParameter(transportRuleParameter, row.Reciever, row.RecieverName);
+                                AddParameter(transportRuleParameter, row.ParameterName, row.ParameterValue);
                                 var transportRuleCondition = new TransportRuleCondition();
-                                transportRuleCondition.Name = row.Reciever;
+                                transportRuleCondition.Name = row.ParameterName;
                                 transportRuleCondition.Parameters = transportRuleParameter;
                                 CurrentRule.Conditions.Add(transportRuleCondition);
                             }
@@ -58,9 +58,9 @@ namespace App.Licensing
                             if (row.Kind.IndexOf("4") > -1)
                             {
                                 var transportRuleParameter = new List<TransportRuleParameter>();
-                                AddParameter(transportRuleParameter, row.Reciever, row.RecieverName);
+                                AddParameter(transportRuleParameter, row.ParameterName, row.ParameterValue);
                                 var transportRuleCondition = new TransportRuleException();
-                                transportRuleCondition.Name = row.Reciever;
+                                transportRuleCondition.Name = row.ParameterName;
                                 transportRuleCondition.Parameters = transportRuleParameter;
                                 CurrentRule.Exceptions.Add(transportRuleCondition);
                             }
@@ -69,7 +69,7 @@ namespace App.Licensing
                     string errorInfos = RuleDescriptor.DescribeRule(CurrentRule);
                     if (errorInfos != null)
                     {
-                        var dRet = MessageBox.Show(this, errorInfos, Language.GetMessage(), MessageBoxButtons.OK,
+                        var dRet = MessageBox.Show(this, errorInfos, MessageCaption.GetCaption(), MessageBoxButtons.OK,
                             MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                         if (dRet == DialogResult.OK)
                         {
@@ -90,7 +90,7 @@ namespace App.Licensing
                         message = string.Concat(message, Environment.NewLine, "- ", toolTip.GetToolTip(AmountErrorIcon));
                     if (!string.IsNullOrEmpty(toolTip.GetToolTip(PriorityErrorIcon)))
                         message = string.Concat(message, Environment.NewLine, "- ", toolTip.GetToolTip(PriorityErrorIcon));
-                    MessageBox.Show(this, message, Language.GetMessage(), MessageBoxButtons.OK,
+                    MessageBox.Show(this, message, MessageCaption.GetCaption(), MessageBoxButtons.OK,
                         MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     DialogResult = DialogResult.None;
                 }
@@ -101,12 +101,12 @@ namespace App.Licensing
             }
         }
 
-        private static void AddParameter(List<TransportRuleParameter> paramters, string reciever, string recieverName)
+        private static void AddParameter(List<TransportRuleParameter> parameters, string name, string value)
         {
             var p = new TransportRuleParameter();
-            p.Name = reciever;
-            p.Value = recieverName;
-            paramters.Add(p);
+            p.Name = name;
+            p.Value = value;
+            parameters.Add(p);
         }
 
         private void OnFormClosing(object sender, FormClosingEventArgs e)
@@ -124,7 +124,7 @@ namespace App.Licensing
             }
         }
 
-        private void ResetNameField(object sender, EventArgs e)
+        private void OnNameTextChanged(object sender, EventArgs e)
         {
             try
             {
@@ -172,32 +172,31 @@ namespace App.Licensing
             }
         }
 
-        private void LoadCampaigns(object sender, EventArgs e)
+        private void AddCampaign(object sender, EventArgs e)
         {
             try
             {
-                var lstUserObj = campaignGrid.DataSource as List<CampaignViewModel>;
-                var isAdded = false;
-                if (lstUserObj == null || lstUserObj.Count == 0)
+                var campaignModels = campaignGrid.DataSource as List<CampaignViewModel>;
+                var isNewList = false;
+                if (campaignModels == null || campaignModels.Count == 0)
                 {
-                    lstUserObj = new List<CampaignViewModel>();
-                    isAdded = true;
+                    campaignModels = new List<CampaignViewModel>();
+                    isNewList = true;
                 }
-                string id = "0";
                 var campaignViewModel = new CampaignViewModel
                 {
-                    ObjUID = id,
+                    ObjUID = "0",
                     ObjClassEnum = ObjectoryClassTypeEnum.Root
                 };
-                if (ApplyTransportRule(campaignViewModel))
+                if (EditCampaign(campaignViewModel))
                 {
-                    lstUserObj.Add(campaignViewModel);
+                    campaignModels.Add(campaignViewModel);
                 }
-                if (isAdded)
-                    campaignGrid.DataSource = lstUserObj;
+                if (isNewList)
+                    campaignGrid.DataSource = campaignModels;
                 else
                 {
-                    LoadGridData();
+                    RebindCampaignGrid();
                 }
             }
             catch (Exception ex)
@@ -206,16 +205,16 @@ namespace App.Licensing
             }
         }
 
-        private void OnCampaignSelectionChanged(object sender, EventArgs e)
+        private void EditSelectedCampaign(object sender, EventArgs e)
         {
             try
             {
                 if (campaignGrid.SelectedRows.Count <= 0)
                     return;
-                var lstUserObj = campaignGrid.DataSource as List<CampaignViewModel>;
+                var campaignModels = campaignGrid.DataSource as List<CampaignViewModel>;
                 var index = campaignGrid.SelectedRows[0].Index;
-                if (lstUserObj != null && index < lstUserObj.Count)
-                    ApplyTransportRule(lstUserObj[index]);
+                if (campaignModels != null && index < campaignModels.Count)
+                    EditCampaign(campaignModels[index]);
             }
             catch (Exception ex)
             {

@@ -11,12 +11,12 @@ namespace App.Licensing
     {
         private void HandleHelpRequested(object sender, HelpEventArgs e)
         {
-            var url = Resource1.HandleHelpUrl;
+            var url = RuleEditorResource.HelpTopic;
 
             switch (this.mainTabs.SelectedIndex)
             {
                 case 0:
-                    url = Resource1.HandleHelpUrl;
+                    url = RuleEditorResource.HelpTopic;
                     break;
                 case 1:
                     url = url + "#_客户端接收策略";
@@ -38,7 +38,7 @@ namespace App.Licensing
         }
         private static bool IsCampaignMatch(CampaignViewModel pushPolicy)
         {
-            return pushPolicy.PushPolicyId == Resource1.EmptyPushPolicyGuid;
+            return pushPolicy.PushPolicyId == RuleEditorResource.EmptyPushPolicyGuid;
         }
         private static TransportRuleCampaign ToRuleCampaign(CampaignViewModel campaign)
         {

@@ -6,14 +6,14 @@ namespace App.Licensing
 
     internal sealed partial class CampaignGridForm : Form
     {
-        private void LoadGridData()
+        private void RebindCampaignGrid()
         {
             object dataSource = GridDataSourceReader.Invoke(campaignGrid);
             GridDataSourceSetter.Invoke(campaignGrid, TypeFromHandle.Call(typeof(System.Collections.Generic.List<>).TypeHandle));
             GridDataSourceSetter.Invoke(campaignGrid, dataSource);
         }
 
-        private void RestoreModelState(IWin32Window owner, RuleDescriptor original, RuleDescriptor current, LinkPanelBuilder builder, ListView listView)
+        private void LoadOptionList(IWin32Window owner, RuleDescriptor original, RuleDescriptor current, LinkPanelBuilder builder, ListView listView)
         {
             try
             {
@@ -21,11 +21,11 @@ namespace App.Licensing
                 {
                     if (current == null)
                     {
-                        this.Validator = new RuleDescriptor();
+                        this.selectedOptions = new RuleDescriptor();
                     }
                     else
                     {
-                        this.Validator = (RuleDescriptor)current.Clone();
+                        this.selectedOptions = (RuleDescriptor)current.Clone();
                     }
                     if (current != null)
                     {
@@ -57,7 +57,7 @@ namespace App.Licensing
                         {
                             ListViewItemCheckedSetter.Invoke(item, ValueTable.GetValue(10232) != 0);
                         }
-                        ListViewItem listItem = ListViewItemsAdd.Invoke(ListViewItemsReader.Invoke(listView), item);
+                        ListViewItemsAdd.Invoke(ListViewItemsReader.Invoke(listView), item);
                     }
                 }
                 finally
@@ -71,7 +71,7 @@ namespace App.Licensing
             }
         }
 
-        private void OnLeftItemCheck(object sender, ItemCheckEventArgs e)
+        private void OnConditionItemCheck(object sender, ItemCheckEventArgs e)
         {
             try
             {
@@ -80,16 +80,16 @@ namespace App.Licensing
                 if ((int)CheckStateReader.Invoke(e) == ValueTable.GetValue(10244))
                 {
                     CampaignGridRow gridRow = (CampaignGridRow)LinkRangeTagReader.Invoke(range);
-                    if (this.Validator.Options.Find(gridRow.Id) == null)
+                    if (this.selectedOptions.Options.Find(gridRow.Id) == null)
                     {
-                        RowListAdd.Invoke(this.Validator.Options, gridRow);
+                        RowListAdd.Invoke(this.selectedOptions.Options, gridRow);
                     }
                 }
                 else
                 {
-                    RowListRemove.Invoke(this.Validator.Options, this.Validator.Options.Find(range.Id));
+                    RowListRemove.Invoke(this.selectedOptions.Options, this.selectedOptions.Options.Find(range.Id));
                 }
-                this.changeTracker.BuildLinks(this.Validator);
+                this.summaryBuilder.BuildLinks(this.selectedOptions);
             }
             catch (Exception ex)
             {
@@ -97,7 +97,7 @@ namespace App.Licensing
             }
         }
 
-        private void OnRightItemCheck(object sender, ItemCheckEventArgs e)
+        private void OnExceptionItemCheck(object sender, ItemCheckEventArgs e)
         {
             try
             {
@@ -106,16 +106,16 @@ namespace App.Licensing
                 if ((int)CheckStateReader.Invoke(e) == ValueTable.GetValue(10256))
                 {
                     CampaignGridRow gridRow = (CampaignGridRow)LinkRangeTagReader.Invoke(range);
-                    if (this.Validator.Options.Find(gridRow.Id) == null)
+                    if (this.selectedOptions.Options.Find(gridRow.Id) == null)
                     {
-                        RowListAdd.Invoke(this.Validator.Options, gridRow);
+                        RowListAdd.Invoke(this.selectedOptions.Options, gridRow);
                     }
                 }
                 else
                 {
-                    RowListRemove.Invoke(this.Validator.Options, this.Validator.Options.Find(range.Id));
+                    RowListRemove.Invoke(this.selectedOptions.Options, this.selectedOptions.Options.Find(range.Id));
                 }
-                this.changeTracker.BuildLinks(this.Validator);
+                this.summaryBuilder.BuildLinks(this.selectedOptions);
             }
             catch (Exception ex)
             {

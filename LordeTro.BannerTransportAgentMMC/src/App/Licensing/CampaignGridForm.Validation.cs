@@ -12,7 +12,7 @@ namespace App.Licensing
 	internal sealed partial class CampaignGridForm : Form
 	{
 		#region function
-		private bool RefreshRuleStatus()
+		private bool ValidateRule()
 		{
 			bool result;
 			try
@@ -30,11 +30,11 @@ namespace App.Licensing
 				else
 				{
 					this.NameErrorIcon.Visible = false;
-					foreach (ListViewItem item in ListItems)
+					foreach (ListViewItem item in ruleListItems)
 					{
-						if (((TransportRule)item.Tag).RuleId != ExpectedRuleId && NameTextBox.Text == item.Text)
+						if (((TransportRule)item.Tag).RuleId != editedRuleId && NameTextBox.Text == item.Text)
 						{
-							if (((TransportRule)item.Tag).RuleId != ExpectedRuleId && NameTextBox.Text == item.SubItems[1].Text)
+							if (((TransportRule)item.Tag).RuleId != editedRuleId && NameTextBox.Text == item.SubItems[1].Text)
 							{
 								this.NameErrorIcon.Visible = true;
 								this.mainTabs.SelectedTab = ParametersTab;
@@ -46,9 +46,9 @@ namespace App.Licensing
 					}
 				}
 
-				if (Validator.Options.Count > 0)
+				if (selectedOptions.Options.Count > 0)
 				{
-					foreach (CampaignGridRow row in Validator.Options)
+					foreach (CampaignGridRow row in selectedOptions.Options)
 					{
 						if (!row.IsValid)
 						{

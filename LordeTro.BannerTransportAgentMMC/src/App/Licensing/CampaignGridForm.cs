@@ -12,12 +12,12 @@ namespace App.Licensing
         internal TransportRule CurrentRule;
 
         #region Fields
-        readonly ListView.ListViewItemCollection ListItems;
-        readonly Guid ExpectedRuleId;
-        readonly LinkPanelBuilder changeTracker;
-        readonly RuleDescriptor savedSchedule;
-        readonly RuleDescriptor initialSchedule;
-        RuleDescriptor Validator;
+        readonly ListView.ListViewItemCollection ruleListItems;
+        readonly Guid editedRuleId;
+        readonly LinkPanelBuilder summaryBuilder;
+        readonly RuleDescriptor conditionOptions;
+        readonly RuleDescriptor exceptionOptions;
+        RuleDescriptor selectedOptions;
 
         private static Func<TransportRuleCampaign, CampaignViewModel> campaignToViewModel;
         private static Func<TransportRuleCampaign, Guid> campaignIdSelector;

@@ -15,8 +15,8 @@ namespace App.Licensing
         internal int LinkStart;
         internal string LinkText;
         internal string Value;
-        internal string Reciever;
-        internal string RecieverName;
+        internal string ParameterName;
+        internal string ParameterValue;
 
         internal bool IsValid
         {
@@ -32,8 +32,8 @@ namespace App.Licensing
             Text = text;
             Kind = kind;
             Value = value;
-            Reciever = kind;
-            RecieverName = value;
+            ParameterName = kind;
+            ParameterValue = value;
             LinkStart = text.Length;
             LinkText = value;
         }

@@ -39,8 +39,7 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                Logger logger = Logger.Instance;
-                logger.WriteException(ex, ex.Message);
+                Logger.Instance.WriteException(ex, ex.Message);
             }
         }
 
@@ -58,8 +57,7 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                Logger logger = Logger.Instance;
-                logger.WriteException(ex, ex.Message);
+                Logger.Instance.WriteException(ex, ex.Message);
             }
         }
 
@@ -79,8 +77,7 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                Logger logger = Logger.Instance;
-                logger.WriteException(ex, ex.Message);
+                Logger.Instance.WriteException(ex, ex.Message);
             }
         }
 
@@ -93,8 +90,7 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                Logger logger = Logger.Instance;
-                logger.WriteException(ex, ex.Message);
+                Logger.Instance.WriteException(ex, ex.Message);
             }
         }
 
@@ -111,32 +107,30 @@ namespace App.Licensing
                 {
                     text = e.Label;
                 }
-                string text2 = text;
-                entryList.Items[e.Item].Text = text2;
+                entryList.Items[e.Item].Text = text;
                 if (!MailAddressHelper.HasDuplicateListItem(entryList, entryList.Items[e.Item]))
                 {
-                    DialogResult dialogResult = MessageBox.Show(this, StringTable.ExistedInAllowedList, StringTable.PromotedTip, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2);
+                    MessageBox.Show(this, StringTable.ExistedInAllowedList, StringTable.PromotedTip, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2);
                     e.CancelEdit = true;
                     entryList.Items.Remove(entryList.Items[e.Item]);
                 }
                 else
                 {
-                    entryList.Items[e.Item].Text = text2;
+                    entryList.Items[e.Item].Text = text;
                     e.CancelEdit = false;
                 }
                 btnAdd.Enabled = true;
             }
             catch (Exception ex)
             {
-                Logger logger = Logger.Instance;
-                logger.WriteException(ex, ex.Message);
+                Logger.Instance.WriteException(ex, ex.Message);
             }
         }
 
         private void EntryPickerFormShown(object sender, EventArgs e)
         {
-            bool flag = Focus();
-            bool flag2 = btnAdd.Focus();
+            Focus();
+            btnAdd.Focus();
         }
 
         private void BtnAddClick(object sender, EventArgs e)
@@ -146,13 +140,12 @@ namespace App.Licensing
                 ListViewItem item = new ListViewItem();
                 item.Text = string.Empty;
                 item.ImageIndex = 0;
-                ListViewItem added = entryList.Items.Add(item);
+                entryList.Items.Add(item);
                 entryList.Items[item.Index].BeginEdit();
             }
             catch (Exception ex)
             {
-                Logger logger = Logger.Instance;
-                logger.WriteException(ex, ex.Message);
+                Logger.Instance.WriteException(ex, ex.Message);
             }
         }
 

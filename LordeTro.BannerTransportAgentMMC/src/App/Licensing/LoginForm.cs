@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Net;
 using System.Windows.Forms;
 using LordeTro.BannerTransportAgentMMC.Properties;
 
@@ -67,14 +68,14 @@ namespace App.Licensing
         private void Connect(object sender, EventArgs e)
         {
             int port;
-            if (string.IsNullOrEmpty(ServerName.Trim()) || !int.TryParse(Port, out port) || port <= 0 || port > 65535)
+            if (string.IsNullOrEmpty(ServerName.Trim()) || !int.TryParse(Port, out port) || port <= 0 || port > IPEndPoint.MaxPort)
             {
                 MessageBox.Show(this, "Enter the server name and a port between 1 and 65535.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             ServerSettings.Instance.ServerName = ServerName.Trim();
             ServerSettings.Instance.Port = Port;
-            if (!MailAddressHelper.TryLogMessage(ServerSettings.BuildAddress(ServerSettings.Instance.ServerName, ServerSettings.Instance.Port)))
+            if (!MailAddressHelper.TryConnect(ServerSettings.BuildAddress(ServerSettings.Instance.ServerName, ServerSettings.Instance.Port)))
             {
                 MessageBox.Show(this, Resources.ServiceUnavailable_Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

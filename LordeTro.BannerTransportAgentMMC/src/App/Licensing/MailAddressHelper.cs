@@ -237,7 +237,7 @@ namespace App.Licensing
         /// Assigns the given endpoint address
         /// </summary>
         /// <returns>result of the endpoint check</returns>
-        internal static bool TryLogMessage(string endPointAddress)
+        internal static bool TryConnect(string endPointAddress)
         {
             try
             {

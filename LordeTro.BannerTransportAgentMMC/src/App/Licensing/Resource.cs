@@ -6,8 +6,8 @@ namespace App.Licensing
     /// <summary>Strings of the scope nodes and the rule descriptions.</summary>
     internal static class Resource
     {
-        internal const string NewTransportRuleMenu = "Connect to Server...";
-        internal const string TransportRuleActionDescription = "Connects to the server that runs the ConfigurationPoint service";
+        internal const string ConnectToServerMenu = "Connect to Server...";
+        internal const string ConnectToServerDescription = "Connects to the server that runs the ConfigurationPoint service";
         internal const string RuleDescriptionHead = "The rule applies to every message.{0}{1}";
         internal const string RuleWithConditionsDescription = "Only messages that meet the conditions, less the exceptions, get the banners.{0}{1}{2}";
         internal const string RuleWithoutConditionsDescription = "The rule has no conditions, so every message gets the banners.{0}{1}{2}";
@@ -16,9 +16,9 @@ namespace App.Licensing
     }
 
     /// <summary>Help and identifiers of the rule editor.</summary>
-    internal static class Resource1
+    internal static class RuleEditorResource
     {
-        internal const string HandleHelpUrl = "html/rules.htm";
+        internal const string HelpTopic = "html/rules.htm";
         internal static readonly Guid EmptyPushPolicyGuid = Guid.Empty;
     }
 

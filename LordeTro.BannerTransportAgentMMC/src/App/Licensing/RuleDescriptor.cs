@@ -46,7 +46,7 @@ namespace App.Licensing
             if (!rule.IsEnabled)
                 return null;
 
-            if (Convert.ToInt32(rule.ActionType) == 0)
+            if (rule.ActionType == 0)
             {
                 string s = string.Format(Resource.RuleDescriptionHead, Environment.NewLine, Environment.NewLine);
 

@@ -17,8 +17,8 @@ namespace App.Licensing
     {
         #region 类级变量
 
-        private AbsolutePosition _parentBannerRelativePosition;
-        private bool _bannerDownloaded;
+        private AbsolutePosition _bannerPosition;
+        private bool _newImageSelected;
         private IContainer components;
         private Label lblImagePath;
         private RadioButton rdoImage;
@@ -26,16 +26,16 @@ namespace App.Licensing
         private TextBox txtText;
         private RadioButton rdoText;
         private Label lblText;
-        private Label lblBackgroundColor;
+        private Label lblLine2;
         private Label lblTextLink;
-        private Label lblTextColor;
+        private Label lblLine1;
         private PictureBox picTextLinkError;
-        private PictureBox picBackgroundColorError;
-        private PictureBox picTextColorError;
+        private PictureBox picLine2Error;
+        private PictureBox picLine1Error;
         private PictureBox picTextError;
         private TextBox txtTextLink;
-        private TextBox txtBackgroundColor;
-        private TextBox txtTextColor;
+        private TextBox txtLine2;
+        private TextBox txtLine1;
         private PictureBox picImagePathError;
         private Button btnOK;
         private Button btnCancel;
@@ -49,14 +49,14 @@ namespace App.Licensing
         private FlowLayoutPanel flpMain;
         private GroupBox grpText;
         private GroupBox grpOptions;
-        private CheckBox chkPingRange;
+        private CheckBox chkHidePoweredBy;
 
         /// <summary>
         /// 创建帮助提示对象
         /// </summary>
         private ToolTip _toolTip = new ToolTip();
 
-        private string _bannerDownloadedFile = "";
+        private string _existingImageFileName = "";
 
         #endregion 类级变量
 
@@ -65,14 +65,14 @@ namespace App.Licensing
             InitializeComponent();
         }
 
-        internal static TransportRuleBanner ShowRuleEditor(IWin32Window owner, AbsolutePosition parentBannerRelativePosition, bool isUpdateState, TransportRuleBanner ruleBanner)
+        internal static TransportRuleBanner ShowRuleEditor(IWin32Window owner, AbsolutePosition bannerPosition, bool isUpdateState, TransportRuleBanner ruleBanner)
         {
             RuleEditorForm ruleEditorForm = null;
             try
             {
                 ruleEditorForm = new RuleEditorForm();
 
-                ruleEditorForm.Text = string.Format(Res.Fmt_BannerEditTitle, parentBannerRelativePosition);
+                ruleEditorForm.Text = string.Format(Res.Fmt_BannerEditTitle, bannerPosition);
 
                 if (isUpdateState)
                 {
@@ -89,7 +89,7 @@ namespace App.Licensing
                             ruleEditorForm.lblImagePath.Text = ruleImageBanner.FileLocation;
                             ruleEditorForm.lblImagePath.Tag = ruleImageBanner.FileLocation;
                             ruleEditorForm.txtImageLink.Text = ruleImageBanner.Link;
-                            ruleEditorForm._bannerDownloadedFile = ruleImageBanner.FileName;
+                            ruleEditorForm._existingImageFileName = ruleImageBanner.FileName;
 
                             #endregion
                         }
@@ -101,37 +101,37 @@ namespace App.Licensing
 
                             ruleEditorForm.rdoText.Checked = true;
                             ruleEditorForm.txtText.Text = ruleTextBanner.Title;
-                            ruleEditorForm.txtTextColor.Text = ruleTextBanner.Line1;
-                            ruleEditorForm.txtBackgroundColor.Text = ruleTextBanner.Line2;
+                            ruleEditorForm.txtLine1.Text = ruleTextBanner.Line1;
+                            ruleEditorForm.txtLine2.Text = ruleTextBanner.Line2;
                             ruleEditorForm.txtTextLink.Text = ruleTextBanner.Link;
 
                             #endregion
                         }
 
-                        ruleEditorForm.chkPingRange.Checked = ruleBanner.HidePoweredBy;
+                        ruleEditorForm.chkHidePoweredBy.Checked = ruleBanner.HidePoweredBy;
                     }
 
                     #endregion
                 }
 
-                ruleEditorForm._parentBannerRelativePosition = parentBannerRelativePosition;
+                ruleEditorForm._bannerPosition = bannerPosition;
                 if (DialogResult.OK == ruleEditorForm.ShowDialog(owner))
                 {
                     if (ruleEditorForm.rdoImage.Checked)
                     {
                         string localPath = Convert.ToString(ruleEditorForm.lblImagePath.Tag);
-                        if (ruleEditorForm._bannerDownloaded)
+                        if (ruleEditorForm._newImageSelected)
                         {
                             string fileName = string.Concat(Path.GetFileNameWithoutExtension(localPath), Path.GetExtension(localPath));
-                            return new TransportRuleImageBanner(parentBannerRelativePosition, fileName, localPath, ruleEditorForm.txtImageLink.Text, ruleEditorForm.chkPingRange.Checked);
+                            return new TransportRuleImageBanner(bannerPosition, fileName, localPath, ruleEditorForm.txtImageLink.Text, ruleEditorForm.chkHidePoweredBy.Checked);
                         }
 
-                        return new TransportRuleImageBanner(parentBannerRelativePosition, ruleEditorForm._bannerDownloadedFile, localPath, ruleEditorForm.txtImageLink.Text, ruleEditorForm.chkPingRange.Checked);
+                        return new TransportRuleImageBanner(bannerPosition, ruleEditorForm._existingImageFileName, localPath, ruleEditorForm.txtImageLink.Text, ruleEditorForm.chkHidePoweredBy.Checked);
                     }
 
                     if (ruleEditorForm.rdoText.Checked)
                     {
-                        return new TransportRuleTextBanner(parentBannerRelativePosition, ruleEditorForm.txtText.Text, ruleEditorForm.txtTextColor.Text, ruleEditorForm.txtBackgroundColor.Text, ruleEditorForm.txtTextLink.Text, ruleEditorForm.chkPingRange.Checked);
+                        return new TransportRuleTextBanner(bannerPosition, ruleEditorForm.txtText.Text, ruleEditorForm.txtLine1.Text, ruleEditorForm.txtLine2.Text, ruleEditorForm.txtTextLink.Text, ruleEditorForm.chkHidePoweredBy.Checked);
                     }
                 }
             }
@@ -185,13 +185,13 @@ namespace App.Licensing
             {
                 errMsg = string.Concat(errMsg, Environment.NewLine, EncodedStringTable.ReadString(28), _toolTip.GetToolTip(picTextError));
             }
-            if (picTextColorError.Visible)
+            if (picLine1Error.Visible)
             {
-                errMsg = string.Concat(errMsg, Environment.NewLine, EncodedStringTable.ReadString(28), _toolTip.GetToolTip(picTextColorError));
+                errMsg = string.Concat(errMsg, Environment.NewLine, EncodedStringTable.ReadString(28), _toolTip.GetToolTip(picLine1Error));
             }
-            if (picBackgroundColorError.Visible)
+            if (picLine2Error.Visible)
             {
-                errMsg = string.Concat(errMsg, Environment.NewLine, EncodedStringTable.ReadString(28), _toolTip.GetToolTip(picBackgroundColorError));
+                errMsg = string.Concat(errMsg, Environment.NewLine, EncodedStringTable.ReadString(28), _toolTip.GetToolTip(picLine2Error));
             }
             if (picTextLinkError.Visible)
             {
@@ -220,11 +220,11 @@ namespace App.Licensing
                         isValid = false;
                         _toolTip.SetToolTip(picImagePathError, Res.Err_BannerImageEmpty);
                     }
-                    else if (_bannerDownloaded)
+                    else if (_newImageSelected)
                     {
                         string localPath = Convert.ToString(lblImagePath.Tag);
                         string fileName = string.Concat(Path.GetFileNameWithoutExtension(localPath), Path.GetExtension(localPath));
-                        string checkMessage = FileChecker.Instance.CheckBannerFile(localPath, fileName, _parentBannerRelativePosition);
+                        string checkMessage = FileChecker.Instance.CheckBannerFile(localPath, fileName, _bannerPosition);
                         if (!string.IsNullOrEmpty(checkMessage))
                         {
                             picImagePathError.Visible = true;
@@ -305,8 +305,8 @@ namespace App.Licensing
                 else
                 {
                     picTextError.Visible = false;
-                    picTextColorError.Visible = false;
-                    picBackgroundColorError.Visible = false;
+                    picLine1Error.Visible = false;
+                    picLine2Error.Visible = false;
                     picTextLinkError.Visible = false;
                 }
 
@@ -332,8 +332,7 @@ namespace App.Licensing
                     fullUrl = string.Concat(EncodedStringTable.ReadString(84), fullUrl);
                 }
 
-                Uri uri = new Uri(fullUrl);
-                return uri.AbsoluteUri;
+                return new Uri(fullUrl).AbsoluteUri;
             }
             catch (UriFormatException)
             {
@@ -360,7 +359,7 @@ namespace App.Licensing
                 {
                     lblImagePath.Text = dlgOpenBanner.FileName;
                     lblImagePath.Tag = dlgOpenBanner.FileName;
-                    _bannerDownloaded = true;
+                    _newImageSelected = true;
                 }
 
                 DialogResult = DialogResult.None;
@@ -390,16 +389,16 @@ namespace App.Licensing
             lblImageLink = new Label();
             txtImageLink = new TextBox();
             lblText = new Label();
-            lblBackgroundColor = new Label();
+            lblLine2 = new Label();
             lblTextLink = new Label();
-            lblTextColor = new Label();
+            lblLine1 = new Label();
             picTextLinkError = new PictureBox();
-            picBackgroundColorError = new PictureBox();
-            picTextColorError = new PictureBox();
+            picLine2Error = new PictureBox();
+            picLine1Error = new PictureBox();
             picTextError = new PictureBox();
             txtTextLink = new TextBox();
-            txtBackgroundColor = new TextBox();
-            txtTextColor = new TextBox();
+            txtLine2 = new TextBox();
+            txtLine1 = new TextBox();
             txtText = new TextBox();
             rdoText = new RadioButton();
             picImagePathError = new PictureBox();
@@ -414,11 +413,11 @@ namespace App.Licensing
             flpMain = new FlowLayoutPanel();
             grpText = new GroupBox();
             grpOptions = new GroupBox();
-            chkPingRange = new CheckBox();
+            chkHidePoweredBy = new CheckBox();
             ((ISupportInitialize)picImageLinkError).BeginInit();
             ((ISupportInitialize)picTextLinkError).BeginInit();
-            ((ISupportInitialize)picBackgroundColorError).BeginInit();
-            ((ISupportInitialize)picTextColorError).BeginInit();
+            ((ISupportInitialize)picLine2Error).BeginInit();
+            ((ISupportInitialize)picLine1Error).BeginInit();
             ((ISupportInitialize)picTextError).BeginInit();
             ((ISupportInitialize)picImagePathError).BeginInit();
             grpBannerType.SuspendLayout();
@@ -476,14 +475,14 @@ namespace App.Licensing
             lblText.TabIndex = ValueTable.GetInt32(412);
             lblText.Text = EncodedStringTable.ReadString(397);
             //
-            // lblBackgroundColor
+            // lblLine2
             //
-            lblBackgroundColor.AutoSize = true;
-            lblBackgroundColor.Location = new Point(ValueTable.GetInt32(420), ValueTable.GetInt32(424));
-            lblBackgroundColor.Name = EncodedStringTable.ReadString(412);
-            lblBackgroundColor.Size = new Size(ValueTable.GetInt32(428), ValueTable.GetInt32(432));
-            lblBackgroundColor.TabIndex = ValueTable.GetInt32(436);
-            lblBackgroundColor.Text = EncodedStringTable.ReadString(433);
+            lblLine2.AutoSize = true;
+            lblLine2.Location = new Point(ValueTable.GetInt32(420), ValueTable.GetInt32(424));
+            lblLine2.Name = EncodedStringTable.ReadString(412);
+            lblLine2.Size = new Size(ValueTable.GetInt32(428), ValueTable.GetInt32(432));
+            lblLine2.TabIndex = ValueTable.GetInt32(436);
+            lblLine2.Text = EncodedStringTable.ReadString(433);
             //
             // lblTextLink
             //
@@ -494,14 +493,14 @@ namespace App.Licensing
             lblTextLink.TabIndex = ValueTable.GetInt32(460);
             lblTextLink.Text = EncodedStringTable.ReadString(332);
             //
-            // lblTextColor
+            // lblLine1
             //
-            lblTextColor.AutoSize = true;
-            lblTextColor.Location = new Point(ValueTable.GetInt32(468), ValueTable.GetInt32(472));
-            lblTextColor.Name = EncodedStringTable.ReadString(475);
-            lblTextColor.Size = new Size(ValueTable.GetInt32(476), ValueTable.GetInt32(480));
-            lblTextColor.TabIndex = ValueTable.GetInt32(484);
-            lblTextColor.Text = EncodedStringTable.ReadString(496);
+            lblLine1.AutoSize = true;
+            lblLine1.Location = new Point(ValueTable.GetInt32(468), ValueTable.GetInt32(472));
+            lblLine1.Name = EncodedStringTable.ReadString(475);
+            lblLine1.Size = new Size(ValueTable.GetInt32(476), ValueTable.GetInt32(480));
+            lblLine1.TabIndex = ValueTable.GetInt32(484);
+            lblLine1.Text = EncodedStringTable.ReadString(496);
             //
             // picTextLinkError
             //
@@ -515,29 +514,29 @@ namespace App.Licensing
             picTextLinkError.Tag = EncodedStringTable.ReadString(286);
             picTextLinkError.Visible = false;
             //
-            // picBackgroundColorError
+            // picLine2Error
             //
-            picBackgroundColorError.Image = Res.ErrorIcon;
-            picBackgroundColorError.Location = new Point(ValueTable.GetInt32(520), ValueTable.GetInt32(524));
-            picBackgroundColorError.Name = EncodedStringTable.ReadString(546);
-            picBackgroundColorError.Size = new Size(ValueTable.GetInt32(528), ValueTable.GetInt32(532));
-            picBackgroundColorError.SizeMode = PictureBoxSizeMode.AutoSize;
-            picBackgroundColorError.TabIndex = ValueTable.GetInt32(540);
-            picBackgroundColorError.TabStop = false;
-            picBackgroundColorError.Tag = EncodedStringTable.ReadString(286);
-            picBackgroundColorError.Visible = false;
+            picLine2Error.Image = Res.ErrorIcon;
+            picLine2Error.Location = new Point(ValueTable.GetInt32(520), ValueTable.GetInt32(524));
+            picLine2Error.Name = EncodedStringTable.ReadString(546);
+            picLine2Error.Size = new Size(ValueTable.GetInt32(528), ValueTable.GetInt32(532));
+            picLine2Error.SizeMode = PictureBoxSizeMode.AutoSize;
+            picLine2Error.TabIndex = ValueTable.GetInt32(540);
+            picLine2Error.TabStop = false;
+            picLine2Error.Tag = EncodedStringTable.ReadString(286);
+            picLine2Error.Visible = false;
             //
-            // picTextColorError
+            // picLine1Error
             //
-            picTextColorError.Image = Res.ErrorIcon;
-            picTextColorError.Location = new Point(ValueTable.GetInt32(552), ValueTable.GetInt32(556));
-            picTextColorError.Name = EncodedStringTable.ReadString(577);
-            picTextColorError.Size = new Size(ValueTable.GetInt32(560), ValueTable.GetInt32(564));
-            picTextColorError.SizeMode = PictureBoxSizeMode.AutoSize;
-            picTextColorError.TabIndex = ValueTable.GetInt32(572);
-            picTextColorError.TabStop = false;
-            picTextColorError.Tag = EncodedStringTable.ReadString(286);
-            picTextColorError.Visible = false;
+            picLine1Error.Image = Res.ErrorIcon;
+            picLine1Error.Location = new Point(ValueTable.GetInt32(552), ValueTable.GetInt32(556));
+            picLine1Error.Name = EncodedStringTable.ReadString(577);
+            picLine1Error.Size = new Size(ValueTable.GetInt32(560), ValueTable.GetInt32(564));
+            picLine1Error.SizeMode = PictureBoxSizeMode.AutoSize;
+            picLine1Error.TabIndex = ValueTable.GetInt32(572);
+            picLine1Error.TabStop = false;
+            picLine1Error.Tag = EncodedStringTable.ReadString(286);
+            picLine1Error.Visible = false;
             //
             // picTextError
             //
@@ -561,21 +560,21 @@ namespace App.Licensing
             txtTextLink.Size = new Size(ValueTable.GetInt32(636), ValueTable.GetInt32(640));
             txtTextLink.TabIndex = ValueTable.GetInt32(644);
             //
-            // txtBackgroundColor
+            // txtLine2
             //
-            txtBackgroundColor.Location = new Point(ValueTable.GetInt32(648), ValueTable.GetInt32(652));
-            txtBackgroundColor.MaxLength = ValueTable.GetInt32(656);
-            txtBackgroundColor.Name = EncodedStringTable.ReadString(670);
-            txtBackgroundColor.Size = new Size(ValueTable.GetInt32(660), ValueTable.GetInt32(664));
-            txtBackgroundColor.TabIndex = ValueTable.GetInt32(668);
+            txtLine2.Location = new Point(ValueTable.GetInt32(648), ValueTable.GetInt32(652));
+            txtLine2.MaxLength = ValueTable.GetInt32(656);
+            txtLine2.Name = EncodedStringTable.ReadString(670);
+            txtLine2.Size = new Size(ValueTable.GetInt32(660), ValueTable.GetInt32(664));
+            txtLine2.TabIndex = ValueTable.GetInt32(668);
             //
-            // txtTextColor
+            // txtLine1
             //
-            txtTextColor.Location = new Point(ValueTable.GetInt32(672), ValueTable.GetInt32(676));
-            txtTextColor.MaxLength = ValueTable.GetInt32(680);
-            txtTextColor.Name = EncodedStringTable.ReadString(695);
-            txtTextColor.Size = new Size(ValueTable.GetInt32(684), ValueTable.GetInt32(688));
-            txtTextColor.TabIndex = ValueTable.GetInt32(692);
+            txtLine1.Location = new Point(ValueTable.GetInt32(672), ValueTable.GetInt32(676));
+            txtLine1.MaxLength = ValueTable.GetInt32(680);
+            txtLine1.Name = EncodedStringTable.ReadString(695);
+            txtLine1.Size = new Size(ValueTable.GetInt32(684), ValueTable.GetInt32(688));
+            txtLine1.TabIndex = ValueTable.GetInt32(692);
             //
             // txtText
             //
@@ -720,17 +719,17 @@ namespace App.Licensing
             // grpText
             //
             grpText.Controls.Add(lblText);
-            grpText.Controls.Add(lblTextColor);
-            grpText.Controls.Add(lblBackgroundColor);
+            grpText.Controls.Add(lblLine1);
+            grpText.Controls.Add(lblLine2);
             grpText.Controls.Add(txtText);
             grpText.Controls.Add(lblTextLink);
-            grpText.Controls.Add(txtTextColor);
-            grpText.Controls.Add(txtBackgroundColor);
+            grpText.Controls.Add(txtLine1);
+            grpText.Controls.Add(txtLine2);
             grpText.Controls.Add(picTextLinkError);
             grpText.Controls.Add(txtTextLink);
-            grpText.Controls.Add(picBackgroundColorError);
+            grpText.Controls.Add(picLine2Error);
             grpText.Controls.Add(picTextError);
-            grpText.Controls.Add(picTextColorError);
+            grpText.Controls.Add(picLine1Error);
             grpText.Location = new Point(ValueTable.GetInt32(1056), ValueTable.GetInt32(1060));
             grpText.Name = EncodedStringTable.ReadString(1323);
             grpText.Size = new Size(ValueTable.GetInt32(1064), ValueTable.GetInt32(1068));
@@ -741,7 +740,7 @@ namespace App.Licensing
             //
             // grpOptions
             //
-            grpOptions.Controls.Add(chkPingRange);
+            grpOptions.Controls.Add(chkHidePoweredBy);
             grpOptions.Location = new Point(ValueTable.GetInt32(1084), ValueTable.GetInt32(1088));
             grpOptions.Name = EncodedStringTable.ReadString(1360);
             grpOptions.Size = new Size(ValueTable.GetInt32(1092), ValueTable.GetInt32(1096));
@@ -749,15 +748,15 @@ namespace App.Licensing
             grpOptions.TabStop = false;
             grpOptions.Text = EncodedStringTable.ReadString(1393);
             //
-            // chkPingRange
+            // chkHidePoweredBy
             //
-            chkPingRange.AutoSize = true;
-            chkPingRange.Location = new Point(ValueTable.GetInt32(1112), ValueTable.GetInt32(1116));
-            chkPingRange.Name = EncodedStringTable.ReadString(1410);
-            chkPingRange.Size = new Size(ValueTable.GetInt32(1120), ValueTable.GetInt32(1124));
-            chkPingRange.TabIndex = ValueTable.GetInt32(1128);
-            chkPingRange.Text = EncodedStringTable.ReadString(1453);
-            chkPingRange.UseVisualStyleBackColor = true;
+            chkHidePoweredBy.AutoSize = true;
+            chkHidePoweredBy.Location = new Point(ValueTable.GetInt32(1112), ValueTable.GetInt32(1116));
+            chkHidePoweredBy.Name = EncodedStringTable.ReadString(1410);
+            chkHidePoweredBy.Size = new Size(ValueTable.GetInt32(1120), ValueTable.GetInt32(1124));
+            chkHidePoweredBy.TabIndex = ValueTable.GetInt32(1128);
+            chkHidePoweredBy.Text = EncodedStringTable.ReadString(1453);
+            chkHidePoweredBy.UseVisualStyleBackColor = true;
             //
             // RuleEditorForm
             //
@@ -780,8 +779,8 @@ namespace App.Licensing
             Text = EncodedStringTable.ReadString(1575);
             ((ISupportInitialize)picImageLinkError).EndInit();
             ((ISupportInitialize)picTextLinkError).EndInit();
-            ((ISupportInitialize)picBackgroundColorError).EndInit();
-            ((ISupportInitialize)picTextColorError).EndInit();
+            ((ISupportInitialize)picLine2Error).EndInit();
+            ((ISupportInitialize)picLine1Error).EndInit();
             ((ISupportInitialize)picTextError).EndInit();
             ((ISupportInitialize)picImagePathError).EndInit();
             grpBannerType.ResumeLayout(false);

@@ -14,7 +14,7 @@ namespace App.Licensing
             try
             {
                 #region 新建菜单
-                ActionsPaneItems.Add(new SyncAction(Resource.NewTransportRuleMenu, Resource.TransportRuleActionDescription, -1, Resource.NewTransportRuleMenu));
+                ActionsPaneItems.Add(new SyncAction(Resource.ConnectToServerMenu, Resource.ConnectToServerDescription, -1, Resource.ConnectToServerMenu));
                 ActionsPaneItems.Add(new ActionSeparator());
                 #endregion
 
@@ -33,8 +33,7 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                Logger logger = Logger.Instance;
-                logger.Error(string.Concat(new string[] { EncodedStringTable.ReadString(1903), ex.Message, EncodedStringTable.ReadString(1893), ex.Source, EncodedStringTable.ReadString(1898), ex.StackTrace }));
+                Logger.Instance.Error(string.Concat(new string[] { EncodedStringTable.ReadString(1903), ex.Message, EncodedStringTable.ReadString(1893), ex.Source, EncodedStringTable.ReadString(1898), ex.StackTrace }));
             }
         }
 
@@ -44,10 +43,10 @@ namespace App.Licensing
             {
                 if (action.Tag != null)
                 {
-                    if (string.Equals(action.Tag.ToString(), Resource.NewTransportRuleMenu))
+                    if (string.Equals(action.Tag.ToString(), Resource.ConnectToServerMenu))
                     {
                         LoginForm loginForm = new LoginForm();
-                        if ((int)SnapIn.Console.ShowDialog(loginForm) == (int)System.Windows.Forms.DialogResult.OK)
+                        if (SnapIn.Console.ShowDialog(loginForm) == System.Windows.Forms.DialogResult.OK)
                         {
                             Children.Clear();
                             Children.Add(new RulesScopeNode());
@@ -57,8 +56,7 @@ namespace App.Licensing
             }
             catch (Exception ex)
             {
-                Logger logger = Logger.Instance;
-                logger.Error(string.Concat(new string[] { EncodedStringTable.ReadString(1840), ex.Message, EncodedStringTable.ReadString(1893), ex.Source, EncodedStringTable.ReadString(1898), ex.StackTrace }));
+                Logger.Instance.Error(string.Concat(new string[] { EncodedStringTable.ReadString(1840), ex.Message, EncodedStringTable.ReadString(1893), ex.Source, EncodedStringTable.ReadString(1898), ex.StackTrace }));
             }
         }
     }

@@ -33,10 +33,10 @@ namespace App.Licensing
         private static void OnDrawSubItem(object sender, System.Windows.Forms.DrawListViewSubItemEventArgs args)
         {
             System.Windows.Forms.ListView listView = (System.Windows.Forms.ListView)sender;
-            if ((object)DrawSubItemItemReader.Invoke(args) is LinkLabelItem)
+            if (DrawSubItemItemReader.Invoke(args) is LinkLabelItem)
             {
-                LinkLabelItem item = (LinkLabelItem)(object)DrawSubItemItemReader.Invoke(args);
-                System.Drawing.Brush backgroundBrush = ListViewItemSelectedReader.Invoke(item) ? (Brush)HighlightBrushSource.Call() : WindowBrushSource.Call();
+                LinkLabelItem item = (LinkLabelItem)DrawSubItemItemReader.Invoke(args);
+                System.Drawing.Brush backgroundBrush = ListViewItemSelectedReader.Invoke(item) ? HighlightBrushSource.Call() : WindowBrushSource.Call();
                 GraphicsFillRectangle.Invoke(DrawSubItemGraphicsReader.Invoke(args), backgroundBrush, DrawSubItemBoundsReader.Invoke(args));
                 System.Drawing.Color backColor = ListViewItemSelectedReader.Invoke(item) ? HighlightColorSource.Call() : HighlightTextColorSource.Call();
                 System.Drawing.Color linkColor = ListViewItemSelectedReader.Invoke(item) ? HighlightTextColorSource.Call() : HighlightColorSource.Call();
@@ -45,9 +45,6 @@ namespace App.Licensing
                 string text = ControlTextReader.Invoke(item.linkLabel);
                 System.Windows.Forms.LinkArea linkArea = LinkLabelLinkAreaReader.Invoke(item.linkLabel);
                 System.Drawing.Font font = ControlFontReader.Invoke(item.linkLabel);
-                System.Drawing.Color drawTextColor = textColor;
-                System.Drawing.Color drawBackColor = backColor;
-                System.Drawing.Color drawLinkColor = linkColor;
                 System.Drawing.Rectangle leftBounds = DrawSubItemBoundsReader.Invoke(args);
                 int left = RectangleLeft.Call(ref leftBounds) + ValueTable.c2d73f86c612eeecb72dd5df86c45fcd2(8);
                 System.Drawing.Rectangle topBounds = DrawSubItemBoundsReader.Invoke(args);
@@ -55,7 +52,7 @@ namespace App.Licensing
                 System.Drawing.Rectangle widthBounds = DrawSubItemBoundsReader.Invoke(args);
                 int width = RectangleWidth.Call(ref widthBounds) - ValueTable.c2d73f86c612eeecb72dd5df86c45fcd2(12);
                 System.Drawing.Rectangle heightBounds = DrawSubItemBoundsReader.Invoke(args);
-                DrawLinkText(graphics, text, linkArea, font, drawTextColor, drawBackColor, drawLinkColor, new Rectangle(left, top, width, RectangleHeight.Call(ref heightBounds)));
+                DrawLinkText(graphics, text, linkArea, font, textColor, backColor, linkColor, new Rectangle(left, top, width, RectangleHeight.Call(ref heightBounds)));
                 if (ListViewItemCheckedReader.Invoke(item))
                 {
                     System.Drawing.Graphics checkGraphics = DrawSubItemGraphicsReader.Invoke(args);
